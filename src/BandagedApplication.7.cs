@@ -550,7 +550,7 @@ namespace ExcelBandage
                 while(true)
                 try
                 {
-                    return (Office.NewFile)Resolve(wrappedObject.NewWorkbook);
+                    return (Office.NewFile)Resolve(((Excel._Application)wrappedObject).NewWorkbook);
                 }
                 catch (COMException comEx)
                 {

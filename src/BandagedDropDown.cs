@@ -48,7 +48,7 @@ namespace ExcelBandage {
         /// <summary>
         /// Same loop for calls with no result: property setters and void methods.
         /// </summary>
-        private static void Retry(uint attempts, int delay, Action call) {
+        private static void Retry(uint attempts, int delay, System.Action call) {
             while (true) {
                 try {
                     call();

@@ -1,4 +1,4 @@
-using System; using System.Collections.Generic; using System.Linq; using System.Text; using Microsoft.Office.Interop.Excel; using System.Threading; using Microsoft = global::Microsoft; using System = global::System; using System.Collections; using System.Runtime.InteropServices; using System.Drawing;using Microsoft.VisualBasic;using System.Diagnostics;namespace ExcelBandage {
+using System; using System.Collections.Generic; using System.Linq; using System.Text; using Microsoft.Office.Interop.Excel; using System.Threading; using System.Collections; using System.Runtime.InteropServices; using System.Drawing;using Microsoft.VisualBasic;using System.Diagnostics;namespace ExcelBandage {
 /// <summary>
 /// Wraps one IDialogSheet and forwards every member to it. Arguments are unwrapped before the call
 /// and results are passed through Resolve, so callers see wrappers on both sides. Every forwarded

@@ -42,12 +42,12 @@ public override int GetHashCode() { return wrappedObject.GetHashCode(); }
 /// code is retried. Any other exception leaves on the first attempt with its stack intact. Because
 /// the throw happens at i == 1, the unsigned counter never wraps below zero.
 /// </summary>
-public void _Dummy66() { for (uint i = 10;; i--) { try { wrappedObject._Dummy66(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
-public void _Dummy67() { for (uint i = 10;; i--) { try { wrappedObject._Dummy67(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
-public void _Dummy68() { for (uint i = 10;; i--) { try { wrappedObject._Dummy68(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
-public void _Dummy70() { for (uint i = 10;; i--) { try { wrappedObject._Dummy70(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
-public void _Dummy72() { for (uint i = 10;; i--) { try { wrappedObject._Dummy72(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
-public void _Dummy73() { for (uint i = 10;; i--) { try { wrappedObject._Dummy73(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy66() { for (uint i = 10;; i--) { try { wrappedObject._Dummy66(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy67() { for (uint i = 10;; i--) { try { wrappedObject._Dummy67(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy68() { for (uint i = 10;; i--) { try { wrappedObject._Dummy68(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy70() { for (uint i = 10;; i--) { try { wrappedObject._Dummy70(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy72() { for (uint i = 10;; i--) { try { wrappedObject._Dummy72(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy73() { for (uint i = 10;; i--) { try { wrappedObject._Dummy73(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
 /// <summary>
 /// Resolve sits inside the try, so an exception with the filtered code raised while converting the
 /// result retries the whole call, not just the conversion.
@@ -56,19 +56,19 @@ public object Ungroup() {
     object z;
     // Each retry re-issues the full member call. The break is reached only after the try succeeds,
     // which is why z is always assigned before it is returned.
-    for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.Ungroup()); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+    for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.Ungroup()); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     return z;
 }
-public void _Dummy75() { for (uint i = 10;; i--) { try { wrappedObject._Dummy75(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
-public void _Dummy77() { for (uint i = 10;; i--) { try { wrappedObject._Dummy77(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy75() { for (uint i = 10;; i--) { try { wrappedObject._Dummy75(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy77() { for (uint i = 10;; i--) { try { wrappedObject._Dummy77(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
 public object BringToFront() {
     object z;
-    for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.BringToFront()); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+    for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.BringToFront()); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     return z;
 }
 public object Copy() {
     object z;
-    for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.Copy()); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+    for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.Copy()); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     return z;
 }
 /// <summary>
@@ -80,12 +80,12 @@ public object CopyPicture(XlPictureAppearance Appearance, XlCopyPictureFormat Fo
     Appearance = (XlPictureAppearance)Unwrap(Appearance);
     Format = (XlCopyPictureFormat)Unwrap(Format);
     object z;
-    for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.CopyPicture(Appearance, Format)); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+    for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.CopyPicture(Appearance, Format)); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     return z;
 }
 public object Cut() {
     object z;
-    for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.Cut()); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+    for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.Cut()); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     return z;
 }
 /// <summary>
@@ -94,12 +94,12 @@ public object Cut() {
 /// </summary>
 public object Delete() {
     object z;
-    for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.Delete()); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+    for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.Delete()); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     return z;
 }
 public object Duplicate() {
     object z;
-    for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.Duplicate()); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+    for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.Duplicate()); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     return z;
 }
 /// <summary>
@@ -109,20 +109,20 @@ public object Duplicate() {
 public object Select(object Replace) {
     Replace = Unwrap(Replace);
     object z;
-    for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.Select(Replace)); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+    for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.Select(Replace)); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     return z;
 }
 public object SendToBack() {
     object z;
-    for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.SendToBack()); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+    for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.SendToBack()); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     return z;
 }
-public void _Dummy27() { for (uint i = 10;; i--) { try { wrappedObject._Dummy27(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
-public void _Dummy28() { for (uint i = 10;; i--) { try { wrappedObject._Dummy28(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
-public void _Dummy30() { for (uint i = 10;; i--) { try { wrappedObject._Dummy30(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
-public void _Dummy36() { for (uint i = 10;; i--) { try { wrappedObject._Dummy36(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
-public void _Dummy37() { for (uint i = 10;; i--) { try { wrappedObject._Dummy37(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
-public void _Dummy38() { for (uint i = 10;; i--) { try { wrappedObject._Dummy38(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy27() { for (uint i = 10;; i--) { try { wrappedObject._Dummy27(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy28() { for (uint i = 10;; i--) { try { wrappedObject._Dummy28(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy30() { for (uint i = 10;; i--) { try { wrappedObject._Dummy30(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy36() { for (uint i = 10;; i--) { try { wrappedObject._Dummy36(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy37() { for (uint i = 10;; i--) { try { wrappedObject._Dummy37(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy38() { for (uint i = 10;; i--) { try { wrappedObject._Dummy38(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
 /// <summary>
 /// All four optional arguments are unwrapped once, up front. Retries then pass the same unwrapped
 /// values rather than unwrapping again on each attempt.
@@ -133,30 +133,30 @@ public object CheckSpelling(object CustomDictionary, object IgnoreUppercase, obj
     AlwaysSuggest = Unwrap(AlwaysSuggest);
     SpellLang = Unwrap(SpellLang);
     object z;
-    for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.CheckSpelling(CustomDictionary, IgnoreUppercase, AlwaysSuggest, SpellLang)); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+    for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.CheckSpelling(CustomDictionary, IgnoreUppercase, AlwaysSuggest, SpellLang)); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     return z;
 }
-public void _Dummy41() { for (uint i = 10;; i--) { try { wrappedObject._Dummy41(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
-public void _Dummy42() { for (uint i = 10;; i--) { try { wrappedObject._Dummy42(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
-public void _Dummy43() { for (uint i = 10;; i--) { try { wrappedObject._Dummy43(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
-public void _Dummy44() { for (uint i = 10;; i--) { try { wrappedObject._Dummy44(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
-public void _Dummy45() { for (uint i = 10;; i--) { try { wrappedObject._Dummy45(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
-public void _Dummy47() { for (uint i = 10;; i--) { try { wrappedObject._Dummy47(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
-public void _Dummy48() { for (uint i = 10;; i--) { try { wrappedObject._Dummy48(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
-public void _Dummy50() { for (uint i = 10;; i--) { try { wrappedObject._Dummy50(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
-public void _Dummy52() { for (uint i = 10;; i--) { try { wrappedObject._Dummy52(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
-public void _Dummy53() { for (uint i = 10;; i--) { try { wrappedObject._Dummy53(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
-public void _Dummy54() { for (uint i = 10;; i--) { try { wrappedObject._Dummy54(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
-public void _Dummy55() { for (uint i = 10;; i--) { try { wrappedObject._Dummy55(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
-public void _Dummy56() { for (uint i = 10;; i--) { try { wrappedObject._Dummy56(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
-public void _Dummy57() { for (uint i = 10;; i--) { try { wrappedObject._Dummy57(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
-public void _Dummy58() { for (uint i = 10;; i--) { try { wrappedObject._Dummy58(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
-public void _Dummy59() { for (uint i = 10;; i--) { try { wrappedObject._Dummy59(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
-public void _Dummy60() { for (uint i = 10;; i--) { try { wrappedObject._Dummy60(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
-public void _Dummy61() { for (uint i = 10;; i--) { try { wrappedObject._Dummy61(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
-public void _Dummy62() { for (uint i = 10;; i--) { try { wrappedObject._Dummy62(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
-public void _Dummy63() { for (uint i = 10;; i--) { try { wrappedObject._Dummy63(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
-public void _Dummy65() { for (uint i = 10;; i--) { try { wrappedObject._Dummy65(); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy41() { for (uint i = 10;; i--) { try { wrappedObject._Dummy41(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy42() { for (uint i = 10;; i--) { try { wrappedObject._Dummy42(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy43() { for (uint i = 10;; i--) { try { wrappedObject._Dummy43(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy44() { for (uint i = 10;; i--) { try { wrappedObject._Dummy44(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy45() { for (uint i = 10;; i--) { try { wrappedObject._Dummy45(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy47() { for (uint i = 10;; i--) { try { wrappedObject._Dummy47(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy48() { for (uint i = 10;; i--) { try { wrappedObject._Dummy48(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy50() { for (uint i = 10;; i--) { try { wrappedObject._Dummy50(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy52() { for (uint i = 10;; i--) { try { wrappedObject._Dummy52(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy53() { for (uint i = 10;; i--) { try { wrappedObject._Dummy53(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy54() { for (uint i = 10;; i--) { try { wrappedObject._Dummy54(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy55() { for (uint i = 10;; i--) { try { wrappedObject._Dummy55(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy56() { for (uint i = 10;; i--) { try { wrappedObject._Dummy56(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy57() { for (uint i = 10;; i--) { try { wrappedObject._Dummy57(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy58() { for (uint i = 10;; i--) { try { wrappedObject._Dummy58(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy59() { for (uint i = 10;; i--) { try { wrappedObject._Dummy59(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy60() { for (uint i = 10;; i--) { try { wrappedObject._Dummy60(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy61() { for (uint i = 10;; i--) { try { wrappedObject._Dummy61(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy62() { for (uint i = 10;; i--) { try { wrappedObject._Dummy62(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy63() { for (uint i = 10;; i--) { try { wrappedObject._Dummy63(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
+public void _Dummy65() { for (uint i = 10;; i--) { try { wrappedObject._Dummy65(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
 
 /// <summary>
 /// Property getters follow the same pattern as the methods. The raw value is resolved inside the
@@ -168,21 +168,21 @@ public Application Application {
         // The cast applies to whatever Resolve returns. If that is not an Application,
         // InvalidCastException is thrown, and since only COMException is filtered, it escapes
         // without a retry.
-        for (uint i = 10;; i--) { try { z = (Application)Resolve(wrappedObject.Application); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = (Application)Resolve(wrappedObject.Application); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
 }
 public XlCreator Creator {
     get {
         XlCreator z;
-        for (uint i = 10;; i--) { try { z = (XlCreator)Resolve(wrappedObject.Creator); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = (XlCreator)Resolve(wrappedObject.Creator); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
 }
 public object Parent {
     get {
         object z;
-        for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.Parent); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.Parent); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
 }
@@ -193,7 +193,7 @@ public object Parent {
 public Range BottomRightCell {
     get {
         Range z;
-        for (uint i = 10;; i--) { try { z = (Range)Resolve(wrappedObject.BottomRightCell); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = (Range)Resolve(wrappedObject.BottomRightCell); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
 }
@@ -202,23 +202,23 @@ public bool Enabled {
         bool z;
         // Unboxing to a value type needs the box to hold exactly that type. A null or differently
         // typed result throws here and is not retried.
-        for (uint i = 10;; i--) { try { z = (bool)Resolve(wrappedObject.Enabled); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = (bool)Resolve(wrappedObject.Enabled); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
     set {
         // Setters pass value straight to the wrapped object with no Unwrap step. They retry with
         // the same limit and pause as the getters.
-        for (uint i = 10;; i--) { try { wrappedObject.Enabled = value; } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { wrappedObject.Enabled = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     }
 }
 public double Height {
     get {
         double z;
-        for (uint i = 10;; i--) { try { z = (double)Resolve(wrappedObject.Height); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = (double)Resolve(wrappedObject.Height); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
     set {
-        for (uint i = 10;; i--) { try { wrappedObject.Height = value; } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { wrappedObject.Height = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     }
 }
 /// <summary>
@@ -228,28 +228,28 @@ public double Height {
 public int Index {
     get {
         int z;
-        for (uint i = 10;; i--) { try { z = (int)Resolve(wrappedObject.Index); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = (int)Resolve(wrappedObject.Index); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
 }
 public double Left {
     get {
         double z;
-        for (uint i = 10;; i--) { try { z = (double)Resolve(wrappedObject.Left); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = (double)Resolve(wrappedObject.Left); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
     set {
-        for (uint i = 10;; i--) { try { wrappedObject.Left = value; } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { wrappedObject.Left = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     }
 }
 public bool Locked {
     get {
         bool z;
-        for (uint i = 10;; i--) { try { z = (bool)Resolve(wrappedObject.Locked); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = (bool)Resolve(wrappedObject.Locked); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
     set {
-        for (uint i = 10;; i--) { try { wrappedObject.Locked = value; } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { wrappedObject.Locked = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     }
 }
 /// <summary>
@@ -259,21 +259,21 @@ public bool Locked {
 public string Name {
     get {
         string z;
-        for (uint i = 10;; i--) { try { z = (string)Resolve(wrappedObject.Name); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = (string)Resolve(wrappedObject.Name); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
     set {
-        for (uint i = 10;; i--) { try { wrappedObject.Name = value; } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { wrappedObject.Name = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     }
 }
 public string OnAction {
     get {
         string z;
-        for (uint i = 10;; i--) { try { z = (string)Resolve(wrappedObject.OnAction); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = (string)Resolve(wrappedObject.OnAction); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
     set {
-        for (uint i = 10;; i--) { try { wrappedObject.OnAction = value; } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { wrappedObject.OnAction = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     }
 }
 /// <summary>
@@ -283,58 +283,58 @@ public string OnAction {
 public object Placement {
     get {
         object z;
-        for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.Placement); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.Placement); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
     set {
-        for (uint i = 10;; i--) { try { wrappedObject.Placement = value; } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { wrappedObject.Placement = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     }
 }
 public bool PrintObject {
     get {
         bool z;
-        for (uint i = 10;; i--) { try { z = (bool)Resolve(wrappedObject.PrintObject); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = (bool)Resolve(wrappedObject.PrintObject); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
     set {
-        for (uint i = 10;; i--) { try { wrappedObject.PrintObject = value; } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { wrappedObject.PrintObject = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     }
 }
 public double Top {
     get {
         double z;
-        for (uint i = 10;; i--) { try { z = (double)Resolve(wrappedObject.Top); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = (double)Resolve(wrappedObject.Top); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
     set {
-        for (uint i = 10;; i--) { try { wrappedObject.Top = value; } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { wrappedObject.Top = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     }
 }
 public Range TopLeftCell {
     get {
         Range z;
-        for (uint i = 10;; i--) { try { z = (Range)Resolve(wrappedObject.TopLeftCell); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = (Range)Resolve(wrappedObject.TopLeftCell); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
 }
 public bool Visible {
     get {
         bool z;
-        for (uint i = 10;; i--) { try { z = (bool)Resolve(wrappedObject.Visible); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = (bool)Resolve(wrappedObject.Visible); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
     set {
-        for (uint i = 10;; i--) { try { wrappedObject.Visible = value; } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { wrappedObject.Visible = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     }
 }
 public double Width {
     get {
         double z;
-        for (uint i = 10;; i--) { try { z = (double)Resolve(wrappedObject.Width); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = (double)Resolve(wrappedObject.Width); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
     set {
-        for (uint i = 10;; i--) { try { wrappedObject.Width = value; } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { wrappedObject.Width = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     }
 }
 /// <summary>
@@ -344,7 +344,7 @@ public double Width {
 public int ZOrder {
     get {
         int z;
-        for (uint i = 10;; i--) { try { z = (int)Resolve(wrappedObject.ZOrder); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = (int)Resolve(wrappedObject.ZOrder); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
 }
@@ -355,18 +355,18 @@ public int ZOrder {
 public ShapeRange ShapeRange {
     get {
         ShapeRange z;
-        for (uint i = 10;; i--) { try { z = (ShapeRange)Resolve(wrappedObject.ShapeRange); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = (ShapeRange)Resolve(wrappedObject.ShapeRange); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
 }
 public bool AddIndent {
     get {
         bool z;
-        for (uint i = 10;; i--) { try { z = (bool)Resolve(wrappedObject.AddIndent); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = (bool)Resolve(wrappedObject.AddIndent); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
     set {
-        for (uint i = 10;; i--) { try { wrappedObject.AddIndent = value; } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { wrappedObject.AddIndent = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     }
 }
 /// <summary>
@@ -376,47 +376,47 @@ public bool AddIndent {
 public object ArrowHeadLength {
     get {
         object z;
-        for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.ArrowHeadLength); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.ArrowHeadLength); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
     set {
-        for (uint i = 10;; i--) { try { wrappedObject.ArrowHeadLength = value; } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { wrappedObject.ArrowHeadLength = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     }
 }
 public object ArrowHeadStyle {
     get {
         object z;
-        for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.ArrowHeadStyle); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.ArrowHeadStyle); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
     set {
-        for (uint i = 10;; i--) { try { wrappedObject.ArrowHeadStyle = value; } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { wrappedObject.ArrowHeadStyle = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     }
 }
 public object ArrowHeadWidth {
     get {
         object z;
-        for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.ArrowHeadWidth); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.ArrowHeadWidth); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
     set {
-        for (uint i = 10;; i--) { try { wrappedObject.ArrowHeadWidth = value; } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { wrappedObject.ArrowHeadWidth = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     }
 }
 public bool AutoSize {
     get {
         bool z;
-        for (uint i = 10;; i--) { try { z = (bool)Resolve(wrappedObject.AutoSize); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = (bool)Resolve(wrappedObject.AutoSize); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
     set {
-        for (uint i = 10;; i--) { try { wrappedObject.AutoSize = value; } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { wrappedObject.AutoSize = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     }
 }
 public Border Border {
     get {
         Border z;
-        for (uint i = 10;; i--) { try { z = (Border)Resolve(wrappedObject.Border); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = (Border)Resolve(wrappedObject.Border); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
 }
@@ -427,75 +427,75 @@ public Border Border {
 public int _Default {
     get {
         int z;
-        for (uint i = 10;; i--) { try { z = (int)Resolve(wrappedObject._Default); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = (int)Resolve(wrappedObject._Default); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
     set {
-        for (uint i = 10;; i--) { try { wrappedObject._Default = value; } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { wrappedObject._Default = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     }
 }
 public Font Font {
     get {
         Font z;
-        for (uint i = 10;; i--) { try { z = (Font)Resolve(wrappedObject.Font); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = (Font)Resolve(wrappedObject.Font); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
 }
 public object HorizontalAlignment {
     get {
         object z;
-        for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.HorizontalAlignment); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.HorizontalAlignment); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
     set {
-        for (uint i = 10;; i--) { try { wrappedObject.HorizontalAlignment = value; } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { wrappedObject.HorizontalAlignment = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     }
 }
 public Interior Interior {
     get {
         Interior z;
-        for (uint i = 10;; i--) { try { z = (Interior)Resolve(wrappedObject.Interior); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = (Interior)Resolve(wrappedObject.Interior); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
 }
 public object Orientation {
     get {
         object z;
-        for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.Orientation); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.Orientation); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
     set {
-        for (uint i = 10;; i--) { try { wrappedObject.Orientation = value; } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { wrappedObject.Orientation = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     }
 }
 public bool RoundedCorners {
     get {
         bool z;
-        for (uint i = 10;; i--) { try { z = (bool)Resolve(wrappedObject.RoundedCorners); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = (bool)Resolve(wrappedObject.RoundedCorners); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
     set {
-        for (uint i = 10;; i--) { try { wrappedObject.RoundedCorners = value; } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { wrappedObject.RoundedCorners = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     }
 }
 public bool Shadow {
     get {
         bool z;
-        for (uint i = 10;; i--) { try { z = (bool)Resolve(wrappedObject.Shadow); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = (bool)Resolve(wrappedObject.Shadow); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
     set {
-        for (uint i = 10;; i--) { try { wrappedObject.Shadow = value; } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { wrappedObject.Shadow = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     }
 }
 public object VerticalAlignment {
     get {
         object z;
-        for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.VerticalAlignment); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.VerticalAlignment); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
     set {
-        for (uint i = 10;; i--) { try { wrappedObject.VerticalAlignment = value; } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { wrappedObject.VerticalAlignment = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     }
 }
 /// <summary>
@@ -505,11 +505,11 @@ public object VerticalAlignment {
 public int ReadingOrder {
     get {
         int z;
-        for (uint i = 10;; i--) { try { z = (int)Resolve(wrappedObject.ReadingOrder); } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { z = (int)Resolve(wrappedObject.ReadingOrder); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
         return z;
     }
     set {
-        for (uint i = 10;; i--) { try { wrappedObject.ReadingOrder = value; } catch (COMException x) when (x.ErrorCode == (int)0x800AC472) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        for (uint i = 10;; i--) { try { wrappedObject.ReadingOrder = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
     }
 }
 

@@ -43,7 +43,7 @@ namespace ExcelBandage
         /// Adapts void calls, such as property setters, to the generic overload so both share one
         /// retry rule. The null return is discarded.
         /// </summary>
-        private static void Retry(Action call) { Retry<object>(() => { call(); return null; }); }
+        private static void Retry(System.Action call) { Retry<object>(() => { call(); return null; }); }
         /// <summary>
         /// Resolve runs inside the lambda, so a busy error raised while resolving the result is
         /// retried together with the call.

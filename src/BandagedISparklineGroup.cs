@@ -816,6 +816,12 @@ namespace ExcelBandage
         }
 
         /// <summary>
+        /// Forwards to get_Item, so indexed access is retried and its key is unwrapped.
+        /// </summary>
+        [System.Runtime.CompilerServices.IndexerName("IndexerName")]
+        public Sparkline this[object Index] => get_Item(Index);
+
+        /// <summary>
         /// Indexer accessor. Index may be a wrapped object, so it is unwrapped first. The returned
         /// Sparkline comes back wrapped through Resolve.
         /// </summary>

@@ -49,7 +49,7 @@ namespace ExcelBandage
         /// Wraps an action as a function so setters share the same retry count and pause as
         /// getters.
         /// </summary>
-        private static void Retry(Action call)
+        private static void Retry(System.Action call)
         {
             Retry(() => { call(); return true; });
         }

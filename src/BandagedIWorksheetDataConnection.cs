@@ -42,7 +42,7 @@ namespace ExcelBandage
             }
         }
 
-        private static void Retry(Action call)
+        private static void Retry(System.Action call)
         {
             Retry(() => { call(); return true; });
         }

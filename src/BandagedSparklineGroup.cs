@@ -990,6 +990,12 @@ namespace ExcelBandage
         #endregion //Properties
 
         /// <summary>
+        /// Forwards to get_Item, so indexed access is retried and its key is unwrapped.
+        /// </summary>
+        [System.Runtime.CompilerServices.IndexerName("IndexerName")]
+        public Microsoft.Office.Interop.Excel.Sparkline this[object Index] => get_Item(Index);
+
+        /// <summary>
         /// Indexed access to one sparkline in the group. It uses the same retry budget as the
         /// properties and returns from inside the try on success.
         /// </summary>

@@ -185,7 +185,7 @@ namespace ExcelBandage {
                 try {
                     // This uses the Item property with its own retry loop instead of going through
                     // this[].
-                    return (CustomProperty) Resolve(wrappedObject.Item[Index]);
+                    return (CustomProperty) Resolve(wrappedObject.get_Item(Index));
                 }
                 catch (COMException x) {
                     if (x.ErrorCode == -2146777998) {

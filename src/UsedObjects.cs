@@ -163,7 +163,7 @@ namespace ExcelBandage {
                 try {
                         // This reads through the Item property rather than through this[], so it
                         // has its own retry loop.
-                        return Resolve(wrappedObject.Item[Index]);
+                        return Resolve(wrappedObject.get_Item(Index));
                     }
                     catch (COMException x) {
                         if (x.ErrorCode == -2146777998) {

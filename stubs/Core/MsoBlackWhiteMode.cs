@@ -1,0 +1,8 @@
+// Stand-in for Excel's interop assembly, derived from the wrappers in src/.
+
+namespace Microsoft.Office.Core
+{
+    public enum MsoBlackWhiteMode
+    {
+    }
+}

@@ -1,0 +1,15 @@
+// Stand-in for Excel's interop assembly, derived from the wrappers in src/.
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Vbe.Interop;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface AllowEditRanges
+    {
+        AllowEditRange Add(string Title, Range Range, object Password);
+        int Count { get; }
+        AllowEditRange get_Item(object Index);
+        [System.Runtime.CompilerServices.IndexerName("IndexerName")] AllowEditRange this[object Index] { get; }
+    }
+}

@@ -1,0 +1,6 @@
+// Stand-in for Excel's interop assembly, derived from the wrappers in src/.
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public delegate void AppEvents_SheetLensGalleryRenderCompleteEventHandler();
+}

@@ -1,0 +1,19 @@
+// Stand-in for Excel's interop assembly, derived from the wrappers in src/.
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Vbe.Interop;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface CalculatedFields : System.Collections.IEnumerable
+    {
+        PivotField Add(string Name, string Formula, object UseStandardFormula);
+        Application Application { get; }
+        int Count { get; }
+        XlCreator Creator { get; }
+        PivotField Item(object Index);
+        object Parent { get; }
+        PivotField _Add(string Name, string Formula);
+        [System.Runtime.CompilerServices.IndexerName("IndexerName")] PivotField this[object Field] { get; }
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for Excel's interop assembly, derived from the wrappers in src/.
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Vbe.Interop;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface ConditionValue
+    {
+        Application Application { get; }
+        XlCreator Creator { get; }
+        void Modify(XlConditionValueTypes newtype, object newvalue);
+        object Parent { get; }
+        XlConditionValueTypes Type { get; }
+        object Value { get; }
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for Excel's interop assembly, derived from the wrappers in src/.
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Vbe.Interop;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface DiagramNodes : System.Collections.IEnumerable
+    {
+        object Application { get; }
+        int Count { get; }
+        int Creator { get; }
+        DiagramNode Item(object Index);
+        object Parent { get; }
+        void SelectAll();
+    }
+}

@@ -1,0 +1,52 @@
+// Stand-in for Excel's interop assembly, derived from the wrappers in src/.
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Vbe.Interop;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface EditBoxes : System.Collections.IEnumerable
+    {
+        EditBox Add(double Left, double Top, double Width, double Height);
+        Application Application { get; }
+        object BringToFront();
+        string Caption { get; set; }
+        object CheckSpelling(object CustomDictionary, object IgnoreUppercase, object AlwaysSuggest, object SpellLang);
+        object Copy();
+        object CopyPicture(XlPictureAppearance Appearance, XlCopyPictureFormat Format);
+        int Count { get; }
+        XlCreator Creator { get; }
+        object Cut();
+        object Delete();
+        bool DisplayVerticalScrollBar { get; set; }
+        object Duplicate();
+        bool Enabled { get; set; }
+        GroupObject Group();
+        double Height { get; set; }
+        int InputType { get; set; }
+        object Item(object Index);
+        double Left { get; set; }
+        bool Locked { get; set; }
+        bool LockedText { get; set; }
+        bool MultiLine { get; set; }
+        string OnAction { get; set; }
+        object Parent { get; }
+        bool PasswordEdit { get; set; }
+        object Placement { get; set; }
+        bool PrintObject { get; set; }
+        object Select(object Replace);
+        object SendToBack();
+        ShapeRange ShapeRange { get; }
+        string Text { get; set; }
+        double Top { get; set; }
+        bool Visible { get; set; }
+        double Width { get; set; }
+        int ZOrder { get; }
+        void _Dummy12();
+        void _Dummy15();
+        void _Dummy22();
+        void _Dummy3();
+        void _Dummy34();
+        Characters get_Characters(object Start, object Length);
+    }
+}

@@ -1,0 +1,62 @@
+// Stand-in for Excel's interop assembly, derived from the wrappers in src/.
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Vbe.Interop;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface IButtons : System.Collections.IEnumerable
+    {
+        object Accelerator { get; set; }
+        Button Add(double Left, double Top, double Width, double Height);
+        bool AddIndent { get; set; }
+        Application Application { get; }
+        object AutoScaleFont { get; set; }
+        bool AutoSize { get; set; }
+        object BringToFront();
+        bool CancelButton { get; set; }
+        string Caption { get; set; }
+        object CheckSpelling(object CustomDictionary, object IgnoreUppercase, object AlwaysSuggest, object SpellLang);
+        object Copy();
+        object CopyPicture(XlPictureAppearance Appearance, XlCopyPictureFormat Format);
+        int Count { get; }
+        XlCreator Creator { get; }
+        object Cut();
+        bool DefaultButton { get; set; }
+        object Delete();
+        bool DismissButton { get; set; }
+        object Duplicate();
+        bool Enabled { get; set; }
+        Font Font { get; }
+        string Formula { get; set; }
+        GroupObject Group();
+        double Height { get; set; }
+        bool HelpButton { get; set; }
+        object HorizontalAlignment { get; set; }
+        object Item(object Index);
+        double Left { get; set; }
+        bool Locked { get; set; }
+        bool LockedText { get; set; }
+        string OnAction { get; set; }
+        object Orientation { get; set; }
+        object Parent { get; }
+        object PhoneticAccelerator { get; set; }
+        object Placement { get; set; }
+        bool PrintObject { get; set; }
+        int ReadingOrder { get; set; }
+        object Select(object Replace);
+        object SendToBack();
+        ShapeRange ShapeRange { get; }
+        string Text { get; set; }
+        double Top { get; set; }
+        object VerticalAlignment { get; set; }
+        bool Visible { get; set; }
+        double Width { get; set; }
+        int ZOrder { get; }
+        void _Dummy12();
+        void _Dummy15();
+        void _Dummy22();
+        void _Dummy3();
+        Characters get_Characters(object Start, object Length);
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for Excel's interop assembly, derived from the wrappers in src/.
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Vbe.Interop;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface IChartCategory
+    {
+        Application Application { get; }
+        XlCreator Creator { get; }
+        bool IsFiltered { get; set; }
+        string Name { get; }
+        object Parent { get; }
+    }
+}

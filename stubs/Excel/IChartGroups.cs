@@ -1,0 +1,16 @@
+// Stand-in for Excel's interop assembly, derived from the wrappers in src/.
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Vbe.Interop;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface IChartGroups : System.Collections.IEnumerable
+    {
+        Application Application { get; }
+        int Count { get; }
+        XlCreator Creator { get; }
+        ChartGroup Item(object Index);
+        object Parent { get; }
+    }
+}

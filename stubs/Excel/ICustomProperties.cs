@@ -1,0 +1,18 @@
+// Stand-in for Excel's interop assembly, derived from the wrappers in src/.
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Vbe.Interop;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface ICustomProperties : System.Collections.IEnumerable
+    {
+        CustomProperty Add(string Name, object Value);
+        Application Application { get; }
+        int Count { get; }
+        XlCreator Creator { get; }
+        object Parent { get; }
+        CustomProperty get_Item(object Index);
+        [System.Runtime.CompilerServices.IndexerName("IndexerName")] CustomProperty this[object Index] { get; }
+    }
+}

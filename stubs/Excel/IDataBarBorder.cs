@@ -1,0 +1,16 @@
+// Stand-in for Excel's interop assembly, derived from the wrappers in src/.
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Vbe.Interop;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface IDataBarBorder
+    {
+        Application Application { get; }
+        object Color { get; }
+        XlCreator Creator { get; }
+        object Parent { get; }
+        XlDataBarBorderType Type { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for Excel's interop assembly, derived from the wrappers in src/.
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Vbe.Interop;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface IErrors
+    {
+        Application Application { get; }
+        XlCreator Creator { get; }
+        object Parent { get; }
+        Error get_Item(object Index);
+        Error get__Default(object Index);
+        [System.Runtime.CompilerServices.IndexerName("IndexerName")] Error this[object Index] { get; }
+    }
+}

@@ -1,0 +1,18 @@
+// Stand-in for Excel's interop assembly, derived from the wrappers in src/.
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Vbe.Interop;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface IIconSet : System.Collections.IEnumerable
+    {
+        Application Application { get; }
+        int Count { get; }
+        XlCreator Creator { get; }
+        XlIconSet ID { get; }
+        object Parent { get; }
+        Icon get_Item(object Index);
+        [System.Runtime.CompilerServices.IndexerName("IndexerName")] Icon this[object Index] { get; }
+    }
+}

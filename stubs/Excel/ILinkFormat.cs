@@ -1,0 +1,17 @@
+// Stand-in for Excel's interop assembly, derived from the wrappers in src/.
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Vbe.Interop;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface ILinkFormat
+    {
+        Application Application { get; }
+        bool AutoUpdate { get; set; }
+        XlCreator Creator { get; }
+        bool Locked { get; set; }
+        object Parent { get; }
+        void Update();
+    }
+}

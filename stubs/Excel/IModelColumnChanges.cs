@@ -1,0 +1,17 @@
+// Stand-in for Excel's interop assembly, derived from the wrappers in src/.
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Vbe.Interop;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface IModelColumnChanges : System.Collections.IEnumerable
+    {
+        Application Application { get; }
+        int Count { get; }
+        XlCreator Creator { get; }
+        ModelColumnChange Item(object Index = null);
+        object Parent { get; }
+        [System.Runtime.CompilerServices.IndexerName("IndexerName")] ModelColumnChange this[object Index = null] { get; }
+    }
+}

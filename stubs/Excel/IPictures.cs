@@ -1,0 +1,48 @@
+// Stand-in for Excel's interop assembly, derived from the wrappers in src/.
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Vbe.Interop;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface IPictures : System.Collections.IEnumerable
+    {
+        Picture Add(double Left, double Top, double Width, double Height);
+        Application Application { get; }
+        Border Border { get; }
+        object BringToFront();
+        object Copy();
+        object CopyPicture(XlPictureAppearance Appearance, XlCopyPictureFormat Format);
+        int Count { get; }
+        XlCreator Creator { get; }
+        object Cut();
+        object Delete();
+        object Duplicate();
+        bool Enabled { get; set; }
+        string Formula { get; set; }
+        GroupObject Group();
+        double Height { get; set; }
+        Picture Insert(string Filename, object Converter);
+        Interior Interior { get; }
+        object Item(object Index);
+        double Left { get; set; }
+        bool Locked { get; set; }
+        string OnAction { get; set; }
+        object Parent { get; }
+        Picture Paste(object Link);
+        object Placement { get; set; }
+        bool PrintObject { get; set; }
+        object Select(object Replace);
+        object SendToBack();
+        bool Shadow { get; set; }
+        ShapeRange ShapeRange { get; }
+        double Top { get; set; }
+        bool Visible { get; set; }
+        double Width { get; set; }
+        int ZOrder { get; }
+        void _Dummy12();
+        void _Dummy15();
+        void _Dummy22();
+        void _Dummy3();
+    }
+}

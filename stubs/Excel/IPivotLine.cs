@@ -1,0 +1,18 @@
+// Stand-in for Excel's interop assembly, derived from the wrappers in src/.
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Vbe.Interop;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface IPivotLine
+    {
+        Application Application { get; }
+        XlCreator Creator { get; }
+        XlPivotLineType LineType { get; }
+        object Parent { get; }
+        PivotLineCells PivotLineCells { get; }
+        PivotLineCells PivotLineCellsFull { get; }
+        int Position { get; }
+    }
+}

@@ -1,0 +1,18 @@
+// Stand-in for Excel's interop assembly, derived from the wrappers in src/.
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Vbe.Interop;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface IPivotValueCell
+    {
+        Application Application { get; }
+        XlCreator Creator { get; }
+        object Parent { get; }
+        PivotCell PivotCell { get; }
+        Actions ServerActions { get; }
+        void ShowDetail();
+        object Value { get; }
+    }
+}

@@ -1,0 +1,18 @@
+// Stand-in for Excel's interop assembly, derived from the wrappers in src/.
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Vbe.Interop;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface ISmartTagActions : System.Collections.IEnumerable
+    {
+        Application Application { get; }
+        int Count { get; }
+        XlCreator Creator { get; }
+        object Parent { get; }
+        SmartTagAction get_Item(object Index);
+        SmartTagAction get__Default(object Index);
+        [System.Runtime.CompilerServices.IndexerName("IndexerName")] SmartTagAction this[object Index] { get; }
+    }
+}

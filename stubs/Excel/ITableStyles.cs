@@ -1,0 +1,18 @@
+// Stand-in for Excel's interop assembly, derived from the wrappers in src/.
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Vbe.Interop;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface ITableStyles : System.Collections.IEnumerable
+    {
+        TableStyle Add(string TableStyleName);
+        Application Application { get; }
+        int Count { get; }
+        XlCreator Creator { get; }
+        TableStyle Item(object Index);
+        object Parent { get; }
+        [System.Runtime.CompilerServices.IndexerName("IndexerName")] TableStyle this[object Index] { get; }
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for Excel's interop assembly, derived from the wrappers in src/.
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Vbe.Interop;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface IXmlNamespace
+    {
+        Application Application { get; }
+        XlCreator Creator { get; }
+        object Parent { get; }
+        string Prefix { get; }
+        string Uri { get; }
+        string _Default { get; }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for Excel's interop assembly, derived from the wrappers in src/.
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Vbe.Interop;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface IconCriteria : System.Collections.IEnumerable
+    {
+        int Count { get; }
+        IconCriterion get_Item(object Index);
+        [System.Runtime.CompilerServices.IndexerName("IndexerName")] IconCriterion this[object Index] { get; }
+    }
+}

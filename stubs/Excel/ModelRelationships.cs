@@ -1,0 +1,19 @@
+// Stand-in for Excel's interop assembly, derived from the wrappers in src/.
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Vbe.Interop;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface ModelRelationships
+    {
+        ModelRelationship Add(ModelTableColumn ForeignKeyColumn, ModelTableColumn PrimaryKeyColumn);
+        Application Application { get; }
+        int Count { get; }
+        XlCreator Creator { get; }
+        System.Collections.IEnumerator GetEnumerator();
+        ModelRelationship Item(object Index);
+        object Parent { get; }
+        [System.Runtime.CompilerServices.IndexerName("IndexerName")] ModelRelationship this[object Index] { get; }
+    }
+}

@@ -1,0 +1,19 @@
+// Stand-in for Excel's interop assembly, derived from the wrappers in src/.
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Vbe.Interop;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface SeriesLines
+    {
+        Application Application { get; }
+        Border Border { get; }
+        XlCreator Creator { get; }
+        object Delete();
+        ChartFormat Format { get; }
+        string Name { get; }
+        object Parent { get; }
+        object Select();
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for Excel's interop assembly, derived from the wrappers in src/.
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Vbe.Interop;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface ShapeNode
+    {
+        object Application { get; }
+        int Creator { get; }
+        MsoEditingType EditingType { get; }
+        object Parent { get; }
+        object Points { get; }
+        MsoSegmentType SegmentType { get; }
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for Excel's interop assembly, derived from the wrappers in src/.
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Vbe.Interop;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface SmartTagOptions
+    {
+        Application Application { get; }
+        XlCreator Creator { get; }
+        XlSmartTagDisplayMode DisplaySmartTags { get; set; }
+        bool EmbedSmartTags { get; set; }
+        object Parent { get; }
+    }
+}

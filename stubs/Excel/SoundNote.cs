@@ -1,0 +1,18 @@
+// Stand-in for Excel's interop assembly, derived from the wrappers in src/.
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Vbe.Interop;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface SoundNote
+    {
+        Application Application { get; }
+        XlCreator Creator { get; }
+        object Delete();
+        object Import(string Filename);
+        object Parent { get; }
+        object Play();
+        object Record();
+    }
+}

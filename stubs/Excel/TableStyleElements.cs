@@ -1,0 +1,18 @@
+// Stand-in for Excel's interop assembly, derived from the wrappers in src/.
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Vbe.Interop;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface TableStyleElements
+    {
+        Application Application { get; }
+        int Count { get; }
+        XlCreator Creator { get; }
+        System.Collections.IEnumerator GetEnumerator();
+        TableStyleElement Item(XlTableStyleElementType Index);
+        object Parent { get; }
+        [System.Runtime.CompilerServices.IndexerName("IndexerName")] TableStyleElement this[XlTableStyleElementType Index] { get; }
+    }
+}

@@ -1,0 +1,18 @@
+// Stand-in for Excel's interop assembly, derived from the wrappers in src/.
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Vbe.Interop;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface UsedObjects : System.Collections.IEnumerable
+    {
+        Application Application { get; }
+        int Count { get; }
+        XlCreator Creator { get; }
+        object Parent { get; }
+        object get_Item(object Index);
+        object get__Default(object Index);
+        [System.Runtime.CompilerServices.IndexerName("IndexerName")] object this[object Index] { get; }
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for Excel's interop assembly, derived from the wrappers in src/.
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Vbe.Interop;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    public interface WorksheetDataConnection
+    {
+        Application Application { get; }
+        object CommandText { get; set; }
+        XlCmdType CommandType { get; set; }
+        object Connection { get; }
+        XlCreator Creator { get; }
+        object Parent { get; }
+    }
+}
