@@ -113,6 +113,6 @@ namespace ExcelBandage
         /// Start and Length are unwrapped before the call. The result is cast to Characters, so
         /// Resolve must return that type here.
         /// </summary>
-        public Microsoft.Office.Interop.Excel.Characters get_Characters(object Start, object Length) { Start = Unwrap(Start); Length = Unwrap(Length);  return (Microsoft.Office.Interop.Excel.Characters)Resolve(wrappedObject.get_Characters(Start, Length)); }
+        public Microsoft.Office.Interop.Excel.Characters get_Characters(object Start, object Length) { Start = Unwrap(Start); Length = Unwrap(Length);  return Retry(() => (Microsoft.Office.Interop.Excel.Characters)Resolve(wrappedObject.get_Characters(Start, Length))); }
     }
 }

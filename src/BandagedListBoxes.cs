@@ -1516,12 +1516,6 @@ namespace ExcelBandage
 			}
 		}
 
-		/// <summary>
-		/// This indexed accessor and the three after it test num for zero before decrementing.
-		/// Failures 1 to 10 each sleep 50 ms and bring num from 10 down to 0, and only the 11th
-		/// failure rethrows. That gives at most 11 attempts and about 500 ms of added waiting, one
-		/// more than the other members.
-		/// </summary>
 		public object get_List(object Index)
 		{
 			Index = ExcelBandageBase.Unwrap(Index);
@@ -1536,13 +1530,10 @@ namespace ExcelBandage
 				}
 				catch (COMException ex)
 				{
-					// Because num is checked before it is decremented here, the uint can never
-					// wrap below zero. The throw happens while num is still 0.
-					if (ex.ErrorCode != -2146777998 || num == 0U)
+					if (ex.ErrorCode != -2146777998 || (num -= 1U) == 0U)
 					{
 						throw;
 					}
-					num -= 1U;
 					Thread.Sleep(50);
 				}
 			}
@@ -1567,11 +1558,10 @@ namespace ExcelBandage
 				}
 				catch (COMException ex)
 				{
-					if (ex.ErrorCode != -2146777998 || num == 0U)
+					if (ex.ErrorCode != -2146777998 || (num -= 1U) == 0U)
 					{
 						throw;
 					}
-					num -= 1U;
 					Thread.Sleep(50);
 				}
 			}
@@ -1595,11 +1585,10 @@ namespace ExcelBandage
 				}
 				catch (COMException ex)
 				{
-					if (ex.ErrorCode != -2146777998 || num == 0U)
+					if (ex.ErrorCode != -2146777998 || (num -= 1U) == 0U)
 					{
 						throw;
 					}
-					num -= 1U;
 					Thread.Sleep(50);
 				}
 			}
@@ -1607,7 +1596,7 @@ namespace ExcelBandage
 		}
 
 		/// <summary>
-		/// Same 11-attempt loop as get_List. Only Index passes through Unwrap; value does not.
+		/// Only Index passes through Unwrap; value does not.
 		/// </summary>
 		public void set_Selected(object Index, object value)
 		{
@@ -1622,11 +1611,10 @@ namespace ExcelBandage
 				}
 				catch (COMException ex)
 				{
-					if (ex.ErrorCode != -2146777998 || num == 0U)
+					if (ex.ErrorCode != -2146777998 || (num -= 1U) == 0U)
 					{
 						throw;
 					}
-					num -= 1U;
 					Thread.Sleep(50);
 				}
 			}
