@@ -1970,6 +1970,8 @@ namespace ExcelBandage
 
 		public object get_List(object Index)
 		{
+			Index = ExcelBandageBase.Unwrap(Index);
+
 			uint counter = 10;
 			object result;
 
@@ -1977,8 +1979,6 @@ namespace ExcelBandage
 			{
 				try
 				{
-					// Index is passed to the wrapped call as received, without going through
-					// Unwrap.
 					result = ExcelBandageBase.Resolve(wrappedObject.get_List(Index));
 					break;
 				}
@@ -1999,6 +1999,8 @@ namespace ExcelBandage
 
 		public void set_List(object Index, object value)
 		{
+			Index = ExcelBandageBase.Unwrap(Index);
+
 			uint counter = 10;
 
 
@@ -2006,8 +2008,8 @@ namespace ExcelBandage
 			{
 				try
 				{
-					// Both Index and value reach the wrapped call as received. A busy failure
-					// repeats the assignment with the same pair.
+					// value reaches the wrapped call as received. A busy failure repeats the
+					// assignment with the same pair.
 					wrappedObject.set_List(Index, value);
 
 					break;
@@ -2029,6 +2031,8 @@ namespace ExcelBandage
 
 		public object get_Selected(object Index)
 		{
+			Index = ExcelBandageBase.Unwrap(Index);
+
 			uint counter = 10;
 			object result;
 
@@ -2058,6 +2062,8 @@ namespace ExcelBandage
 
 		public void set_Selected(object Index, object value)
 		{
+			Index = ExcelBandageBase.Unwrap(Index);
+
 			uint counter = 10;
 
 
