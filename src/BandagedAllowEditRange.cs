@@ -191,9 +191,9 @@ namespace ExcelBandage
                 {
                     try
                     {
-                        // A wrapped Range assigned here reaches the COM object still wrapped,
-                        // since the setter does not unwrap it.
-                        wrappedObject.Range = value;
+                        // A wrapped Range assigned here is unwrapped before it reaches the COM
+                        // object.
+                        wrappedObject.Range = (Range)Unwrap(value);
                         break;
                     }
                     catch (System.Runtime.InteropServices.COMException e)
