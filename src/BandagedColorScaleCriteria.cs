@@ -133,9 +133,9 @@ namespace ExcelBandage
 		/// The explicit default member routes through the indexer, so it shares the same unwrap and
 		/// retry logic.
 		/// </summary>
-		Excel.ColorScaleCriterion Excel.ColorScaleCriteria.get__Default(object Index)
+		Excel.ColorScaleCriterion Excel.ColorScaleCriteria.this[object Index]
 {
-    return this[Index];
+    get { return this[Index]; }
 }
 
 	}

@@ -9,7 +9,6 @@ namespace Microsoft.Office.Interop.Excel
     {
         int Count { get; }
         ColorScaleCriterion get_Item(object Index);
-        ColorScaleCriterion get__Default(object Index);
         [System.Runtime.CompilerServices.IndexerName("IndexerName")] ColorScaleCriterion this[object Index] { get; }
     }
 }
