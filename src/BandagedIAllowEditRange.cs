@@ -85,9 +85,9 @@ namespace ExcelBandage
 				uint retries = 10;
 				while (true)
 				{
-					// Range is assigned as given, without Unwrap, while Add in the collection
+					// Range is unwrapped before assignment, as Add in the collection
 					// wrapper unwraps its Range argument.
-					try { wrappedObject.Range = value; } 
+					try { wrappedObject.Range = (Excel.Range)Unwrap(value); } 
 					catch (COMException ex) { const int VBA_E_IGNORE = unchecked((int)0x800AC472); if (ex.ErrorCode == VBA_E_IGNORE) { if (--retries == 0) { throw; } Thread.Sleep( 50 ); continue; } throw; }
 					break;
 				}
