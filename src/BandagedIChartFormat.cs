@@ -26,7 +26,7 @@ TryAgain:
       {
         return (Microsoft.Office.Interop.Excel.Application)Resolve(wrappedObject.Application);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -48,7 +48,7 @@ TryAgain:
       {
         return (Microsoft.Office.Interop.Excel.XlCreator)Resolve(wrappedObject.Creator);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -70,7 +70,7 @@ TryAgain:
       {
         return Resolve(wrappedObject.Parent);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -94,7 +94,7 @@ TryAgain:
         // objects, so compare them with Equals rather than by reference.
         return (Microsoft.Office.Interop.Excel.FillFormat)Resolve(wrappedObject.Fill);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -118,7 +118,7 @@ TryAgain:
         // cast after Resolve must match that assembly's interface.
         return (Microsoft.Office.Core.GlowFormat)Resolve(wrappedObject.Glow);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -140,7 +140,7 @@ TryAgain:
       {
         return (Microsoft.Office.Interop.Excel.LineFormat)Resolve(wrappedObject.Line);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -162,7 +162,7 @@ TryAgain:
       {
         return (Microsoft.Office.Interop.Excel.PictureFormat)Resolve(wrappedObject.PictureFormat);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -184,7 +184,7 @@ TryAgain:
       {
         return (Microsoft.Office.Interop.Excel.ShadowFormat)Resolve(wrappedObject.Shadow);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -206,7 +206,7 @@ TryAgain:
       {
         return (Microsoft.Office.Core.SoftEdgeFormat)Resolve(wrappedObject.SoftEdge);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -230,7 +230,7 @@ TryAgain:
         // fetching it; later calls on the result rely on its own wrapper.
         return (Microsoft.Office.Interop.Excel.TextFrame2)Resolve(wrappedObject.TextFrame2);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -252,7 +252,7 @@ TryAgain:
       {
         return (Microsoft.Office.Interop.Excel.ThreeDFormat)Resolve(wrappedObject.ThreeD);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -274,7 +274,7 @@ TryAgain:
       {
         return (Microsoft.Office.Interop.Excel.Adjustments)Resolve(wrappedObject.Adjustments);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -300,7 +300,7 @@ TryAgain:
       {
         return (Microsoft.Office.Core.MsoAutoShapeType)Resolve(wrappedObject.AutoShapeType);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -320,7 +320,7 @@ TryAgain:
         // The last rejection propagates to the caller.
         wrappedObject.AutoShapeType = value;
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
