@@ -111,15 +111,15 @@ namespace ExcelBandage {
             }
         }
         /// <summary>
-        /// This is unboxed as a plain int, so it throws if the wrapped property gives back a value
-        /// that is not a boxed int.
+        /// This is unboxed as an XlParameterDataType, so it throws if the wrapped property gives back
+        /// a value that is not a boxed value of that enum or its underlying int.
         /// </summary>
-        public int DataType {
+        public Excel.XlParameterDataType DataType {
             get {
                 uint retryCount = 10;
                 while (true) {
                     try {
-                        return (int) Resolve(wrappedObject.DataType);
+                        return (Excel.XlParameterDataType) Resolve(wrappedObject.DataType);
                     }
                     catch (COMException ex) {
                         if (ex.ErrorCode == -2146777998) {

@@ -9,7 +9,7 @@ namespace Microsoft.Office.Interop.Excel
     {
         Application Application { get; }
         XlCreator Creator { get; }
-        int DataType { get; }
+        XlParameterDataType DataType { get; }
         string Name { get; }
         object Parent { get; }
     }
