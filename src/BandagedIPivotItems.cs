@@ -109,7 +109,7 @@ namespace ExcelBandage
         /// <summary>
         /// A class "Entry point"
         /// </summary>
-        public IEnumerator GetEnumerator()
+        public System.Collections.IEnumerator GetEnumerator()
         {
             // Enumeration does not retry. A busy error raised while iterating reaches the caller
             // on the first failure.
