@@ -233,9 +233,9 @@ namespace ExcelBandage
          /// retry loop.
          /// </summary>
          [System.Runtime.CompilerServices.SpecialName]
-         Excel.PivotCell Excel.IPivotLineCells.get__Default(object Index)
+         Excel.PivotCell Excel.IPivotLineCells.this[object Index]
          {
-             return this[Index];
+             get { return this[Index]; }
          }
 	}
 

@@ -13,7 +13,6 @@ namespace Microsoft.Office.Interop.Excel
         bool Full { get; }
         object Parent { get; }
         PivotCell get_Item(object Index);
-        PivotCell get__Default(object Index);
         [System.Runtime.CompilerServices.IndexerName("IndexerName")] PivotCell this[object Index] { get; }
     }
 }
