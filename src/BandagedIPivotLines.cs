@@ -206,10 +206,9 @@ namespace ExcelBandage
          /// Forwards the interface's default member to the indexer, which keeps the unwrap and
          /// retry in one place.
          /// </summary>
-         [System.Runtime.CompilerServices.SpecialName]
-         Excel.PivotLine Excel.IPivotLines.get__Default(object Index)
+         Excel.PivotLine Excel.IPivotLines.this[object Index]
          {
-             return this[Index];
+             get { return this[Index]; }
          }
 	}
 

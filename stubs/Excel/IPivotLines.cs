@@ -12,7 +12,6 @@ namespace Microsoft.Office.Interop.Excel
         XlCreator Creator { get; }
         object Parent { get; }
         PivotLine get_Item(object Index);
-        PivotLine get__Default(object Index);
         [System.Runtime.CompilerServices.IndexerName("IndexerName")] PivotLine this[object Index] { get; }
     }
 }
