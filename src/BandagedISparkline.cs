@@ -202,8 +202,8 @@ namespace ExcelBandage
                 }
             }
 
-            // The assigned Range is not unwrapped, unlike ModifyLocation, so the value goes to the
-            // interop object exactly as given.
+            // The assigned Range is unwrapped, like in ModifyLocation, so the interop object never
+            // receives a wrapper.
             set
             {
                 uint retryNumber = 10;
@@ -211,7 +211,7 @@ namespace ExcelBandage
                 retry:
                 try
                 {
-                    wrappedObject.Location = value;
+                    wrappedObject.Location = (Range)Unwrap(value);
                 }
                 catch (COMException ex)
                 {
