@@ -342,10 +342,12 @@ namespace ExcelBandage
                 }
             }
 
-            // Unlike the methods, the setter does not unwrap value. A wrapped Range assigned here
-            // goes to the interop object as is.
+            // Like the methods, the setter unwraps value first. A wrapped Range assigned here
+            // never reaches the interop object.
             set
             {
+                value = (Range)Unwrap(value);
+
                 uint retryNumber = 10;
 
                 retry:
