@@ -266,8 +266,8 @@ namespace ExcelBandage
                 {
                     try
                     {
-                        // value goes to the COM property without an Unwrap step.
-                        this.wrappedObject.Location = value;
+                        // value is unwrapped before it goes to the COM property.
+                        this.wrappedObject.Location = (Microsoft.Office.Interop.Excel.Range)Unwrap(value);
                     }
                     catch (COMException exception)
                     {
