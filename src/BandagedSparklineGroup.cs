@@ -430,8 +430,8 @@ namespace ExcelBandage
                 {
                     try
                     {
-                        // Setters pass value straight to the COM property, with no Unwrap step.
-                        this.wrappedObject.Location = value;
+                        // The value goes through Unwrap so the COM property receives the raw Range.
+                        this.wrappedObject.Location = (Microsoft.Office.Interop.Excel.Range)Unwrap(value);
                     }
                     catch (COMException exception)
                     {
