@@ -562,9 +562,12 @@ namespace ExcelBandage
         /// Explicit interface implementation. Calls made through IPivotTableChangeList's default
         /// member go through the retrying indexer instead of straight to the wrapped object.
         /// </summary>
-        ValueChange IPivotTableChangeList.get__Default(object Index)
+        ValueChange IPivotTableChangeList.this[object Index]
         {
-            return this[Index];
+            get
+            {
+                return this[Index];
+            }
         }
 
         /// <summary>

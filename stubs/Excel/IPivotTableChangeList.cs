@@ -13,7 +13,6 @@ namespace Microsoft.Office.Interop.Excel
         XlCreator Creator { get; }
         object Parent { get; }
         ValueChange get_Item(object Index);
-        ValueChange get__Default(object Index);
         [System.Runtime.CompilerServices.IndexerName("IndexerName")] ValueChange this[object Index] { get; }
     }
 }
