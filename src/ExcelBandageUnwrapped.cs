@@ -1125,7 +1125,7 @@ namespace ExcelBandage
                 {
                     try
                     {
-                        wrappedObject.Location = value;
+                        wrappedObject.Location = (Excel.Range)Unwrap(value);
                         return;
                     }
                     catch (COMException cx)
@@ -1472,7 +1472,7 @@ namespace ExcelBandage
                 {
                     try
                     {
-                        wrappedObject.Location = value;
+                        wrappedObject.Location = (Excel.Range)Unwrap(value);
                         return;
                     }
                     catch (COMException cx)
