@@ -30,7 +30,7 @@ TryAgain:
     {
       return (Microsoft.Office.Interop.Excel.ColorStop)Resolve(wrappedObject.Add(Position));
     }
-    catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+    catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
     {
       // Decrementing before the test means the tenth rejection reaches zero and is rethrown
       // unchanged. Any other COM error skips the filter and is never retried.
@@ -52,7 +52,7 @@ TryAgain:
     {
       return (Microsoft.Office.Interop.Excel.ColorStop)Resolve(wrappedObject.Item(Index));
     }
-    catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+    catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
     {
       if (--attempts == 0u)
       {
@@ -87,7 +87,7 @@ TryAgain:
     {
       wrappedObject.Clear();
     }
-    catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+    catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
     {
       if (--attempts == 0u)
       {
@@ -110,7 +110,7 @@ TryAgain:
       {
         return (Microsoft.Office.Interop.Excel.Application)Resolve(wrappedObject.Application);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -132,7 +132,7 @@ TryAgain:
       {
         return (Microsoft.Office.Interop.Excel.XlCreator)Resolve(wrappedObject.Creator);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -154,7 +154,7 @@ TryAgain:
       {
         return Resolve(wrappedObject.Parent);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -176,7 +176,7 @@ TryAgain:
       {
         return (int)Resolve(wrappedObject.Count);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -204,7 +204,7 @@ TryAgain:
       {
         return (Microsoft.Office.Interop.Excel.ColorStop)Resolve(wrappedObject[Index]);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {

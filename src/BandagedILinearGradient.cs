@@ -27,7 +27,7 @@ TryAgain:
       {
         return (Microsoft.Office.Interop.Excel.Application)Resolve(wrappedObject.Application);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -49,7 +49,7 @@ TryAgain:
       {
         return (Microsoft.Office.Interop.Excel.XlCreator)Resolve(wrappedObject.Creator);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -71,7 +71,7 @@ TryAgain:
       {
         return Resolve(wrappedObject.Parent);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -95,7 +95,7 @@ TryAgain:
         // busy-retry behaviour.
         return (Microsoft.Office.Interop.Excel.ColorStops)Resolve(wrappedObject.ColorStops);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -121,7 +121,7 @@ TryAgain:
       {
         return (double)Resolve(wrappedObject.Degree);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -141,7 +141,7 @@ TryAgain:
         // was rejected, the retry writes the same value again.
         wrappedObject.Degree = value;
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {

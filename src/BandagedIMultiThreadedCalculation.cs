@@ -23,7 +23,7 @@ TryAgain:
       {
         return (Microsoft.Office.Interop.Excel.Application)Resolve(wrappedObject.Application);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -45,7 +45,7 @@ TryAgain:
       {
         return (Microsoft.Office.Interop.Excel.XlCreator)Resolve(wrappedObject.Creator);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -67,7 +67,7 @@ TryAgain:
       {
         return Resolve(wrappedObject.Parent);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -95,7 +95,7 @@ TryAgain:
         // bool input or the cast fails.
         return (bool)Resolve(wrappedObject.Enabled);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -113,7 +113,7 @@ TryAgain:
       {
         wrappedObject.Enabled = value;
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -135,7 +135,7 @@ TryAgain:
       {
         return (Microsoft.Office.Interop.Excel.XlThreadMode)Resolve(wrappedObject.ThreadMode);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -155,7 +155,7 @@ TryAgain:
         // them, so the resulting combination is whatever Excel makes of the sequence.
         wrappedObject.ThreadMode = value;
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -177,7 +177,7 @@ TryAgain:
       {
         return (int)Resolve(wrappedObject.ThreadCount);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -197,7 +197,7 @@ TryAgain:
         // given, and any rejection other than busy is not retried.
         wrappedObject.ThreadCount = value;
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {

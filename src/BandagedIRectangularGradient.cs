@@ -27,7 +27,7 @@ TryAgain:
       {
         return (Microsoft.Office.Interop.Excel.Application)Resolve(wrappedObject.Application);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -49,7 +49,7 @@ TryAgain:
       {
         return (Microsoft.Office.Interop.Excel.XlCreator)Resolve(wrappedObject.Creator);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -71,7 +71,7 @@ TryAgain:
       {
         return Resolve(wrappedObject.Parent);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -93,7 +93,7 @@ TryAgain:
       {
         return (Microsoft.Office.Interop.Excel.ColorStops)Resolve(wrappedObject.ColorStops);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -121,7 +121,7 @@ TryAgain:
         // Resolve hands back a boxed double for a double input.
         return (double)Resolve(wrappedObject.RectangleTop);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -141,7 +141,7 @@ TryAgain:
         // than Bottom are passed straight to Excel.
         wrappedObject.RectangleTop = value;
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -163,7 +163,7 @@ TryAgain:
       {
         return (double)Resolve(wrappedObject.RectangleBottom);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -181,7 +181,7 @@ TryAgain:
       {
         wrappedObject.RectangleBottom = value;
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -207,7 +207,7 @@ TryAgain:
       {
         return (double)Resolve(wrappedObject.RectangleLeft);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -225,7 +225,7 @@ TryAgain:
       {
         wrappedObject.RectangleLeft = value;
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -247,7 +247,7 @@ TryAgain:
       {
         return (double)Resolve(wrappedObject.RectangleRight);
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
@@ -265,7 +265,7 @@ TryAgain:
       {
         wrappedObject.RectangleRight = value;
       }
-      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* RPC_E_CALL_REJECTED */)
+      catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998 /* VBA_E_IGNORE */)
       {
         if (--attempts == 0u)
         {
