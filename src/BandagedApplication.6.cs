@@ -1490,7 +1490,7 @@ namespace ExcelBandage
                 {
                     try
                     {
-                        ((Microsoft.Office.Interop.Excel._Application)(this.wrappedObject)).FindFormat = value;
+                        ((Microsoft.Office.Interop.Excel._Application)(this.wrappedObject)).FindFormat = (Microsoft.Office.Interop.Excel.CellFormat)Unwrap(value);
                     }
                     catch (System.Runtime.InteropServices.COMException ex)
                     {
@@ -1548,7 +1548,7 @@ namespace ExcelBandage
                 {
                     try
                     {
-                        ((Microsoft.Office.Interop.Excel._Application)(this.wrappedObject)).ReplaceFormat = value;
+                        ((Microsoft.Office.Interop.Excel._Application)(this.wrappedObject)).ReplaceFormat = (Microsoft.Office.Interop.Excel.CellFormat)Unwrap(value);
                     }
                     catch (System.Runtime.InteropServices.COMException ex)
                     {

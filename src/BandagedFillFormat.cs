@@ -371,7 +371,7 @@ namespace ExcelBandage
                 } while (true);
                 return result;
             }
-            // value goes to the wrapped object as received. A busy error restarts the whole
+            // value is unwrapped before it goes to the wrapped object. A busy error restarts the whole
             // assignment.
             set
             {
@@ -380,7 +380,7 @@ namespace ExcelBandage
                 {
                     try
                     {
-                        wrappedObject.BackColor = value;
+                        wrappedObject.BackColor = (ColorFormat)Unwrap(value);
                         break;
                     }
                     catch (COMException x)
@@ -426,7 +426,7 @@ namespace ExcelBandage
                 {
                     try
                     {
-                        wrappedObject.ForeColor = value;
+                        wrappedObject.ForeColor = (ColorFormat)Unwrap(value);
                         break;
                     }
                     catch (COMException x)

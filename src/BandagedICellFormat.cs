@@ -192,9 +192,8 @@ namespace ExcelBandage
                 {
                     try
                     {
-                        // The value is handed over as given, without Unwrap. Whatever the caller
-                        // passes reaches the interop setter unchanged.
-                        wrappedObject.Borders = value;
+                        // The value is unwrapped, so the interop setter never receives a wrapper.
+                        wrappedObject.Borders = (Microsoft.Office.Interop.Excel.Borders)Unwrap(value);
                         break;
                     }
                     catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998)
@@ -241,7 +240,7 @@ namespace ExcelBandage
                 {
                     try
                     {
-                        wrappedObject.Font = value;
+                        wrappedObject.Font = (Microsoft.Office.Interop.Excel.Font)Unwrap(value);
                         break;
                     }
                     catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998)
@@ -287,7 +286,7 @@ namespace ExcelBandage
                 {
                     try
                     {
-                        wrappedObject.Interior = value;
+                        wrappedObject.Interior = (Microsoft.Office.Interop.Excel.Interior)Unwrap(value);
                         break;
                     }
                     catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998)

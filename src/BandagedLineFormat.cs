@@ -191,9 +191,8 @@ namespace ExcelBandage
                 {
                     try
                     {
-                        // The value is passed through as given and is not unwrapped. The COM call
-                        // receives whatever object the caller supplied, wrapper or raw.
-                        wrappedObject.BackColor = value;
+                        // The value is unwrapped, so the COM call receives the raw object.
+                        wrappedObject.BackColor = (Microsoft.Office.Interop.Excel.ColorFormat)Unwrap(value);
                         break;
                     }
                     catch (COMException ex) when (ex.ErrorCode == -2146777998)
@@ -619,7 +618,7 @@ namespace ExcelBandage
                 {
                     try
                     {
-                        wrappedObject.ForeColor = value;
+                        wrappedObject.ForeColor = (Microsoft.Office.Interop.Excel.ColorFormat)Unwrap(value);
                         break;
                     }
                     catch (COMException ex) when (ex.ErrorCode == -2146777998)

@@ -242,7 +242,7 @@ namespace ExcelBandage
 				{
 					try
 					{
-						wrappedObject.ForeColor = value;
+						wrappedObject.ForeColor = (global::Microsoft.Office.Interop.Excel.ColorFormat)Unwrap(value);
 					}
 					catch (global::System.Runtime.InteropServices.COMException ex)
 					{

@@ -486,7 +486,7 @@ namespace ExcelBandage
                     {
                         // The object the caller passed is assigned directly, without going through
                         // Resolve.
-                        wrappedObject.FindFormat = value;
+                        wrappedObject.FindFormat = (Microsoft.Office.Interop.Excel.CellFormat)Unwrap(value);
                         break;
                     }
                     catch (System.Runtime.InteropServices.COMException e)
@@ -535,7 +535,7 @@ namespace ExcelBandage
                     {
                         // The object the caller passed is assigned directly, without going through
                         // Resolve.
-                        wrappedObject.ReplaceFormat = value;
+                        wrappedObject.ReplaceFormat = (Microsoft.Office.Interop.Excel.CellFormat)Unwrap(value);
                         break;
                     }
                     catch (System.Runtime.InteropServices.COMException e)

@@ -168,7 +168,7 @@ namespace ExcelBandage {
                 for ( ;; ) {
                     // ReSharper disable once RedundantCatchClause
                     try {
-                        wrappedObject.Borders = (Microsoft.Office.Interop.Excel.Borders) value;
+                        wrappedObject.Borders = (Microsoft.Office.Interop.Excel.Borders)Unwrap(value);
                         // Setters return nothing, so this break is the only way out of the loop
                         // after a successful assignment.
                         break;
@@ -210,7 +210,7 @@ namespace ExcelBandage {
                 for ( ;; ) {
                     // ReSharper disable once RedundantCatchClause
                     try {
-                        wrappedObject.Font = (Microsoft.Office.Interop.Excel.Font) value;
+                        wrappedObject.Font = (Microsoft.Office.Interop.Excel.Font)Unwrap(value);
                         break;
                     }
                     catch (COMException x) {
@@ -250,7 +250,7 @@ namespace ExcelBandage {
                 for ( ;; ) {
                     // ReSharper disable once RedundantCatchClause
                     try {
-                        wrappedObject.Interior = (Microsoft.Office.Interop.Excel.Interior) value;
+                        wrappedObject.Interior = (Microsoft.Office.Interop.Excel.Interior)Unwrap(value);
                         break;
                     }
                     catch (COMException x) {

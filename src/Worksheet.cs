@@ -339,8 +339,7 @@ namespace ExcelBandage
                     }
                 }
             }
-            // The value is assigned as given, without Unwrap. If it is a wrapper rather than a raw
-            // Range, it is handed to the application as the wrapper itself.
+            // The value is unwrapped, so the application receives the raw Range.
             set
             {
                 uint remainingTries = 10;
@@ -348,7 +347,7 @@ namespace ExcelBandage
                 {
                     try
                     {
-                        wrappedObject.Location = value;
+                        wrappedObject.Location = (Excel.Range)Unwrap(value);
                     }
                     catch (COMException exception)
                     {
@@ -699,7 +698,7 @@ namespace ExcelBandage
                 {
                     try
                     {
-                        wrappedObject.Location = value;
+                        wrappedObject.Location = (Excel.Range)Unwrap(value);
                     }
                     catch (COMException exception)
                     {
