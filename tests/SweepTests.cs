@@ -84,9 +84,9 @@ public class SweepTests
         // The bool arguments spell a different pattern in each story, so swapped ones show.
         var types = parameters.Select(p => p.ParameterType.IsByRef ? p.ParameterType.GetElementType() : p.ParameterType).ToArray();
         object[] expected = parameters.Select((p, i) => p.IsOut ? null : types[i] == typeof(bool) ? ((i + 1) >> story & 1) == 1 : Fresh(types[i])).ToArray();
-        // Wrappers are passed where a wrapper of the type exists, except for a setter's value:
-        // every wrapper passes that on as given, never unwrapped.
-        object[] args = expected.Select((raw, i) => member.Name.StartsWith("set_") && i == parameters.Length - 1 ? raw
+        // Wrappers are passed where a wrapper of the type exists; a setter's value is wrapped only
+        // where it is typed as an Excel object.
+        object[] args = expected.Select((raw, i) => member.Name.StartsWith("set_") && i == parameters.Length - 1 && types[i] == typeof(object) ? raw
             : WrapperOver(raw, types[i])).ToArray();
         var error = new COMException("failed", OtherError);
         recorder.BoolAnswer = story == 0;
