@@ -85,10 +85,10 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
+                    const int VBA_E_IGNORE = -2146777998;
                     // Only the host's "retry later" result is retried. Every other COMException is
                     // rethrown on the first attempt.
-                    if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                    if (ex.ErrorCode == VBA_E_IGNORE)
                     {
                         // The counter is decremented before the test, so the tenth busy failure
                         // rethrows without a further sleep.
@@ -129,8 +129,8 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
-                    if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                    const int VBA_E_IGNORE = -2146777998;
+                    if (ex.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--tries == 0)
                         {
@@ -170,8 +170,8 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
-                        if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                        const int VBA_E_IGNORE = -2146777998;
+                        if (ex.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--tries == 0)
                             {
@@ -211,8 +211,8 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
-                        if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                        const int VBA_E_IGNORE = -2146777998;
+                        if (ex.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--tries == 0)
                             {
@@ -252,8 +252,8 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
-                        if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                        const int VBA_E_IGNORE = -2146777998;
+                        if (ex.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--tries == 0)
                             {
@@ -293,8 +293,8 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
-                        if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                        const int VBA_E_IGNORE = -2146777998;
+                        if (ex.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--tries == 0)
                             {
@@ -335,8 +335,8 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
-                        if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                        const int VBA_E_IGNORE = -2146777998;
+                        if (ex.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--tries == 0)
                             {
@@ -378,8 +378,8 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
-                        if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                        const int VBA_E_IGNORE = -2146777998;
+                        if (ex.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--tries == 0)
                             {
@@ -415,8 +415,8 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
-                        if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                        const int VBA_E_IGNORE = -2146777998;
+                        if (ex.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--tries == 0)
                             {
@@ -457,8 +457,8 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
-                        if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                        const int VBA_E_IGNORE = -2146777998;
+                        if (ex.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--tries == 0)
                             {
@@ -494,8 +494,8 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
-                        if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                        const int VBA_E_IGNORE = -2146777998;
+                        if (ex.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--tries == 0)
                             {
@@ -536,8 +536,8 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
-                        if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                        const int VBA_E_IGNORE = -2146777998;
+                        if (ex.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--tries == 0)
                             {
@@ -572,8 +572,8 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
-                        if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                        const int VBA_E_IGNORE = -2146777998;
+                        if (ex.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--tries == 0)
                             {

@@ -96,10 +96,10 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
+                    const int VBA_E_IGNORE = -2146777998;
                     // Only the host's "retry later" result is retried. Other failures, such as
                     // invalid source arguments, are rethrown at once.
-                    if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                    if (ex.ErrorCode == VBA_E_IGNORE)
                     {
                         // The counter is decremented first, so the tenth busy failure rethrows
                         // without a further sleep.
@@ -170,8 +170,8 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
-                    if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                    const int VBA_E_IGNORE = -2146777998;
+                    if (ex.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--tries == 0)
                         {
@@ -211,8 +211,8 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
-                        if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                        const int VBA_E_IGNORE = -2146777998;
+                        if (ex.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--tries == 0)
                             {
@@ -252,8 +252,8 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
-                        if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                        const int VBA_E_IGNORE = -2146777998;
+                        if (ex.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--tries == 0)
                             {
@@ -293,8 +293,8 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
-                        if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                        const int VBA_E_IGNORE = -2146777998;
+                        if (ex.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--tries == 0)
                             {
@@ -334,8 +334,8 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
-                        if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                        const int VBA_E_IGNORE = -2146777998;
+                        if (ex.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--tries == 0)
                             {
@@ -379,8 +379,8 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
-                        if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                        const int VBA_E_IGNORE = -2146777998;
+                        if (ex.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--tries == 0)
                             {
@@ -422,8 +422,8 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
-                    if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                    const int VBA_E_IGNORE = -2146777998;
+                    if (ex.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--tries == 0)
                         {

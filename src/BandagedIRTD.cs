@@ -81,9 +81,9 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
+                    const int VBA_E_IGNORE = -2146777998;
                     // Any failure other than "retry later" is passed straight to the caller.
-                    if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                    if (ex.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--tries == 0)
                         {
@@ -122,8 +122,8 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
-                    if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                    const int VBA_E_IGNORE = -2146777998;
+                    if (ex.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--tries == 0)
                         {
@@ -163,8 +163,8 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
-                        if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                        const int VBA_E_IGNORE = -2146777998;
+                        if (ex.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--tries == 0)
                             {
@@ -200,8 +200,8 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
-                        if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                        const int VBA_E_IGNORE = -2146777998;
+                        if (ex.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--tries == 0)
                             {

@@ -83,10 +83,10 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
+                    const int VBA_E_IGNORE = -2146777998;
                     // Only the host's "retry later" result is retried. Other COM failures are
                     // rethrown at once.
-                    if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                    if (ex.ErrorCode == VBA_E_IGNORE)
                     {
                         // Because the counter is decremented before the test, the tenth busy
                         // failure is rethrown without a further sleep.
@@ -128,8 +128,8 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
-                        if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                        const int VBA_E_IGNORE = -2146777998;
+                        if (ex.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--tries == 0)
                             {
@@ -170,8 +170,8 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
-                        if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                        const int VBA_E_IGNORE = -2146777998;
+                        if (ex.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--tries == 0)
                             {
@@ -207,8 +207,8 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
-                        if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                        const int VBA_E_IGNORE = -2146777998;
+                        if (ex.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--tries == 0)
                             {

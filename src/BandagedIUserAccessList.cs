@@ -91,11 +91,11 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
+                    const int VBA_E_IGNORE = -2146777998;
                     // Only the "busy, retry later" result is retried. Any other COM failure, and
                     // any exception that is not a COMException, reaches the caller on the first
                     // attempt.
-                    if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                    if (ex.ErrorCode == VBA_E_IGNORE)
                     {
                         // The counter is decremented before it is tested, so the tenth busy
                         // failure rethrows rather than sleeping again.
@@ -142,8 +142,8 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
-                    if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                    const int VBA_E_IGNORE = -2146777998;
+                    if (ex.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--tries == 0)
                         {
@@ -202,8 +202,8 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
-                        if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                        const int VBA_E_IGNORE = -2146777998;
+                        if (ex.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--tries == 0)
                             {
@@ -246,8 +246,8 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
-                    if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                    const int VBA_E_IGNORE = -2146777998;
+                    if (ex.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--tries == 0)
                         {
@@ -292,8 +292,8 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        const int RPC_E_SERVERCALL_RETRYLATER = -2146777998;
-                        if (ex.ErrorCode == RPC_E_SERVERCALL_RETRYLATER)
+                        const int VBA_E_IGNORE = -2146777998;
+                        if (ex.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--tries == 0)
                             {

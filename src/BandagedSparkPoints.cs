@@ -50,7 +50,7 @@ namespace ExcelBandage
 
         #region Properties
 
-        /// <summary>Excel Interopt Wrapper around get Application.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around get Application.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <returns>Returns as type BandagedExcel.Application unless object is out of bounds in which case Excel.Application</returns>
         public Microsoft.Office.Interop.Excel.Application Application
         {
@@ -89,7 +89,7 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around get Creator.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around get Creator.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <returns>Returns as type Excel.XlCreator</returns>
         public Microsoft.Office.Interop.Excel.XlCreator Creator
         {
@@ -122,7 +122,7 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around get Parent.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around get Parent.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <returns>Returns as type BandagedExcel.Range, BandagedExcel.Workbook, BandagedExcel.Worksheet unless object is out of bounds in which case System.Object</returns>
         public object Parent
         {
@@ -155,7 +155,7 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around get Negative.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around get Negative.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <returns>Returns as type BandagedExcel.SparkColor</returns>
         public Microsoft.Office.Interop.Excel.SparkColor Negative
         {
@@ -189,7 +189,7 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around get Markers.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around get Markers.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <returns>Returns as type BandagedExcel.SparkColor</returns>
         public Microsoft.Office.Interop.Excel.SparkColor Markers
         {
@@ -222,7 +222,7 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around get Highpoint.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around get Highpoint.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <returns>Returns as type BandagedExcel.SparkColor</returns>
         public Microsoft.Office.Interop.Excel.SparkColor Highpoint
         {
@@ -255,7 +255,7 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around get Lowpoint.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around get Lowpoint.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <returns>Returns as type BandagedExcel.SparkColor</returns>
         public Microsoft.Office.Interop.Excel.SparkColor Lowpoint
         {
@@ -287,7 +287,7 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around get Firstpoint.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around get Firstpoint.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <returns>Returns as type BandagedExcel.SparkColor</returns>
         public Microsoft.Office.Interop.Excel.SparkColor Firstpoint
         {
@@ -320,7 +320,7 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around get Lastpoint.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around get Lastpoint.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <returns>Returns as type BandagedExcel.SparkColor</returns>
         public Microsoft.Office.Interop.Excel.SparkColor Lastpoint
         {

@@ -51,7 +51,7 @@ namespace ExcelBandage
 
         #region Methods
 
-        /// <summary>Excel Interopt Wrapper around ModifyLocation.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around ModifyLocation.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <param name="Range">RANGE as RefersTo(see Microsoft Docs)</param>
         public void ModifyLocation(Microsoft.Office.Interop.Excel.Range Range)
         {
@@ -91,7 +91,7 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around ModifySourceData.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around ModifySourceData.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <param name="Formula">RANGE as RefersTo(see Microsoft Docs)</param>
         public void ModifySourceData(string Formula)
         {
@@ -129,7 +129,7 @@ namespace ExcelBandage
 
         #region Properties
 
-        /// <summary>Excel Interopt Wrapper around get Application.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around get Application.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <returns>Returns as type BandagedExcel.Application unless object is out of bounds in which case Excel.Application</returns>
         public Microsoft.Office.Interop.Excel.Application Application
         {
@@ -162,7 +162,7 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around get Creator.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around get Creator.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <returns>Returns as type Excel.XlCreator</returns>
         public Microsoft.Office.Interop.Excel.XlCreator Creator
         {
@@ -195,7 +195,7 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around get Parent.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around get Parent.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <returns>Returns as type BandagedExcel.Range, BandagedExcel.Workbook, BandagedExcel.Worksheet unless object is out of bounds in which case System.Object</returns>
         public object Parent
         {
@@ -227,9 +227,9 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around get Location.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around get Location.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <returns>Returns as type BandagedExcel.Range unless object is out of bounds in which case Excel.Range</returns>
-        /// <remarks>Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</remarks>
+        /// <remarks>Includes retry for specific transient Excel COM error VBA_E_IGNORE.</remarks>
         public Microsoft.Office.Interop.Excel.Range Location
         {
             get
@@ -290,9 +290,9 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around get SourceData.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around get SourceData.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <returns>Returns as type System.String unless object is out of bounds in which case System.Object</returns>
-        /// <remarks>Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</remarks>
+        /// <remarks>Includes retry for specific transient Excel COM error VBA_E_IGNORE.</remarks>
         public string SourceData
         {
             get

@@ -67,7 +67,7 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around ModifyLocation.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around ModifyLocation.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <param name="Location">RANGE as RefersTo(see Microsoft Docs)</param>
         public void ModifyLocation(Microsoft.Office.Interop.Excel.Range Location)
         {
@@ -116,7 +116,7 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around ModifySourceData.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around ModifySourceData.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <param name="SourceData">RANGE as RefersTo(see Microsoft Docs)</param>
         public void ModifySourceData(string SourceData)
         {
@@ -153,7 +153,7 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around Modify.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around Modify.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <param name="Location">RANGE as RefersTo(see Microsoft Docs)</param>
         /// <param name="SourceData">RANGE as RefersTo(see Microsoft Docs)</param>
         public void Modify(Microsoft.Office.Interop.Excel.Range Location, string SourceData)
@@ -190,7 +190,7 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around ModifyDateRange.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around ModifyDateRange.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <param name="DateRange">RANGE as RefersTo(see Microsoft Docs)</param>
         public void ModifyDateRange(string DateRange)
         {
@@ -221,7 +221,7 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around Delete.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around Delete.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         public void Delete()
         {
             // Delete takes no arguments, so there is nothing to unwrap. The same ten-attempt
@@ -257,7 +257,7 @@ namespace ExcelBandage
 
         #region Properties
 
-        /// <summary>Excel Interopt Wrapper around get Application.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around get Application.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <returns>Returns as type BandagedExcel.Application unless object is out of bounds in which case Excel.Application</returns>
         public Microsoft.Office.Interop.Excel.Application Application
         {
@@ -291,7 +291,7 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around get Creator.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around get Creator.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <returns>Returns as type Excel.XlCreator</returns>
         public Microsoft.Office.Interop.Excel.XlCreator Creator
         {
@@ -324,7 +324,7 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around get Parent.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around get Parent.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <returns>Returns as type BandagedExcel.Range, BandagedExcel.Workbook, BandagedExcel.Worksheet unless object is out of bounds in which case System.Object</returns>
         public object Parent
         {
@@ -357,7 +357,7 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around get Count.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around get Count.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <returns>Returns as type System.Int32 unless object is out of bounds in which case System.Object</returns>
         public int Count
         {
@@ -390,9 +390,9 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around get Location.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around get Location.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <returns>Returns as type BandagedExcel.Range unless object is out of bounds in which case Excel.Range</returns>
-        /// <remarks>Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</remarks>
+        /// <remarks>Includes retry for specific transient Excel COM error VBA_E_IGNORE.</remarks>
         public Microsoft.Office.Interop.Excel.Range Location
         {
             get
@@ -454,9 +454,9 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around get SourceData.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around get SourceData.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <returns>Returns as type System.String unless object is out of bounds in which case System.Object</returns>
-        /// <remarks>Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</remarks>
+        /// <remarks>Includes retry for specific transient Excel COM error VBA_E_IGNORE.</remarks>
         public string SourceData
         {
             get
@@ -518,9 +518,9 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around get DateRange.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around get DateRange.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <returns>Returns as type System.String unless object is out of bounds in which case System.Object</returns>
-        /// <remarks>Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</remarks>
+        /// <remarks>Includes retry for specific transient Excel COM error VBA_E_IGNORE.</remarks>
         public string DateRange
         {
             get
@@ -580,9 +580,9 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around get Type.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around get Type.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <returns>Returns as type Excel.XlSparkType</returns>
-        /// <remarks>Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</remarks>
+        /// <remarks>Includes retry for specific transient Excel COM error VBA_E_IGNORE.</remarks>
         public Microsoft.Office.Interop.Excel.XlSparkType Type
         {
             get
@@ -644,7 +644,7 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around get SeriesColor.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around get SeriesColor.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <returns>Returns as type BandagedExcel.FormatColor</returns>
         public Microsoft.Office.Interop.Excel.FormatColor SeriesColor
         {
@@ -677,7 +677,7 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around get Points.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around get Points.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <returns>Returns as type BandagedExcel.SparkPoints</returns>
         public Microsoft.Office.Interop.Excel.SparkPoints Points
         {
@@ -709,7 +709,7 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around get Axes.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around get Axes.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <returns>Returns as type BandagedExcel.SparkAxes</returns>
         public Microsoft.Office.Interop.Excel.SparkAxes Axes
         {
@@ -741,7 +741,7 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around get DisplayBlanksAs.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around get DisplayBlanksAs.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <returns>Returns as type Excel.XlDisplayBlanksAs</returns>
         public Microsoft.Office.Interop.Excel.XlDisplayBlanksAs DisplayBlanksAs
         {
@@ -802,7 +802,7 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around get DisplayHidden.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around get DisplayHidden.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <returns>Returns as type System.Boolean</returns>
         public bool DisplayHidden
         {
@@ -863,7 +863,7 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around get LineWeight.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around get LineWeight.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <returns>Returns as type System.Single unless object is out of bounds in which case System.Object</returns>
         public object LineWeight
         {
@@ -926,7 +926,7 @@ namespace ExcelBandage
             }
         }
 
-        /// <summary>Excel Interopt Wrapper around get PlotBy.  Includes retry for specific transient Excel COM error RPC_E_SERVERCALL_RETRYLATER.</summary>
+        /// <summary>Excel Interopt Wrapper around get PlotBy.  Includes retry for specific transient Excel COM error VBA_E_IGNORE.</summary>
         /// <returns>Returns as type Excel.XlSparklineRowCol</returns>
         public Microsoft.Office.Interop.Excel.XlSparklineRowCol PlotBy
         {
