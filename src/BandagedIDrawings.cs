@@ -18,7 +18,7 @@ namespace ExcelBandage
 		/// compared against COMException.ErrorCode, and it is the only error code the loops below
 		/// treat as retryable.
 		/// </summary>
-		private const int VBERR_CALL_REJECTED = -2146777998;
+		private const int VBA_E_IGNORE = -2146777998;
 
 		private IDrawings wrappedObject;
 
@@ -58,7 +58,7 @@ namespace ExcelBandage
 				}
 				catch (COMException e)
 				{
-					if (e.ErrorCode == VBERR_CALL_REJECTED)
+					if (e.ErrorCode == VBA_E_IGNORE)
 					{
 						// When this reaches zero, the original COMException is rethrown with its
 						// stack trace intact.
@@ -93,7 +93,7 @@ namespace ExcelBandage
 				}
 				catch (COMException e)
 				{
-					if (e.ErrorCode == VBERR_CALL_REJECTED)
+					if (e.ErrorCode == VBA_E_IGNORE)
 					{
 						if (--retries == 0)
 							throw;
@@ -118,7 +118,7 @@ namespace ExcelBandage
 				}
 				catch (COMException e)
 				{
-					if (e.ErrorCode == VBERR_CALL_REJECTED)
+					if (e.ErrorCode == VBA_E_IGNORE)
 					{
 						if (--retries == 0)
 							throw;
@@ -149,7 +149,7 @@ namespace ExcelBandage
 				}
 				catch (COMException e)
 				{
-					if (e.ErrorCode == VBERR_CALL_REJECTED)
+					if (e.ErrorCode == VBA_E_IGNORE)
 					{
 						if (--retries == 0)
 							throw;
@@ -174,7 +174,7 @@ namespace ExcelBandage
 				}
 				catch (COMException e)
 				{
-					if (e.ErrorCode == VBERR_CALL_REJECTED)
+					if (e.ErrorCode == VBA_E_IGNORE)
 					{
 						if (--retries == 0)
 							throw;
@@ -201,7 +201,7 @@ namespace ExcelBandage
 				}
 				catch (COMException e)
 				{
-					if (e.ErrorCode == VBERR_CALL_REJECTED)
+					if (e.ErrorCode == VBA_E_IGNORE)
 					{
 						if (--retries == 0)
 							throw;
@@ -228,7 +228,7 @@ namespace ExcelBandage
 				}
 				catch (COMException e)
 				{
-					if (e.ErrorCode == VBERR_CALL_REJECTED)
+					if (e.ErrorCode == VBA_E_IGNORE)
 					{
 						if (--retries == 0)
 							throw;
@@ -253,7 +253,7 @@ namespace ExcelBandage
 				}
 				catch (COMException e)
 				{
-					if (e.ErrorCode == VBERR_CALL_REJECTED)
+					if (e.ErrorCode == VBA_E_IGNORE)
 					{
 						if (--retries == 0)
 							throw;
@@ -282,7 +282,7 @@ namespace ExcelBandage
 				}
 				catch (COMException e)
 				{
-					if (e.ErrorCode == VBERR_CALL_REJECTED)
+					if (e.ErrorCode == VBA_E_IGNORE)
 					{
 						if (--retries == 0)
 							throw;
@@ -311,7 +311,7 @@ namespace ExcelBandage
 				}
 				catch (COMException e)
 				{
-					if (e.ErrorCode == VBERR_CALL_REJECTED)
+					if (e.ErrorCode == VBA_E_IGNORE)
 					{
 						if (--retries == 0)
 							throw;
@@ -336,7 +336,7 @@ namespace ExcelBandage
 				}
 				catch (COMException e)
 				{
-					if (e.ErrorCode == VBERR_CALL_REJECTED)
+					if (e.ErrorCode == VBA_E_IGNORE)
 					{
 						if (--retries == 0)
 							throw;
@@ -361,7 +361,7 @@ namespace ExcelBandage
 				}
 				catch (COMException e)
 				{
-					if (e.ErrorCode == VBERR_CALL_REJECTED)
+					if (e.ErrorCode == VBA_E_IGNORE)
 					{
 						if (--retries == 0)
 							throw;
@@ -398,7 +398,7 @@ namespace ExcelBandage
 				}
 				catch (COMException e)
 				{
-					if (e.ErrorCode == VBERR_CALL_REJECTED)
+					if (e.ErrorCode == VBA_E_IGNORE)
 					{
 						if (--retries == 0)
 							throw;
@@ -423,7 +423,7 @@ namespace ExcelBandage
 				}
 				catch (COMException e)
 				{
-					if (e.ErrorCode == VBERR_CALL_REJECTED)
+					if (e.ErrorCode == VBA_E_IGNORE)
 					{
 						if (--retries == 0)
 							throw;
@@ -456,7 +456,7 @@ namespace ExcelBandage
 				}
 				catch (COMException e)
 				{
-					if (e.ErrorCode == VBERR_CALL_REJECTED)
+					if (e.ErrorCode == VBA_E_IGNORE)
 					{
 						if (--retries == 0)
 							throw;
@@ -481,7 +481,7 @@ namespace ExcelBandage
 				}
 				catch (COMException e)
 				{
-					if (e.ErrorCode == VBERR_CALL_REJECTED)
+					if (e.ErrorCode == VBA_E_IGNORE)
 					{
 						if (--retries == 0)
 							throw;
@@ -518,7 +518,7 @@ namespace ExcelBandage
 				}
 				catch (COMException e)
 				{
-					if (e.ErrorCode == VBERR_CALL_REJECTED)
+					if (e.ErrorCode == VBA_E_IGNORE)
 					{
 						if (--retries == 0)
 							throw;
@@ -545,7 +545,7 @@ namespace ExcelBandage
 				}
 				catch (COMException e)
 				{
-					if (e.ErrorCode == VBERR_CALL_REJECTED)
+					if (e.ErrorCode == VBA_E_IGNORE)
 					{
 						if (--retries == 0)
 							throw;
@@ -572,7 +572,7 @@ namespace ExcelBandage
 				}
 				catch (COMException e)
 				{
-					if (e.ErrorCode == VBERR_CALL_REJECTED)
+					if (e.ErrorCode == VBA_E_IGNORE)
 					{
 						if (--retries == 0)
 							throw;
@@ -610,7 +610,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -638,7 +638,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -666,7 +666,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -697,7 +697,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -722,7 +722,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -754,7 +754,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -778,7 +778,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -808,7 +808,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -832,7 +832,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -862,7 +862,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -886,7 +886,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -916,7 +916,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -940,7 +940,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -970,7 +970,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -994,7 +994,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1024,7 +1024,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1048,7 +1048,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1078,7 +1078,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1102,7 +1102,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1132,7 +1132,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1156,7 +1156,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1188,7 +1188,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1212,7 +1212,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1244,7 +1244,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1274,7 +1274,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1302,7 +1302,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1326,7 +1326,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1356,7 +1356,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1380,7 +1380,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1410,7 +1410,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1434,7 +1434,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1464,7 +1464,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1488,7 +1488,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1520,7 +1520,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1548,7 +1548,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1572,7 +1572,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1602,7 +1602,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1626,7 +1626,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1656,7 +1656,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1680,7 +1680,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1710,7 +1710,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1734,7 +1734,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1764,7 +1764,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1788,7 +1788,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1818,7 +1818,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1842,7 +1842,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1872,7 +1872,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1896,7 +1896,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1928,7 +1928,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1956,7 +1956,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -1984,7 +1984,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -2008,7 +2008,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -2041,7 +2041,7 @@ namespace ExcelBandage
 					}
 					catch (COMException e)
 					{
-						if (e.ErrorCode == VBERR_CALL_REJECTED)
+						if (e.ErrorCode == VBA_E_IGNORE)
 						{
 							if (--retries == 0)
 								throw;
@@ -2072,7 +2072,7 @@ namespace ExcelBandage
 				}
 				catch (COMException e)
 				{
-					if (e.ErrorCode == VBERR_CALL_REJECTED)
+					if (e.ErrorCode == VBA_E_IGNORE)
 					{
 						if (--retries == 0)
 							throw;

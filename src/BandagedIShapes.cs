@@ -23,7 +23,7 @@ namespace ExcelBandage {
             // Application, or this line throws InvalidCastException and no retry happens.
             return (Microsoft.Office.Interop.Excel.Application)ExcelBandageBase.Resolve(this.wrappedObject.Application);
           } catch (COMException COMException_variable) {
-            if (COMException_variable.ErrorCode == RO_E_BLOCKED_BY_MODAL_DIALOG) {
+            if (COMException_variable.ErrorCode == VBA_E_IGNORE) {
               // Pre-decrement: with MAX_RETRIES = 10, the first failure leaves 9 and sleeps, and
               // the tenth failure reaches 0 and rethrows.
               if (--retryCount == 0) {
@@ -53,7 +53,7 @@ namespace ExcelBandage {
           try {
             return (Microsoft.Office.Interop.Excel.XlCreator)ExcelBandageBase.Resolve(this.wrappedObject.Creator);
           } catch (COMException COMException_variable) {
-            if (COMException_variable.ErrorCode == RO_E_BLOCKED_BY_MODAL_DIALOG) {
+            if (COMException_variable.ErrorCode == VBA_E_IGNORE) {
               if (--retryCount == 0) {
                 throw;
               }
@@ -76,7 +76,7 @@ namespace ExcelBandage {
           try {
             return ExcelBandageBase.Resolve(this.wrappedObject.Parent);
           } catch (COMException COMException_variable) {
-            if (COMException_variable.ErrorCode == RO_E_BLOCKED_BY_MODAL_DIALOG) {
+            if (COMException_variable.ErrorCode == VBA_E_IGNORE) {
               if (--retryCount == 0) {
                 throw;
               }
@@ -101,7 +101,7 @@ namespace ExcelBandage {
             // boxed type throws InvalidCastException, which this catch does not handle.
             return (int)ExcelBandageBase.Resolve(this.wrappedObject.Count);
           } catch (COMException COMException_variable) {
-            if (COMException_variable.ErrorCode == RO_E_BLOCKED_BY_MODAL_DIALOG) {
+            if (COMException_variable.ErrorCode == VBA_E_IGNORE) {
               if (--retryCount == 0) {
                 throw;
               }
@@ -139,7 +139,7 @@ namespace ExcelBandage {
     /// The only HRESULT that triggers a retry. It is compared against COMException.ErrorCode, which
     /// is a signed int, so it has to stay a negative int literal rather than an unsigned hex value.
     /// </summary>
-    private const int RO_E_BLOCKED_BY_MODAL_DIALOG = -2146777998;
+    private const int VBA_E_IGNORE = -2146777998;
     /// <summary>
     /// Fixed pause between attempts, with no backoff. Raising it or MAX_RETRIES lengthens the
     /// worst-case blocking time of every member.
@@ -161,7 +161,7 @@ namespace ExcelBandage {
           // objects are stripped first so that it only ever receives raw values.
           return (Microsoft.Office.Interop.Excel.Shape)ExcelBandageBase.Resolve(this.wrappedObject.Item(Index));
         } catch (COMException COMException_variable) {
-          if (COMException_variable.ErrorCode == RO_E_BLOCKED_BY_MODAL_DIALOG) {
+          if (COMException_variable.ErrorCode == VBA_E_IGNORE) {
             if (--retryCount == 0) {
               throw;
             }
@@ -182,7 +182,7 @@ namespace ExcelBandage {
         try {
           return (Microsoft.Office.Interop.Excel.Shape)ExcelBandageBase.Resolve(this.wrappedObject._Default(Index));
         } catch (COMException COMException_variable) {
-          if (COMException_variable.ErrorCode == RO_E_BLOCKED_BY_MODAL_DIALOG) {
+          if (COMException_variable.ErrorCode == VBA_E_IGNORE) {
             if (--retryCount == 0) {
               throw;
             }
@@ -215,7 +215,7 @@ namespace ExcelBandage {
           // one.
           return (Microsoft.Office.Interop.Excel.Shape)ExcelBandageBase.Resolve(this.wrappedObject.AddCallout(Type, Left, Top, Width, Height));
         } catch (COMException COMException_variable) {
-          if (COMException_variable.ErrorCode == RO_E_BLOCKED_BY_MODAL_DIALOG) {
+          if (COMException_variable.ErrorCode == VBA_E_IGNORE) {
             if (--retryCount == 0) {
               throw;
             }
@@ -237,7 +237,7 @@ namespace ExcelBandage {
         try {
           return (Microsoft.Office.Interop.Excel.Shape)ExcelBandageBase.Resolve(this.wrappedObject.AddConnector(Type, BeginX, BeginY, EndX, EndY));
         } catch (COMException COMException_variable) {
-          if (COMException_variable.ErrorCode == RO_E_BLOCKED_BY_MODAL_DIALOG) {
+          if (COMException_variable.ErrorCode == VBA_E_IGNORE) {
             if (--retryCount == 0) {
               throw;
             }
@@ -261,7 +261,7 @@ namespace ExcelBandage {
         try {
           return (Microsoft.Office.Interop.Excel.Shape)ExcelBandageBase.Resolve(this.wrappedObject.AddCurve(SafeArrayOfPoints));
         } catch (COMException COMException_variable) {
-          if (COMException_variable.ErrorCode == RO_E_BLOCKED_BY_MODAL_DIALOG) {
+          if (COMException_variable.ErrorCode == VBA_E_IGNORE) {
             if (--retryCount == 0) {
               throw;
             }
@@ -283,7 +283,7 @@ namespace ExcelBandage {
         try {
           return (Microsoft.Office.Interop.Excel.Shape)ExcelBandageBase.Resolve(this.wrappedObject.AddLabel(Orientation, Left, Top, Width, Height));
         } catch (COMException COMException_variable) {
-          if (COMException_variable.ErrorCode == RO_E_BLOCKED_BY_MODAL_DIALOG) {
+          if (COMException_variable.ErrorCode == VBA_E_IGNORE) {
             if (--retryCount == 0) {
               throw;
             }
@@ -304,7 +304,7 @@ namespace ExcelBandage {
         try {
           return (Microsoft.Office.Interop.Excel.Shape)ExcelBandageBase.Resolve(this.wrappedObject.AddLine(BeginX, BeginY, EndX, EndY));
         } catch (COMException COMException_variable) {
-          if (COMException_variable.ErrorCode == RO_E_BLOCKED_BY_MODAL_DIALOG) {
+          if (COMException_variable.ErrorCode == VBA_E_IGNORE) {
             if (--retryCount == 0) {
               throw;
             }
@@ -331,7 +331,7 @@ namespace ExcelBandage {
           // first attempt took effect.
           return (Microsoft.Office.Interop.Excel.Shape)ExcelBandageBase.Resolve(this.wrappedObject.AddPicture(Filename, LinkToFile, SaveWithDocument, Left, Top, Width, Height));
         } catch (COMException COMException_variable) {
-          if (COMException_variable.ErrorCode == RO_E_BLOCKED_BY_MODAL_DIALOG) {
+          if (COMException_variable.ErrorCode == VBA_E_IGNORE) {
             if (--retryCount == 0) {
               throw;
             }
@@ -349,7 +349,7 @@ namespace ExcelBandage {
         try {
           return (Microsoft.Office.Interop.Excel.Shape)ExcelBandageBase.Resolve(this.wrappedObject.AddPolyline(SafeArrayOfPoints));
         } catch (COMException COMException_variable) {
-          if (COMException_variable.ErrorCode == RO_E_BLOCKED_BY_MODAL_DIALOG) {
+          if (COMException_variable.ErrorCode == VBA_E_IGNORE) {
             if (--retryCount == 0) {
               throw;
             }
@@ -371,7 +371,7 @@ namespace ExcelBandage {
         try {
           return (Microsoft.Office.Interop.Excel.Shape)ExcelBandageBase.Resolve(this.wrappedObject.AddShape(Type, Left, Top, Width, Height));
         } catch (COMException COMException_variable) {
-          if (COMException_variable.ErrorCode == RO_E_BLOCKED_BY_MODAL_DIALOG) {
+          if (COMException_variable.ErrorCode == VBA_E_IGNORE) {
             if (--retryCount == 0) {
               throw;
             }
@@ -396,7 +396,7 @@ namespace ExcelBandage {
         try {
           return (Microsoft.Office.Interop.Excel.Shape)ExcelBandageBase.Resolve(this.wrappedObject.AddTextEffect(PresetTextEffect, Text, FontName, FontSize, FontBold, FontItalic, Left, Top));
         } catch (COMException COMException_variable) {
-          if (COMException_variable.ErrorCode == RO_E_BLOCKED_BY_MODAL_DIALOG) {
+          if (COMException_variable.ErrorCode == VBA_E_IGNORE) {
             if (--retryCount == 0) {
               throw;
             }
@@ -418,7 +418,7 @@ namespace ExcelBandage {
         try {
           return (Microsoft.Office.Interop.Excel.Shape)ExcelBandageBase.Resolve(this.wrappedObject.AddTextbox(Orientation, Left, Top, Width, Height));
         } catch (COMException COMException_variable) {
-          if (COMException_variable.ErrorCode == RO_E_BLOCKED_BY_MODAL_DIALOG) {
+          if (COMException_variable.ErrorCode == VBA_E_IGNORE) {
             if (--retryCount == 0) {
               throw;
             }
@@ -442,7 +442,7 @@ namespace ExcelBandage {
         try {
           return (Microsoft.Office.Interop.Excel.FreeformBuilder)ExcelBandageBase.Resolve(this.wrappedObject.BuildFreeform(EditingType, X1, Y1));
         } catch (COMException COMException_variable) {
-          if (COMException_variable.ErrorCode == RO_E_BLOCKED_BY_MODAL_DIALOG) {
+          if (COMException_variable.ErrorCode == VBA_E_IGNORE) {
             if (--retryCount == 0) {
               throw;
             }
@@ -464,7 +464,7 @@ namespace ExcelBandage {
         try {
           return (Microsoft.Office.Interop.Excel.ShapeRange)ExcelBandageBase.Resolve(this.wrappedObject.get_Range(Index));
         } catch (COMException COMException_variable) {
-          if (COMException_variable.ErrorCode == RO_E_BLOCKED_BY_MODAL_DIALOG) {
+          if (COMException_variable.ErrorCode == VBA_E_IGNORE) {
             if (--retryCount == 0) {
               throw;
             }
@@ -484,7 +484,7 @@ namespace ExcelBandage {
           this.wrappedObject.SelectAll();
           return;
         } catch (COMException COMException_variable) {
-          if (COMException_variable.ErrorCode == RO_E_BLOCKED_BY_MODAL_DIALOG) {
+          if (COMException_variable.ErrorCode == VBA_E_IGNORE) {
             if (--retryCount == 0) {
               throw;
             }
@@ -510,7 +510,7 @@ namespace ExcelBandage {
         try {
           return (Microsoft.Office.Interop.Excel.Shape)ExcelBandageBase.Resolve(this.wrappedObject.AddFormControl(Type, Left, Top, Width, Height));
         } catch (COMException COMException_variable) {
-          if (COMException_variable.ErrorCode == RO_E_BLOCKED_BY_MODAL_DIALOG) {
+          if (COMException_variable.ErrorCode == VBA_E_IGNORE) {
             if (--retryCount == 0) {
               throw;
             }
@@ -542,7 +542,7 @@ namespace ExcelBandage {
         try {
           return (Microsoft.Office.Interop.Excel.Shape)ExcelBandageBase.Resolve(this.wrappedObject.AddOLEObject(ClassType, Filename, Link, DisplayAsIcon, IconFileName, IconIndex, IconLabel, Left, Top, Width, Height));
         } catch (COMException COMException_variable) {
-          if (COMException_variable.ErrorCode == RO_E_BLOCKED_BY_MODAL_DIALOG) {
+          if (COMException_variable.ErrorCode == VBA_E_IGNORE) {
             if (--retryCount == 0) {
               throw;
             }
@@ -564,7 +564,7 @@ namespace ExcelBandage {
         try {
           return (Microsoft.Office.Interop.Excel.Shape)ExcelBandageBase.Resolve(this.wrappedObject.AddDiagram(Type, Left, Top, Width, Height));
         } catch (COMException COMException_variable) {
-          if (COMException_variable.ErrorCode == RO_E_BLOCKED_BY_MODAL_DIALOG) {
+          if (COMException_variable.ErrorCode == VBA_E_IGNORE) {
             if (--retryCount == 0) {
               throw;
             }
@@ -585,7 +585,7 @@ namespace ExcelBandage {
         try {
           return (Microsoft.Office.Interop.Excel.Shape)ExcelBandageBase.Resolve(this.wrappedObject.AddCanvas(Left, Top, Width, Height));
         } catch (COMException COMException_variable) {
-          if (COMException_variable.ErrorCode == RO_E_BLOCKED_BY_MODAL_DIALOG) {
+          if (COMException_variable.ErrorCode == VBA_E_IGNORE) {
             if (--retryCount == 0) {
               throw;
             }
@@ -612,7 +612,7 @@ namespace ExcelBandage {
         try {
           return (Microsoft.Office.Interop.Excel.Shape)ExcelBandageBase.Resolve(this.wrappedObject.AddChart(XlChartType, Left, Top, Width, Height));
         } catch (COMException COMException_variable) {
-          if (COMException_variable.ErrorCode == RO_E_BLOCKED_BY_MODAL_DIALOG) {
+          if (COMException_variable.ErrorCode == VBA_E_IGNORE) {
             if (--retryCount == 0) {
               throw;
             }
@@ -638,7 +638,7 @@ namespace ExcelBandage {
         try {
           return (Microsoft.Office.Interop.Excel.Shape)ExcelBandageBase.Resolve(this.wrappedObject.AddSmartArt(Layout, Left, Top, Width, Height));
         } catch (COMException COMException_variable) {
-          if (COMException_variable.ErrorCode == RO_E_BLOCKED_BY_MODAL_DIALOG) {
+          if (COMException_variable.ErrorCode == VBA_E_IGNORE) {
             if (--retryCount == 0) {
               throw;
             }
@@ -666,7 +666,7 @@ namespace ExcelBandage {
         try {
           return (Microsoft.Office.Interop.Excel.Shape)ExcelBandageBase.Resolve(this.wrappedObject.AddChart2(Style, XlChartType, Left, Top, Width, Height, NewLayout));
         } catch (COMException COMException_variable) {
-          if (COMException_variable.ErrorCode == RO_E_BLOCKED_BY_MODAL_DIALOG) {
+          if (COMException_variable.ErrorCode == VBA_E_IGNORE) {
             if (--retryCount == 0) {
               throw;
             }
@@ -695,7 +695,7 @@ namespace ExcelBandage {
         try {
           return (Microsoft.Office.Interop.Excel.Shape)ExcelBandageBase.Resolve(this.wrappedObject.AddPicture2(Filename, LinkToFile, SaveWithDocument, Left, Top, Width, Height, Compress));
         } catch (COMException COMException_variable) {
-          if (COMException_variable.ErrorCode == RO_E_BLOCKED_BY_MODAL_DIALOG) {
+          if (COMException_variable.ErrorCode == VBA_E_IGNORE) {
             if (--retryCount == 0) {
               throw;
             }

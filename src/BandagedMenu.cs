@@ -8,12 +8,12 @@ using Excel = Microsoft.Office.Interop.Excel;
 namespace ExcelBandage
 {
     /// <summary>
-    /// Wraps a single menu. Each call is retried only for RpcCallRejected, up to ten attempts with
+    /// Wraps a single menu. Each call is retried only for VBA_E_IGNORE, up to ten attempts with
     /// a 50 ms pause between them.
     /// </summary>
     public class BandagedMenu : ExcelBandageBase, Excel.Menu
     {
-        private const int RpcCallRejected = -2146777998;
+        private const int VBA_E_IGNORE = -2146777998;
 
         /// <summary>
         /// Must be set through WrappedObject first, because no member tolerates null.
@@ -59,7 +59,7 @@ namespace ExcelBandage
                 }
                 catch (COMException e)
                 {
-                    if (e.ErrorCode == RpcCallRejected)
+                    if (e.ErrorCode == VBA_E_IGNORE)
                     {
                         retries--;
                         if (retries <= 0) throw;
@@ -82,7 +82,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;
@@ -106,7 +106,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;
@@ -130,7 +130,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;
@@ -155,7 +155,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;
@@ -177,7 +177,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;
@@ -202,7 +202,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;
@@ -224,7 +224,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;
@@ -249,7 +249,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;
@@ -275,7 +275,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;

@@ -8,12 +8,12 @@ using Excel = Microsoft.Office.Interop.Excel;
 namespace ExcelBandage
 {
     /// <summary>
-    /// Wraps a single menu bar. Every member retries calls rejected with RpcCallRejected up to ten
+    /// Wraps a single menu bar. Every member retries calls rejected with VBA_E_IGNORE up to ten
     /// times, 50 ms apart, then rethrows the last exception.
     /// </summary>
     public class BandagedMenuBar : ExcelBandageBase, Excel.MenuBar
     {
-        private const int RpcCallRejected = -2146777998;
+        private const int VBA_E_IGNORE = -2146777998;
 
         /// <summary>
         /// Must be assigned through WrappedObject before use, because no member checks it for null.
@@ -59,7 +59,7 @@ namespace ExcelBandage
                 }
                 catch (COMException e)
                 {
-                    if (e.ErrorCode == RpcCallRejected)
+                    if (e.ErrorCode == VBA_E_IGNORE)
                     {
                         retries--;
                         if (retries <= 0) throw;
@@ -86,7 +86,7 @@ namespace ExcelBandage
                 }
                 catch (COMException e)
                 {
-                    if (e.ErrorCode == RpcCallRejected)
+                    if (e.ErrorCode == VBA_E_IGNORE)
                     {
                         retries--;
                         if (retries <= 0) throw;
@@ -112,7 +112,7 @@ namespace ExcelBandage
                 }
                 catch (COMException e)
                 {
-                    if (e.ErrorCode == RpcCallRejected)
+                    if (e.ErrorCode == VBA_E_IGNORE)
                     {
                         retries--;
                         if (retries <= 0) throw;
@@ -135,7 +135,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;
@@ -159,7 +159,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;
@@ -183,7 +183,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;
@@ -210,7 +210,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;
@@ -235,7 +235,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;
@@ -258,7 +258,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;
@@ -283,7 +283,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;
@@ -309,7 +309,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;

@@ -11,7 +11,7 @@ namespace ExcelBandage
 {
     /// <summary>
     /// Wraps a menu bar collection. Each member forwards to the wrapped object and retries only
-    /// when the error code equals RpcCallRejected. Every other exception propagates unchanged.
+    /// when the error code equals VBA_E_IGNORE. Every other exception propagates unchanged.
     /// </summary>
     public class BandagedMenuBars : ExcelBandageBase, Excel.MenuBars
     {
@@ -19,7 +19,7 @@ namespace ExcelBandage
         /// Compared against COMException.ErrorCode, which is a signed int, so the value is kept as
         /// the negative int form.
         /// </summary>
-        private const int RpcCallRejected = -2146777998;
+        private const int VBA_E_IGNORE = -2146777998;
 
         /// <summary>
         /// Set through WrappedObject. Every member dereferences it without a null check, so it must
@@ -69,7 +69,7 @@ namespace ExcelBandage
                 }
                 catch (COMException e)
                 {
-                    if (e.ErrorCode == RpcCallRejected)
+                    if (e.ErrorCode == VBA_E_IGNORE)
                     {
                         retries--;
                         if (retries <= 0) throw;
@@ -104,7 +104,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;
@@ -128,7 +128,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;
@@ -152,7 +152,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;
@@ -178,7 +178,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;
@@ -211,7 +211,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;
@@ -236,7 +236,7 @@ namespace ExcelBandage
                 }
                 catch (COMException e)
                 {
-                    if (e.ErrorCode == RpcCallRejected)
+                    if (e.ErrorCode == VBA_E_IGNORE)
                     {
                         retries--;
                         if (retries <= 0) throw;

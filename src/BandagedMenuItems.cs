@@ -11,11 +11,11 @@ namespace ExcelBandage
 {
     /// <summary>
     /// Wraps a menu item collection. It also covers adding submenus and uses the shared ten-attempt
-    /// retry on RpcCallRejected.
+    /// retry on VBA_E_IGNORE.
     /// </summary>
     public class BandagedMenuItems : ExcelBandageBase, Excel.MenuItems
     {
-        private const int RpcCallRejected = -2146777998;
+        private const int VBA_E_IGNORE = -2146777998;
 
         /// <summary>
         /// Assigned via WrappedObject. Every member assumes it is non-null.
@@ -67,7 +67,7 @@ namespace ExcelBandage
                 }
                 catch (COMException e)
                 {
-                    if (e.ErrorCode == RpcCallRejected)
+                    if (e.ErrorCode == VBA_E_IGNORE)
                     {
                         retries--;
                         if (retries <= 0) throw;
@@ -97,7 +97,7 @@ namespace ExcelBandage
                 }
                 catch (COMException e)
                 {
-                    if (e.ErrorCode == RpcCallRejected)
+                    if (e.ErrorCode == VBA_E_IGNORE)
                     {
                         retries--;
                         if (retries <= 0) throw;
@@ -131,7 +131,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;
@@ -155,7 +155,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;
@@ -179,7 +179,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;
@@ -204,7 +204,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;
@@ -238,7 +238,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;
@@ -264,7 +264,7 @@ namespace ExcelBandage
                 }
                 catch (COMException e)
                 {
-                    if (e.ErrorCode == RpcCallRejected)
+                    if (e.ErrorCode == VBA_E_IGNORE)
                     {
                         retries--;
                         if (retries <= 0) throw;

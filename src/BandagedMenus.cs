@@ -15,7 +15,7 @@ namespace ExcelBandage
     /// </summary>
     public class BandagedMenus : ExcelBandageBase, Excel.Menus
     {
-        private const int RpcCallRejected = -2146777998;
+        private const int VBA_E_IGNORE = -2146777998;
 
         /// <summary>
         /// Assigned through WrappedObject. Unassigned, every member throws NullReferenceException.
@@ -63,7 +63,7 @@ namespace ExcelBandage
                 }
                 catch (COMException e)
                 {
-                    if (e.ErrorCode == RpcCallRejected)
+                    if (e.ErrorCode == VBA_E_IGNORE)
                     {
                         retries--;
                         if (retries <= 0) throw;
@@ -98,7 +98,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;
@@ -122,7 +122,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;
@@ -146,7 +146,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;
@@ -171,7 +171,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;
@@ -204,7 +204,7 @@ namespace ExcelBandage
                     }
                     catch (COMException e)
                     {
-                        if (e.ErrorCode == RpcCallRejected)
+                        if (e.ErrorCode == VBA_E_IGNORE)
                         {
                             retries--;
                             if (retries <= 0) throw;
@@ -229,7 +229,7 @@ namespace ExcelBandage
                 }
                 catch (COMException e)
                 {
-                    if (e.ErrorCode == RpcCallRejected)
+                    if (e.ErrorCode == VBA_E_IGNORE)
                     {
                         retries--;
                         if (retries <= 0) throw;

@@ -5,7 +5,7 @@ namespace ExcelBandage {
 
     /// <summary>
     /// Wraps one _QueryTable and forwards every member of that interface to it. Each member makes
-    /// its own attempts. A COMException whose ErrorCode equals ERR_RPC_SERVER_BUSY is retried after
+    /// its own attempts. A COMException whose ErrorCode equals VBA_E_IGNORE is retried after
     /// a pause. Every other exception reaches the caller on its first throw, unchanged.
     /// </summary>
     public class Bandaged_QueryTable : ExcelBandageBase, _QueryTable {
@@ -22,7 +22,7 @@ namespace ExcelBandage {
         /// COMException.ErrorCode, which is a signed int, so the value has to be written as a
         /// negative literal.
         /// </summary>
-        private const int ERR_RPC_SERVER_BUSY = -2146777998;
+        private const int VBA_E_IGNORE = -2146777998;
         /// <summary>
         /// The fixed pause between attempts, in milliseconds. It does not grow from one attempt to
         /// the next. With retryCount at 10, a call that stays busy sleeps 9 × 50 = 450 ms in total
@@ -73,7 +73,7 @@ namespace ExcelBandage {
                 } catch (COMException e) {
                     // A COMException with any other ErrorCode skips the retry and is rethrown
                     // immediately.
-                    if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                    if (e.ErrorCode == VBA_E_IGNORE) {
                         // Pre-decrement: the test sees the count after this failure. The tenth
                         // busy failure brings it to 0 and falls through to the throw.
                         if (--failureCounter != 0) {
@@ -110,7 +110,7 @@ namespace ExcelBandage {
                     wrappedObject.SaveAsODC(ODCFileName, Description, Keywords);
                     return;
                 } catch (COMException e) {
-                    if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                    if (e.ErrorCode == VBA_E_IGNORE) {
                         if (--failureCounter != 0) {
                             System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                             continue;
@@ -132,7 +132,7 @@ namespace ExcelBandage {
                     wrappedObject.CancelRefresh();
                     return;
                 } catch (COMException e) {
-                    if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                    if (e.ErrorCode == VBA_E_IGNORE) {
                         if (--failureCounter != 0) {
                             System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                             continue;
@@ -154,7 +154,7 @@ namespace ExcelBandage {
                     wrappedObject.Delete();
                     return;
                 } catch (COMException e) {
-                    if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                    if (e.ErrorCode == VBA_E_IGNORE) {
                         if (--failureCounter != 0) {
                             System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                             continue;
@@ -182,7 +182,7 @@ namespace ExcelBandage {
                     var result = (bool)ExcelBandageBase.Resolve((object)wrappedObject.Refresh(BackgroundQuery));
                     return result;
                 } catch (COMException e) {
-                    if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                    if (e.ErrorCode == VBA_E_IGNORE) {
                         if (--failureCounter != 0) {
                             System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                             continue;
@@ -206,7 +206,7 @@ namespace ExcelBandage {
                         var result = (Application)ExcelBandageBase.Resolve(wrappedObject.Application);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -230,7 +230,7 @@ namespace ExcelBandage {
                         var result = (XlCreator)ExcelBandageBase.Resolve((object)wrappedObject.Creator);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -254,7 +254,7 @@ namespace ExcelBandage {
                         var result = ExcelBandageBase.Resolve((object)wrappedObject.Parent);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -278,7 +278,7 @@ namespace ExcelBandage {
                         var result = (string)ExcelBandageBase.Resolve(wrappedObject.Name);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -298,7 +298,7 @@ namespace ExcelBandage {
                         wrappedObject.Name = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -322,7 +322,7 @@ namespace ExcelBandage {
                         var result = (bool)ExcelBandageBase.Resolve((object)wrappedObject.FieldNames);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -342,7 +342,7 @@ namespace ExcelBandage {
                         wrappedObject.FieldNames = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -365,7 +365,7 @@ namespace ExcelBandage {
                         var result = (bool)ExcelBandageBase.Resolve((object)wrappedObject.RowNumbers);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -383,7 +383,7 @@ namespace ExcelBandage {
                         wrappedObject.RowNumbers = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -407,7 +407,7 @@ namespace ExcelBandage {
                         var result = (bool)ExcelBandageBase.Resolve((object)wrappedObject.FillAdjacentFormulas);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -425,7 +425,7 @@ namespace ExcelBandage {
                         wrappedObject.FillAdjacentFormulas = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -449,7 +449,7 @@ namespace ExcelBandage {
                         var result = (bool)ExcelBandageBase.Resolve((object)wrappedObject.HasAutoFormat);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -467,7 +467,7 @@ namespace ExcelBandage {
                         wrappedObject.HasAutoFormat = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -491,7 +491,7 @@ namespace ExcelBandage {
                         var result = (bool)ExcelBandageBase.Resolve((object)wrappedObject.RefreshOnFileOpen);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -509,7 +509,7 @@ namespace ExcelBandage {
                         wrappedObject.RefreshOnFileOpen = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -533,7 +533,7 @@ namespace ExcelBandage {
                         var result = (bool)ExcelBandageBase.Resolve((object)wrappedObject.Refreshing);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -557,7 +557,7 @@ namespace ExcelBandage {
                         var result = (bool)ExcelBandageBase.Resolve((object)wrappedObject.FetchedRowOverflow);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -581,7 +581,7 @@ namespace ExcelBandage {
                         var result = (bool)ExcelBandageBase.Resolve((object)wrappedObject.BackgroundQuery);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -600,7 +600,7 @@ namespace ExcelBandage {
                         wrappedObject.BackgroundQuery = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -624,7 +624,7 @@ namespace ExcelBandage {
                         var result = (XlCellInsertionMode)ExcelBandageBase.Resolve((object)wrappedObject.RefreshStyle);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -642,7 +642,7 @@ namespace ExcelBandage {
                         wrappedObject.RefreshStyle = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -665,7 +665,7 @@ namespace ExcelBandage {
                         var result = (bool)ExcelBandageBase.Resolve((object)wrappedObject.EnableRefresh);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -683,7 +683,7 @@ namespace ExcelBandage {
                         wrappedObject.EnableRefresh = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -706,7 +706,7 @@ namespace ExcelBandage {
                         var result = (bool)ExcelBandageBase.Resolve((object)wrappedObject.SavePassword);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -724,7 +724,7 @@ namespace ExcelBandage {
                         wrappedObject.SavePassword = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -748,7 +748,7 @@ namespace ExcelBandage {
                         var result = (Range)ExcelBandageBase.Resolve(wrappedObject.Destination);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -772,7 +772,7 @@ namespace ExcelBandage {
                         var result = ExcelBandageBase.Resolve((object)wrappedObject.Connection);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -792,7 +792,7 @@ namespace ExcelBandage {
                         wrappedObject.Connection = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -815,7 +815,7 @@ namespace ExcelBandage {
                         var result = ExcelBandageBase.Resolve((object)wrappedObject.Sql);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -835,7 +835,7 @@ namespace ExcelBandage {
                         wrappedObject.Sql = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -858,7 +858,7 @@ namespace ExcelBandage {
                         var result = (string)ExcelBandageBase.Resolve(wrappedObject.PostText);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -876,7 +876,7 @@ namespace ExcelBandage {
                         wrappedObject.PostText = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -900,7 +900,7 @@ namespace ExcelBandage {
                         var result = (Range)ExcelBandageBase.Resolve(wrappedObject.ResultRange);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -924,7 +924,7 @@ namespace ExcelBandage {
                         var result = (Parameters)ExcelBandageBase.Resolve(wrappedObject.Parameters);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -948,7 +948,7 @@ namespace ExcelBandage {
                         var result = ExcelBandageBase.Resolve((object)wrappedObject.Recordset);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -966,7 +966,7 @@ namespace ExcelBandage {
                         wrappedObject.Recordset = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -989,7 +989,7 @@ namespace ExcelBandage {
                         var result = (bool)ExcelBandageBase.Resolve((object)wrappedObject.SaveData);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1007,7 +1007,7 @@ namespace ExcelBandage {
                         wrappedObject.SaveData = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1030,7 +1030,7 @@ namespace ExcelBandage {
                         var result = (bool)ExcelBandageBase.Resolve((object)wrappedObject.TablesOnlyFromHTML);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1048,7 +1048,7 @@ namespace ExcelBandage {
                         wrappedObject.TablesOnlyFromHTML = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1071,7 +1071,7 @@ namespace ExcelBandage {
                         var result = (bool)ExcelBandageBase.Resolve((object)wrappedObject.EnableEditing);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1089,7 +1089,7 @@ namespace ExcelBandage {
                         wrappedObject.EnableEditing = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1113,7 +1113,7 @@ namespace ExcelBandage {
                         var result = (int)ExcelBandageBase.Resolve((object)wrappedObject.TextFilePlatform);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1131,7 +1131,7 @@ namespace ExcelBandage {
                         wrappedObject.TextFilePlatform = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1155,7 +1155,7 @@ namespace ExcelBandage {
                         var result = (int)ExcelBandageBase.Resolve((object)wrappedObject.TextFileStartRow);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1173,7 +1173,7 @@ namespace ExcelBandage {
                         wrappedObject.TextFileStartRow = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1197,7 +1197,7 @@ namespace ExcelBandage {
                         var result = (XlTextParsingType)ExcelBandageBase.Resolve((object)wrappedObject.TextFileParseType);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1215,7 +1215,7 @@ namespace ExcelBandage {
                         wrappedObject.TextFileParseType = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1238,7 +1238,7 @@ namespace ExcelBandage {
                         var result = (XlTextQualifier)ExcelBandageBase.Resolve((object)wrappedObject.TextFileTextQualifier);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1256,7 +1256,7 @@ namespace ExcelBandage {
                         wrappedObject.TextFileTextQualifier = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1279,7 +1279,7 @@ namespace ExcelBandage {
                         var result = (bool)ExcelBandageBase.Resolve((object)wrappedObject.TextFileConsecutiveDelimiter);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1297,7 +1297,7 @@ namespace ExcelBandage {
                         wrappedObject.TextFileConsecutiveDelimiter = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1320,7 +1320,7 @@ namespace ExcelBandage {
                         var result = (bool)ExcelBandageBase.Resolve((object)wrappedObject.TextFileTabDelimiter);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1338,7 +1338,7 @@ namespace ExcelBandage {
                         wrappedObject.TextFileTabDelimiter = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1361,7 +1361,7 @@ namespace ExcelBandage {
                         var result = (bool)ExcelBandageBase.Resolve((object)wrappedObject.TextFileSemicolonDelimiter);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1379,7 +1379,7 @@ namespace ExcelBandage {
                         wrappedObject.TextFileSemicolonDelimiter = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1403,7 +1403,7 @@ namespace ExcelBandage {
                         var result = (bool)ExcelBandageBase.Resolve((object)wrappedObject.TextFileCommaDelimiter);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1421,7 +1421,7 @@ namespace ExcelBandage {
                         wrappedObject.TextFileCommaDelimiter = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1444,7 +1444,7 @@ namespace ExcelBandage {
                         var result = (bool)ExcelBandageBase.Resolve((object)wrappedObject.TextFileSpaceDelimiter);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1462,7 +1462,7 @@ namespace ExcelBandage {
                         wrappedObject.TextFileSpaceDelimiter = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1486,7 +1486,7 @@ namespace ExcelBandage {
                         var result = (string)ExcelBandageBase.Resolve(wrappedObject.TextFileOtherDelimiter);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1504,7 +1504,7 @@ namespace ExcelBandage {
                         wrappedObject.TextFileOtherDelimiter = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1528,7 +1528,7 @@ namespace ExcelBandage {
                         var result = ExcelBandageBase.Resolve((object)wrappedObject.TextFileColumnDataTypes);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1546,7 +1546,7 @@ namespace ExcelBandage {
                         wrappedObject.TextFileColumnDataTypes = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1570,7 +1570,7 @@ namespace ExcelBandage {
                         var result = ExcelBandageBase.Resolve((object)wrappedObject.TextFileFixedColumnWidths);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1588,7 +1588,7 @@ namespace ExcelBandage {
                         wrappedObject.TextFileFixedColumnWidths = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1611,7 +1611,7 @@ namespace ExcelBandage {
                         var result = (bool)ExcelBandageBase.Resolve((object)wrappedObject.PreserveColumnInfo);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1629,7 +1629,7 @@ namespace ExcelBandage {
                         wrappedObject.PreserveColumnInfo = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1652,7 +1652,7 @@ namespace ExcelBandage {
                         var result = (bool)ExcelBandageBase.Resolve((object)wrappedObject.PreserveFormatting);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1670,7 +1670,7 @@ namespace ExcelBandage {
                         wrappedObject.PreserveFormatting = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1693,7 +1693,7 @@ namespace ExcelBandage {
                         var result = (bool)ExcelBandageBase.Resolve((object)wrappedObject.AdjustColumnWidth);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1711,7 +1711,7 @@ namespace ExcelBandage {
                         wrappedObject.AdjustColumnWidth = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1735,7 +1735,7 @@ namespace ExcelBandage {
                         var result = ExcelBandageBase.Resolve((object)wrappedObject.CommandText);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1753,7 +1753,7 @@ namespace ExcelBandage {
                         wrappedObject.CommandText = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1777,7 +1777,7 @@ namespace ExcelBandage {
                         var result = (XlCmdType)ExcelBandageBase.Resolve((object)wrappedObject.CommandType);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1795,7 +1795,7 @@ namespace ExcelBandage {
                         wrappedObject.CommandType = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1818,7 +1818,7 @@ namespace ExcelBandage {
                         var result = (bool)ExcelBandageBase.Resolve((object)wrappedObject.TextFilePromptOnRefresh);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1836,7 +1836,7 @@ namespace ExcelBandage {
                         wrappedObject.TextFilePromptOnRefresh = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1859,7 +1859,7 @@ namespace ExcelBandage {
                         var result = (XlQueryType)ExcelBandageBase.Resolve((object)wrappedObject.QueryType);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1882,7 +1882,7 @@ namespace ExcelBandage {
                         var result = (bool)ExcelBandageBase.Resolve((object)wrappedObject.MaintainConnection);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1900,7 +1900,7 @@ namespace ExcelBandage {
                         wrappedObject.MaintainConnection = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1924,7 +1924,7 @@ namespace ExcelBandage {
                         var result = (string)ExcelBandageBase.Resolve(wrappedObject.TextFileDecimalSeparator);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1942,7 +1942,7 @@ namespace ExcelBandage {
                         wrappedObject.TextFileDecimalSeparator = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1966,7 +1966,7 @@ namespace ExcelBandage {
                         var result = (string)ExcelBandageBase.Resolve(wrappedObject.TextFileThousandsSeparator);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -1984,7 +1984,7 @@ namespace ExcelBandage {
                         wrappedObject.TextFileThousandsSeparator = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2008,7 +2008,7 @@ namespace ExcelBandage {
                         var result = (int)ExcelBandageBase.Resolve((object)wrappedObject.RefreshPeriod);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2026,7 +2026,7 @@ namespace ExcelBandage {
                         wrappedObject.RefreshPeriod = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2050,7 +2050,7 @@ namespace ExcelBandage {
                         var result = (XlWebSelectionType)ExcelBandageBase.Resolve((object)wrappedObject.WebSelectionType);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2068,7 +2068,7 @@ namespace ExcelBandage {
                         wrappedObject.WebSelectionType = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2091,7 +2091,7 @@ namespace ExcelBandage {
                         var result = (XlWebFormatting)ExcelBandageBase.Resolve((object)wrappedObject.WebFormatting);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2109,7 +2109,7 @@ namespace ExcelBandage {
                         wrappedObject.WebFormatting = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2132,7 +2132,7 @@ namespace ExcelBandage {
                         var result = (string)ExcelBandageBase.Resolve(wrappedObject.WebTables);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2150,7 +2150,7 @@ namespace ExcelBandage {
                         wrappedObject.WebTables = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2173,7 +2173,7 @@ namespace ExcelBandage {
                         var result = (bool)ExcelBandageBase.Resolve((object)wrappedObject.WebPreFormattedTextToColumns);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2191,7 +2191,7 @@ namespace ExcelBandage {
                         wrappedObject.WebPreFormattedTextToColumns = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2214,7 +2214,7 @@ namespace ExcelBandage {
                         var result = (bool)ExcelBandageBase.Resolve((object)wrappedObject.WebSingleBlockTextImport);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2232,7 +2232,7 @@ namespace ExcelBandage {
                         wrappedObject.WebSingleBlockTextImport = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2255,7 +2255,7 @@ namespace ExcelBandage {
                         var result = (bool)ExcelBandageBase.Resolve((object)wrappedObject.WebDisableDateRecognition);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2273,7 +2273,7 @@ namespace ExcelBandage {
                         wrappedObject.WebDisableDateRecognition = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2296,7 +2296,7 @@ namespace ExcelBandage {
                         var result = (bool)ExcelBandageBase.Resolve((object)wrappedObject.WebConsecutiveDelimitersAsOne);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2314,7 +2314,7 @@ namespace ExcelBandage {
                         wrappedObject.WebConsecutiveDelimitersAsOne = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2337,7 +2337,7 @@ namespace ExcelBandage {
                         var result = (bool)ExcelBandageBase.Resolve((object)wrappedObject.WebDisableRedirections);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2355,7 +2355,7 @@ namespace ExcelBandage {
                         wrappedObject.WebDisableRedirections = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2379,7 +2379,7 @@ namespace ExcelBandage {
                         var result = ExcelBandageBase.Resolve((object)wrappedObject.EditWebPage);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2397,7 +2397,7 @@ namespace ExcelBandage {
                         wrappedObject.EditWebPage = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2421,7 +2421,7 @@ namespace ExcelBandage {
                         var result = (string)ExcelBandageBase.Resolve(wrappedObject.SourceConnectionFile);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2439,7 +2439,7 @@ namespace ExcelBandage {
                         wrappedObject.SourceConnectionFile = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2463,7 +2463,7 @@ namespace ExcelBandage {
                         var result = (string)ExcelBandageBase.Resolve(wrappedObject.SourceDataFile);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2481,7 +2481,7 @@ namespace ExcelBandage {
                         wrappedObject.SourceDataFile = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2505,7 +2505,7 @@ namespace ExcelBandage {
                         var result = (XlRobustConnect)ExcelBandageBase.Resolve((object)wrappedObject.RobustConnect);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2523,7 +2523,7 @@ namespace ExcelBandage {
                         wrappedObject.RobustConnect = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2546,7 +2546,7 @@ namespace ExcelBandage {
                         var result = (bool)ExcelBandageBase.Resolve((object)wrappedObject.TextFileTrailingMinusNumbers);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2564,7 +2564,7 @@ namespace ExcelBandage {
                         wrappedObject.TextFileTrailingMinusNumbers = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2588,7 +2588,7 @@ namespace ExcelBandage {
                         var result = (ListObject)ExcelBandageBase.Resolve(wrappedObject.ListObject);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2612,7 +2612,7 @@ namespace ExcelBandage {
                         var result = (XlTextVisualLayoutType)ExcelBandageBase.Resolve((object)wrappedObject.TextFileVisualLayout);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2630,7 +2630,7 @@ namespace ExcelBandage {
                         wrappedObject.TextFileVisualLayout = value;
                         return;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2654,7 +2654,7 @@ namespace ExcelBandage {
                         var result = (WorkbookConnection)ExcelBandageBase.Resolve(wrappedObject.WorkbookConnection);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
@@ -2678,7 +2678,7 @@ namespace ExcelBandage {
                         var result = (Sort)ExcelBandageBase.Resolve(wrappedObject.Sort);
                         return result;
                     } catch (COMException e) {
-                        if (e.ErrorCode == ERR_RPC_SERVER_BUSY) {
+                        if (e.ErrorCode == VBA_E_IGNORE) {
                             if (--failureCounter != 0) {
                                 System.Threading.Thread.Sleep(COM_RESEND_WAIT_MSECS);
                                 continue;
