@@ -7,7 +7,7 @@ namespace ExcelBandage
 {
     /// <summary>
     /// Forwards every Worksheet member to the wrapped worksheet. A call rejected with
-    /// CommandFailLocallyErrorCode is retried with a short pause. Any other exception, and the last
+    /// VBA_E_IGNORE is retried with a short pause. Any other exception, and the last
     /// rejected attempt, reach the caller unchanged. Members are declared with new, not override.
     /// If ExcelBandageBase declares members with the same names, the static type of the reference
     /// decides which one runs.
@@ -20,7 +20,7 @@ namespace ExcelBandage
         /// negative int because ErrorCode is a signed Int32 and failure HRESULTs have the high bit
         /// set.
         /// </summary>
-        private const int CommandFailLocallyErrorCode = -2146777998;
+        private const int VBA_E_IGNORE = -2146777998;
         /// <summary>
         /// This is the pause in milliseconds passed to Thread.Sleep, which blocks the calling
         /// thread. With ten attempts there are at most nine pauses, so a call that keeps being
@@ -86,7 +86,7 @@ namespace ExcelBandage
                 {
                     // Only this one HRESULT is retried. Any other COMException, and any exception
                     // that is not a COMException, leaves on the first attempt.
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         // A bare throw keeps the original stack trace and ErrorCode, so the caller
                         // sees the last rejection exactly as the worksheet raised it.
@@ -121,7 +121,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -150,7 +150,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -186,7 +186,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -214,7 +214,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -240,7 +240,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -286,7 +286,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -313,7 +313,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -340,7 +340,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -367,7 +367,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -393,7 +393,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -422,7 +422,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -449,7 +449,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -476,7 +476,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -502,7 +502,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -529,7 +529,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -565,7 +565,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -600,7 +600,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -639,7 +639,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -675,7 +675,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -719,7 +719,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -750,7 +750,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -779,7 +779,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -814,7 +814,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -851,7 +851,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -882,7 +882,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -911,7 +911,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -939,7 +939,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -968,7 +968,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -1002,7 +1002,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -1029,7 +1029,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -1061,7 +1061,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -1097,7 +1097,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -1125,7 +1125,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -1152,7 +1152,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -1180,7 +1180,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -1207,7 +1207,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -1235,7 +1235,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -1264,7 +1264,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -1291,7 +1291,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -1317,7 +1317,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -1347,7 +1347,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -1373,7 +1373,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -1400,7 +1400,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -1427,7 +1427,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -1453,7 +1453,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -1480,7 +1480,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -1506,7 +1506,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -1532,7 +1532,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -1559,7 +1559,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -1585,7 +1585,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -1611,7 +1611,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -1637,7 +1637,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -1663,7 +1663,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -1689,7 +1689,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
@@ -1717,7 +1717,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -1746,7 +1746,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -1775,7 +1775,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -1803,7 +1803,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -1833,7 +1833,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -1857,7 +1857,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -1887,7 +1887,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -1916,7 +1916,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -1940,7 +1940,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -1970,7 +1970,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -1999,7 +1999,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2021,7 +2021,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2051,7 +2051,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2073,7 +2073,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2102,7 +2102,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2124,7 +2124,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2154,7 +2154,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2182,7 +2182,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2210,7 +2210,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2238,7 +2238,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2266,7 +2266,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2294,7 +2294,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2323,7 +2323,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2346,7 +2346,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2375,7 +2375,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2403,7 +2403,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2425,7 +2425,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2454,7 +2454,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2476,7 +2476,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2505,7 +2505,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2527,7 +2527,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2557,7 +2557,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2585,7 +2585,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2613,7 +2613,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2641,7 +2641,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2669,7 +2669,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2697,7 +2697,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2725,7 +2725,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2747,7 +2747,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2776,7 +2776,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2798,7 +2798,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2828,7 +2828,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2850,7 +2850,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2879,7 +2879,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2901,7 +2901,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2930,7 +2930,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2952,7 +2952,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -2981,7 +2981,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3009,7 +3009,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3037,7 +3037,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3059,7 +3059,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3088,7 +3088,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3110,7 +3110,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3139,7 +3139,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3161,7 +3161,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3190,7 +3190,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3218,7 +3218,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3246,7 +3246,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3268,7 +3268,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3297,7 +3297,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3325,7 +3325,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3347,7 +3347,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3376,7 +3376,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3398,7 +3398,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3427,7 +3427,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3456,7 +3456,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3484,7 +3484,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3512,7 +3512,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3540,7 +3540,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3568,7 +3568,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3590,7 +3590,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3619,7 +3619,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3647,7 +3647,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3676,7 +3676,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3698,7 +3698,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3727,7 +3727,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3755,7 +3755,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3777,7 +3777,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3806,7 +3806,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3834,7 +3834,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3862,7 +3862,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3890,7 +3890,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3918,7 +3918,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3946,7 +3946,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -3974,7 +3974,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -4002,7 +4002,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -4024,7 +4024,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -4053,7 +4053,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -4081,7 +4081,7 @@ namespace ExcelBandage
                     }
                     catch (COMException com)
                     {
-                        if (com.ErrorCode == CommandFailLocallyErrorCode)
+                        if (com.ErrorCode == VBA_E_IGNORE)
                         {
                             if (--retryCount == 0)
                                 throw;
@@ -4313,7 +4313,7 @@ namespace ExcelBandage
                 }
                 catch (COMException com)
                 {
-                    if (com.ErrorCode == CommandFailLocallyErrorCode)
+                    if (com.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--retryCount == 0)
                             throw;
