@@ -86,7 +86,7 @@ namespace ExcelBandage
                 catch (COMException ex)
                 {
                     const int VBA_E_IGNORE = -2146777998;
-                    // Only the host's "retry later" result is retried. Every other COMException is
+                    // Only the host's "busy" result is retried. Every other COMException is
                     // rethrown on the first attempt.
                     if (ex.ErrorCode == VBA_E_IGNORE)
                     {

@@ -97,7 +97,7 @@ namespace ExcelBandage
                 catch (COMException ex)
                 {
                     const int VBA_E_IGNORE = -2146777998;
-                    // Only the host's "retry later" result is retried. Other failures, such as
+                    // Only the host's "busy" result is retried. Other failures, such as
                     // invalid source arguments, are rethrown at once.
                     if (ex.ErrorCode == VBA_E_IGNORE)
                     {

@@ -82,7 +82,7 @@ namespace ExcelBandage
                 catch (COMException ex)
                 {
                     const int VBA_E_IGNORE = -2146777998;
-                    // Any failure other than "retry later" is passed straight to the caller.
+                    // Any failure other than "busy" is passed straight to the caller.
                     if (ex.ErrorCode == VBA_E_IGNORE)
                     {
                         if (--tries == 0)

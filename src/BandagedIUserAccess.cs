@@ -84,7 +84,7 @@ namespace ExcelBandage
                 catch (COMException ex)
                 {
                     const int VBA_E_IGNORE = -2146777998;
-                    // Only the host's "retry later" result is retried. Other COM failures are
+                    // Only the host's "busy" result is retried. Other COM failures are
                     // rethrown at once.
                     if (ex.ErrorCode == VBA_E_IGNORE)
                     {

@@ -92,7 +92,7 @@ namespace ExcelBandage
                 catch (COMException ex)
                 {
                     const int VBA_E_IGNORE = -2146777998;
-                    // Only the "busy, retry later" result is retried. Any other COM failure, and
+                    // Only the "busy" result is retried. Any other COM failure, and
                     // any exception that is not a COMException, reaches the caller on the first
                     // attempt.
                     if (ex.ErrorCode == VBA_E_IGNORE)
