@@ -71,7 +71,7 @@ namespace ExcelBandage
                 }
                 catch (System.Runtime.InteropServices.COMException e)
                 {
-                    // HACK operation failed because another thread currently
+                    // The operation failed because another thread currently
                     // has a dialog displayed
                     if (e.ErrorCode == -2146777998)
                     {
@@ -109,7 +109,7 @@ namespace ExcelBandage
                 }
                 catch (System.Runtime.InteropServices.COMException e)
                 {
-                    // HACK operation failed because another thread currently
+                    // The operation failed because another thread currently
                     // has a dialog displayed
                     if (e.ErrorCode == -2146777998)
                     {
@@ -140,7 +140,7 @@ namespace ExcelBandage
                 }
                 catch (System.Runtime.InteropServices.COMException e)
                 {
-                    // HACK operation failed because another thread currently
+                    // The operation failed because another thread currently
                     // has a dialog displayed
                     if (e.ErrorCode == -2146777998)
                     {
@@ -169,7 +169,7 @@ namespace ExcelBandage
                 }
                 catch (System.Runtime.InteropServices.COMException e)
                 {
-                    // HACK operation failed because another thread currently
+                    // The operation failed because another thread currently
                     // has a dialog displayed
                     if (e.ErrorCode == -2146777998)
                     {
@@ -198,7 +198,7 @@ namespace ExcelBandage
                 }
                 catch (System.Runtime.InteropServices.COMException e)
                 {
-                    // HACK operation failed because another thread currently
+                    // The operation failed because another thread currently
                     // has a dialog displayed
                     if (e.ErrorCode == -2146777998)
                     {
@@ -227,7 +227,7 @@ namespace ExcelBandage
                 }
                 catch (System.Runtime.InteropServices.COMException e)
                 {
-                    // HACK operation failed because another thread currently
+                    // The operation failed because another thread currently
                     // has a dialog displayed
                     if (e.ErrorCode == -2146777998)
                     {
@@ -255,7 +255,7 @@ namespace ExcelBandage
                 }
                 catch (System.Runtime.InteropServices.COMException e)
                 {
-                    // HACK operation failed because another thread currently
+                    // The operation failed because another thread currently
                     // has a dialog displayed
                     if (e.ErrorCode == -2146777998)
                     {
@@ -284,7 +284,7 @@ namespace ExcelBandage
                 }
                 catch (System.Runtime.InteropServices.COMException e)
                 {
-                    // HACK operation failed because another thread currently
+                    // The operation failed because another thread currently
                     // has a dialog displayed
                     if (e.ErrorCode == -2146777998)
                     {
@@ -316,7 +316,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -347,7 +347,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -378,7 +378,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -409,7 +409,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -440,7 +440,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -469,7 +469,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -500,7 +500,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -527,7 +527,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -558,7 +558,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -589,7 +589,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -614,7 +614,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -645,7 +645,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -670,7 +670,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -701,7 +701,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -728,7 +728,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -759,7 +759,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -784,7 +784,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -815,7 +815,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -840,7 +840,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -871,7 +871,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -896,7 +896,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -927,7 +927,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -952,7 +952,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -983,7 +983,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -1014,7 +1014,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -1039,7 +1039,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -1070,7 +1070,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -1095,7 +1095,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -1126,7 +1126,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -1157,7 +1157,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -1188,7 +1188,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -1213,7 +1213,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -1244,7 +1244,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -1269,7 +1269,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -1300,7 +1300,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -1325,7 +1325,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -1356,7 +1356,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -1381,7 +1381,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -1412,7 +1412,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -1437,7 +1437,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -1468,7 +1468,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -1493,7 +1493,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -1524,7 +1524,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
@@ -1549,7 +1549,7 @@ namespace ExcelBandage
                     }
                     catch (System.Runtime.InteropServices.COMException e)
                     {
-                        // HACK operation failed because another thread currently
+                        // The operation failed because another thread currently
                         // has a dialog displayed
                         if (e.ErrorCode == -2146777998)
                         {
