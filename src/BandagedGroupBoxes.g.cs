@@ -22,7 +22,7 @@ namespace ExcelBandage
         }
         public void _Dummy3()
         {
-            uint si=10;
+            uint tries=10;
             while(true)
             {
                 try { wrappedObject._Dummy3(); break; }
@@ -30,7 +30,7 @@ namespace ExcelBandage
                 {
                     if(excp.ErrorCode!=-2146777998)
                         throw;
-                    if((--si)==0)
+                    if((--tries)==0)
                         throw;
                     System.Threading.Thread.Sleep(50);
                 }
@@ -38,7 +38,7 @@ namespace ExcelBandage
         }
         public Object BringToFront()
         {
-            uint si=10;
+            uint tries=10;
             Object result;
             while(true)
             {
@@ -47,7 +47,7 @@ namespace ExcelBandage
                 {
                     if(excp.ErrorCode!=-2146777998)
                         throw;
-                    if((--si)==0)
+                    if((--tries)==0)
                         throw;
                     System.Threading.Thread.Sleep(50);
                 }
@@ -56,7 +56,7 @@ namespace ExcelBandage
         }
         public Object Copy()
         {
-            uint si=10;
+            uint tries=10;
             Object result;
             while(true)
             {
@@ -65,7 +65,7 @@ namespace ExcelBandage
                 {
                     if(excp.ErrorCode!=-2146777998)
                         throw;
-                    if((--si)==0)
+                    if((--tries)==0)
                         throw;
                     System.Threading.Thread.Sleep(50);
                 }
@@ -76,7 +76,7 @@ namespace ExcelBandage
         {
             Appearance=(Microsoft.Office.Interop.Excel.XlPictureAppearance)Unwrap(Appearance);
             Format=(Microsoft.Office.Interop.Excel.XlCopyPictureFormat)Unwrap(Format);
-            uint si=10;
+            uint tries=10;
             Object result;
             while(true)
             {
@@ -85,7 +85,7 @@ namespace ExcelBandage
                 {
                     if(excp.ErrorCode!=-2146777998)
                         throw;
-                    if((--si)==0)
+                    if((--tries)==0)
                         throw;
                     System.Threading.Thread.Sleep(50);
                 }
@@ -94,7 +94,7 @@ namespace ExcelBandage
         }
         public Object Cut()
         {
-            uint si=10;
+            uint tries=10;
             Object result;
             while(true)
             {
@@ -103,7 +103,7 @@ namespace ExcelBandage
                 {
                     if(excp.ErrorCode!=-2146777998)
                         throw;
-                    if((--si)==0)
+                    if((--tries)==0)
                         throw;
                     System.Threading.Thread.Sleep(50);
                 }
@@ -112,7 +112,7 @@ namespace ExcelBandage
         }
         public Object Delete()
         {
-            uint si=10;
+            uint tries=10;
             Object result;
             while(true)
             {
@@ -121,7 +121,7 @@ namespace ExcelBandage
                 {
                     if(excp.ErrorCode!=-2146777998)
                         throw;
-                    if((--si)==0)
+                    if((--tries)==0)
                         throw;
                     System.Threading.Thread.Sleep(50);
                 }
@@ -130,7 +130,7 @@ namespace ExcelBandage
         }
         public Object Duplicate()
         {
-            uint si=10;
+            uint tries=10;
             Object result;
             while(true)
             {
@@ -139,7 +139,7 @@ namespace ExcelBandage
                 {
                     if(excp.ErrorCode!=-2146777998)
                         throw;
-                    if((--si)==0)
+                    if((--tries)==0)
                         throw;
                     System.Threading.Thread.Sleep(50);
                 }
@@ -148,7 +148,7 @@ namespace ExcelBandage
         }
         public void _Dummy12()
         {
-            uint si=10;
+            uint tries=10;
             while(true)
             {
                 try { wrappedObject._Dummy12(); break; }
@@ -156,7 +156,7 @@ namespace ExcelBandage
                 {
                     if(excp.ErrorCode!=-2146777998)
                         throw;
-                    if((--si)==0)
+                    if((--tries)==0)
                         throw;
                     System.Threading.Thread.Sleep(50);
                 }
@@ -164,7 +164,7 @@ namespace ExcelBandage
         }
         public void _Dummy15()
         {
-            uint si=10;
+            uint tries=10;
             while(true)
             {
                 try { wrappedObject._Dummy15(); break; }
@@ -172,7 +172,7 @@ namespace ExcelBandage
                 {
                     if(excp.ErrorCode!=-2146777998)
                         throw;
-                    if((--si)==0)
+                    if((--tries)==0)
                         throw;
                     System.Threading.Thread.Sleep(50);
                 }
@@ -181,7 +181,7 @@ namespace ExcelBandage
         public Object Select(Object Replace)
         {
             Replace=Unwrap(Replace);
-            uint si=10;
+            uint tries=10;
             Object result;
             while(true)
             {
@@ -190,7 +190,7 @@ namespace ExcelBandage
                 {
                     if(excp.ErrorCode!=-2146777998)
                         throw;
-                    if((--si)==0)
+                    if((--tries)==0)
                         throw;
                     System.Threading.Thread.Sleep(50);
                 }
@@ -199,7 +199,7 @@ namespace ExcelBandage
         }
         public Object SendToBack()
         {
-            uint si=10;
+            uint tries=10;
             Object result;
             while(true)
             {
@@ -208,7 +208,7 @@ namespace ExcelBandage
                 {
                     if(excp.ErrorCode!=-2146777998)
                         throw;
-                    if((--si)==0)
+                    if((--tries)==0)
                         throw;
                     System.Threading.Thread.Sleep(50);
                 }
@@ -217,7 +217,7 @@ namespace ExcelBandage
         }
         public void _Dummy22()
         {
-            uint si=10;
+            uint tries=10;
             while(true)
             {
                 try { wrappedObject._Dummy22(); break; }
@@ -225,7 +225,7 @@ namespace ExcelBandage
                 {
                     if(excp.ErrorCode!=-2146777998)
                         throw;
-                    if((--si)==0)
+                    if((--tries)==0)
                         throw;
                     System.Threading.Thread.Sleep(50);
                 }
@@ -237,7 +237,7 @@ namespace ExcelBandage
             IgnoreUppercase=Unwrap(IgnoreUppercase);
             AlwaysSuggest=Unwrap(AlwaysSuggest);
             SpellLang=Unwrap(SpellLang);
-            uint si=10;
+            uint tries=10;
             Object result;
             while(true)
             {
@@ -246,7 +246,7 @@ namespace ExcelBandage
                 {
                     if(excp.ErrorCode!=-2146777998)
                         throw;
-                    if((--si)==0)
+                    if((--tries)==0)
                         throw;
                     System.Threading.Thread.Sleep(50);
                 }
@@ -259,7 +259,7 @@ namespace ExcelBandage
             Top=(double)Unwrap(Top);
             Width=(double)Unwrap(Width);
             Height=(double)Unwrap(Height);
-            uint si=10;
+            uint tries=10;
             Microsoft.Office.Interop.Excel.GroupBox result;
             while(true)
             {
@@ -268,7 +268,7 @@ namespace ExcelBandage
                 {
                     if(excp.ErrorCode!=-2146777998)
                         throw;
-                    if((--si)==0)
+                    if((--tries)==0)
                         throw;
                     System.Threading.Thread.Sleep(50);
                 }
@@ -277,7 +277,7 @@ namespace ExcelBandage
         }
         public Microsoft.Office.Interop.Excel.GroupObject Group()
         {
-            uint si=10;
+            uint tries=10;
             Microsoft.Office.Interop.Excel.GroupObject result;
             while(true)
             {
@@ -286,7 +286,7 @@ namespace ExcelBandage
                 {
                     if(excp.ErrorCode!=-2146777998)
                         throw;
-                    if((--si)==0)
+                    if((--tries)==0)
                         throw;
                     System.Threading.Thread.Sleep(50);
                 }
@@ -296,7 +296,7 @@ namespace ExcelBandage
         public Object Item(Object Index)
         {
             Index=Unwrap(Index);
-            uint si=10;
+            uint tries=10;
             Object result;
             while(true)
             {
@@ -305,7 +305,7 @@ namespace ExcelBandage
                 {
                     if(excp.ErrorCode!=-2146777998)
                         throw;
-                    if((--si)==0)
+                    if((--tries)==0)
                         throw;
                     System.Threading.Thread.Sleep(50);
                 }
@@ -321,7 +321,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint si=10;
+                uint tries=10;
                 Microsoft.Office.Interop.Excel.Application result;
                 while(true)
                 {
@@ -330,7 +330,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -342,7 +342,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint si=10;
+                uint tries=10;
                 Microsoft.Office.Interop.Excel.XlCreator result;
                 while(true)
                 {
@@ -351,7 +351,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -363,7 +363,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint si=10;
+                uint tries=10;
                 Object result;
                 while(true)
                 {
@@ -372,7 +372,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -384,7 +384,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint si=10;
+                uint tries=10;
                 Boolean result;
                 while(true)
                 {
@@ -393,7 +393,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -402,7 +402,7 @@ namespace ExcelBandage
             }
             set
             {
-                uint si=10;
+                uint tries=10;
                 while(true)
                 {
                     try { wrappedObject.Enabled=value; break; }
@@ -410,7 +410,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -421,7 +421,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint si=10;
+                uint tries=10;
                 Double result;
                 while(true)
                 {
@@ -430,7 +430,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -439,7 +439,7 @@ namespace ExcelBandage
             }
             set
             {
-                uint si=10;
+                uint tries=10;
                 while(true)
                 {
                     try { wrappedObject.Height=value; break; }
@@ -447,7 +447,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -458,7 +458,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint si=10;
+                uint tries=10;
                 Double result;
                 while(true)
                 {
@@ -467,7 +467,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -476,7 +476,7 @@ namespace ExcelBandage
             }
             set
             {
-                uint si=10;
+                uint tries=10;
                 while(true)
                 {
                     try { wrappedObject.Left=value; break; }
@@ -484,7 +484,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -495,7 +495,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint si=10;
+                uint tries=10;
                 Boolean result;
                 while(true)
                 {
@@ -504,7 +504,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -513,7 +513,7 @@ namespace ExcelBandage
             }
             set
             {
-                uint si=10;
+                uint tries=10;
                 while(true)
                 {
                     try { wrappedObject.Locked=value; break; }
@@ -521,7 +521,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -532,7 +532,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint si=10;
+                uint tries=10;
                 String result;
                 while(true)
                 {
@@ -541,7 +541,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -550,7 +550,7 @@ namespace ExcelBandage
             }
             set
             {
-                uint si=10;
+                uint tries=10;
                 while(true)
                 {
                     try { wrappedObject.OnAction=value; break; }
@@ -558,7 +558,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -569,7 +569,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint si=10;
+                uint tries=10;
                 Object result;
                 while(true)
                 {
@@ -578,7 +578,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -587,7 +587,7 @@ namespace ExcelBandage
             }
             set
             {
-                uint si=10;
+                uint tries=10;
                 while(true)
                 {
                     try { wrappedObject.Placement=value; break; }
@@ -595,7 +595,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -606,7 +606,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint si=10;
+                uint tries=10;
                 Boolean result;
                 while(true)
                 {
@@ -615,7 +615,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -624,7 +624,7 @@ namespace ExcelBandage
             }
             set
             {
-                uint si=10;
+                uint tries=10;
                 while(true)
                 {
                     try { wrappedObject.PrintObject=value; break; }
@@ -632,7 +632,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -643,7 +643,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint si=10;
+                uint tries=10;
                 Double result;
                 while(true)
                 {
@@ -652,7 +652,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -661,7 +661,7 @@ namespace ExcelBandage
             }
             set
             {
-                uint si=10;
+                uint tries=10;
                 while(true)
                 {
                     try { wrappedObject.Top=value; break; }
@@ -669,7 +669,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -680,7 +680,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint si=10;
+                uint tries=10;
                 Boolean result;
                 while(true)
                 {
@@ -689,7 +689,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -698,7 +698,7 @@ namespace ExcelBandage
             }
             set
             {
-                uint si=10;
+                uint tries=10;
                 while(true)
                 {
                     try { wrappedObject.Visible=value; break; }
@@ -706,7 +706,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -717,7 +717,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint si=10;
+                uint tries=10;
                 Double result;
                 while(true)
                 {
@@ -726,7 +726,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -735,7 +735,7 @@ namespace ExcelBandage
             }
             set
             {
-                uint si=10;
+                uint tries=10;
                 while(true)
                 {
                     try { wrappedObject.Width=value; break; }
@@ -743,7 +743,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -754,7 +754,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint si=10;
+                uint tries=10;
                 Int32 result;
                 while(true)
                 {
@@ -763,7 +763,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -775,7 +775,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint si=10;
+                uint tries=10;
                 Microsoft.Office.Interop.Excel.ShapeRange result;
                 while(true)
                 {
@@ -784,7 +784,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -796,7 +796,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint si=10;
+                uint tries=10;
                 String result;
                 while(true)
                 {
@@ -805,7 +805,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -814,7 +814,7 @@ namespace ExcelBandage
             }
             set
             {
-                uint si=10;
+                uint tries=10;
                 while(true)
                 {
                     try { wrappedObject.Caption=value; break; }
@@ -822,7 +822,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -833,7 +833,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint si=10;
+                uint tries=10;
                 Boolean result;
                 while(true)
                 {
@@ -842,7 +842,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -851,7 +851,7 @@ namespace ExcelBandage
             }
             set
             {
-                uint si=10;
+                uint tries=10;
                 while(true)
                 {
                     try { wrappedObject.LockedText=value; break; }
@@ -859,7 +859,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -870,7 +870,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint si=10;
+                uint tries=10;
                 String result;
                 while(true)
                 {
@@ -879,7 +879,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -888,7 +888,7 @@ namespace ExcelBandage
             }
             set
             {
-                uint si=10;
+                uint tries=10;
                 while(true)
                 {
                     try { wrappedObject.Text=value; break; }
@@ -896,7 +896,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -907,7 +907,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint si=10;
+                uint tries=10;
                 Object result;
                 while(true)
                 {
@@ -916,7 +916,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -925,7 +925,7 @@ namespace ExcelBandage
             }
             set
             {
-                uint si=10;
+                uint tries=10;
                 while(true)
                 {
                     try { wrappedObject.Accelerator=value; break; }
@@ -933,7 +933,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -944,7 +944,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint si=10;
+                uint tries=10;
                 Boolean result;
                 while(true)
                 {
@@ -953,7 +953,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -962,7 +962,7 @@ namespace ExcelBandage
             }
             set
             {
-                uint si=10;
+                uint tries=10;
                 while(true)
                 {
                     try { wrappedObject.Display3DShading=value; break; }
@@ -970,7 +970,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -981,7 +981,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint si=10;
+                uint tries=10;
                 Object result;
                 while(true)
                 {
@@ -990,7 +990,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -999,7 +999,7 @@ namespace ExcelBandage
             }
             set
             {
-                uint si=10;
+                uint tries=10;
                 while(true)
                 {
                     try { wrappedObject.PhoneticAccelerator=value; break; }
@@ -1007,7 +1007,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -1018,7 +1018,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint si=10;
+                uint tries=10;
                 Int32 result;
                 while(true)
                 {
@@ -1027,7 +1027,7 @@ namespace ExcelBandage
                     {
                         if(excp.ErrorCode!=-2146777998)
                             throw;
-                        if((--si)==0)
+                        if((--tries)==0)
                             throw;
                         System.Threading.Thread.Sleep(50);
                     }
@@ -1039,7 +1039,7 @@ namespace ExcelBandage
         {
             Start=Unwrap(Start);
             Length=Unwrap(Length);
-            uint si=10;
+            uint tries=10;
             Microsoft.Office.Interop.Excel.Characters result;
             while(true)
             {
@@ -1048,7 +1048,7 @@ namespace ExcelBandage
                 {
                     if(excp.ErrorCode!=-2146777998)
                         throw;
-                    if((--si)==0)
+                    if((--tries)==0)
                         throw;
                     System.Threading.Thread.Sleep(50);
                 }

@@ -47,12 +47,12 @@ namespace ExcelBandage
 				{
 					wrappedObject._Dummy3();
 				}
-				catch (COMException fixanme)
+				catch (COMException ex)
 				{
 					// Only this error code is retried. Every other COMException, and every non-COM
 					// exception, leaves at once through the rethrow below, with its original
 					// stack.
-					if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+					if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 					{
 						// This pause blocks the calling thread. A caller on a UI thread freezes
 						// for up to the full budget while the collection keeps failing.
@@ -75,9 +75,9 @@ namespace ExcelBandage
 				{
 					return Resolve(wrappedObject.BringToFront());
 				}
-				catch (COMException fixanme)
+				catch (COMException ex)
 				{
-					if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+					if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 					{
 						Thread.Sleep(50);
 						continue;
@@ -95,9 +95,9 @@ namespace ExcelBandage
 				{
 					return Resolve(wrappedObject.Copy());
 				}
-				catch (COMException fixanme)
+				catch (COMException ex)
 				{
-					if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+					if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 					{
 						Thread.Sleep(50);
 						continue;
@@ -119,9 +119,9 @@ namespace ExcelBandage
 				{
 					return Resolve(wrappedObject.CopyPicture(Appearance, Format));
 				}
-				catch (COMException fixanme)
+				catch (COMException ex)
 				{
-					if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+					if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 					{
 						Thread.Sleep(50);
 						continue;
@@ -139,9 +139,9 @@ namespace ExcelBandage
 				{
 					return Resolve(wrappedObject.Cut());
 				}
-				catch (COMException fixanme)
+				catch (COMException ex)
 				{
-					if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+					if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 					{
 						Thread.Sleep(50);
 						continue;
@@ -159,9 +159,9 @@ namespace ExcelBandage
 				{
 					return Resolve(wrappedObject.Delete());
 				}
-				catch (COMException fixanme)
+				catch (COMException ex)
 				{
-					if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+					if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 					{
 						Thread.Sleep(50);
 						continue;
@@ -179,9 +179,9 @@ namespace ExcelBandage
 				{
 					return Resolve(wrappedObject.Duplicate());
 				}
-				catch (COMException fixanme)
+				catch (COMException ex)
 				{
-					if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+					if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 					{
 						Thread.Sleep(50);
 						continue;
@@ -199,9 +199,9 @@ namespace ExcelBandage
 				{
 					wrappedObject._Dummy12();
 				}
-				catch (COMException fixanme)
+				catch (COMException ex)
 				{
-					if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+					if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 					{
 						Thread.Sleep(50);
 						continue;
@@ -220,9 +220,9 @@ namespace ExcelBandage
 				{
 					wrappedObject._Dummy15();
 				}
-				catch (COMException fixanme)
+				catch (COMException ex)
 				{
-					if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+					if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 					{
 						Thread.Sleep(50);
 						continue;
@@ -248,9 +248,9 @@ namespace ExcelBandage
 				{
 					return Resolve(wrappedObject.Select(Replace));
 				}
-				catch (COMException fixanme)
+				catch (COMException ex)
 				{
-					if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+					if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 					{
 						Thread.Sleep(50);
 						continue;
@@ -268,9 +268,9 @@ namespace ExcelBandage
 				{
 					return Resolve(wrappedObject.SendToBack());
 				}
-				catch (COMException fixanme)
+				catch (COMException ex)
 				{
-					if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+					if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 					{
 						Thread.Sleep(50);
 						continue;
@@ -288,9 +288,9 @@ namespace ExcelBandage
 				{
 					wrappedObject._Dummy22();
 				}
-				catch (COMException fixanme)
+				catch (COMException ex)
 				{
-					if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+					if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 					{
 						Thread.Sleep(50);
 						continue;
@@ -317,9 +317,9 @@ namespace ExcelBandage
 				{
 					return Resolve(wrappedObject.CheckSpelling(CustomDictionary, IgnoreUppercase, AlwaysSuggest, SpellLang));
 				}
-				catch (COMException fixanme)
+				catch (COMException ex)
 				{
-					if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+					if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 					{
 						Thread.Sleep(50);
 						continue;
@@ -349,9 +349,9 @@ namespace ExcelBandage
 				{
 					return (GroupBox)Resolve(wrappedObject.Add(Left, Top, Width, Height));
 				}
-				catch (COMException fixanme)
+				catch (COMException ex)
 				{
-					if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+					if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 					{
 						Thread.Sleep(50);
 						continue;
@@ -373,9 +373,9 @@ namespace ExcelBandage
 				{
 					return (GroupObject)Resolve(wrappedObject.Group());
 				}
-				catch (COMException fixanme)
+				catch (COMException ex)
 				{
-					if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+					if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 					{
 						Thread.Sleep(50);
 						continue;
@@ -398,9 +398,9 @@ namespace ExcelBandage
 				{
 					return Resolve(wrappedObject.Item(Index));
 				}
-				catch (COMException fixanme)
+				catch (COMException ex)
 				{
-					if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+					if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 					{
 						Thread.Sleep(50);
 						continue;
@@ -436,9 +436,9 @@ namespace ExcelBandage
 					{
 						return (Application)Resolve(wrappedObject.Application);
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -459,9 +459,9 @@ namespace ExcelBandage
 					{
 						return (XlCreator)Resolve(wrappedObject.Creator);
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -482,9 +482,9 @@ namespace ExcelBandage
 					{
 						return Resolve(wrappedObject.Parent);
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -505,9 +505,9 @@ namespace ExcelBandage
 					{
 						return (bool)Resolve(wrappedObject.Enabled);
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -529,9 +529,9 @@ namespace ExcelBandage
 						// the method arguments.
 						wrappedObject.Enabled = value;
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -553,9 +553,9 @@ namespace ExcelBandage
 					{
 						return (double)Resolve(wrappedObject.Height);
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -573,9 +573,9 @@ namespace ExcelBandage
 					{
 						wrappedObject.Height = value;
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -597,9 +597,9 @@ namespace ExcelBandage
 					{
 						return (double)Resolve(wrappedObject.Left);
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -617,9 +617,9 @@ namespace ExcelBandage
 					{
 						wrappedObject.Left = value;
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -641,9 +641,9 @@ namespace ExcelBandage
 					{
 						return (bool)Resolve(wrappedObject.Locked);
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -661,9 +661,9 @@ namespace ExcelBandage
 					{
 						wrappedObject.Locked = value;
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -685,9 +685,9 @@ namespace ExcelBandage
 					{
 						return (string)Resolve(wrappedObject.OnAction);
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -705,9 +705,9 @@ namespace ExcelBandage
 					{
 						wrappedObject.OnAction = value;
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -729,9 +729,9 @@ namespace ExcelBandage
 					{
 						return Resolve(wrappedObject.Placement);
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -749,9 +749,9 @@ namespace ExcelBandage
 					{
 						wrappedObject.Placement = value;
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -773,9 +773,9 @@ namespace ExcelBandage
 					{
 						return (bool)Resolve(wrappedObject.PrintObject);
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -793,9 +793,9 @@ namespace ExcelBandage
 					{
 						wrappedObject.PrintObject = value;
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -817,9 +817,9 @@ namespace ExcelBandage
 					{
 						return (double)Resolve(wrappedObject.Top);
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -837,9 +837,9 @@ namespace ExcelBandage
 					{
 						wrappedObject.Top = value;
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -861,9 +861,9 @@ namespace ExcelBandage
 					{
 						return (bool)Resolve(wrappedObject.Visible);
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -881,9 +881,9 @@ namespace ExcelBandage
 					{
 						wrappedObject.Visible = value;
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -905,9 +905,9 @@ namespace ExcelBandage
 					{
 						return (double)Resolve(wrappedObject.Width);
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -925,9 +925,9 @@ namespace ExcelBandage
 					{
 						wrappedObject.Width = value;
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -953,9 +953,9 @@ namespace ExcelBandage
 					{
 						return (int)Resolve(wrappedObject.ZOrder);
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -976,9 +976,9 @@ namespace ExcelBandage
 					{
 						return (ShapeRange)Resolve(wrappedObject.ShapeRange);
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -999,9 +999,9 @@ namespace ExcelBandage
 					{
 						return (string)Resolve(wrappedObject.Caption);
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -1019,9 +1019,9 @@ namespace ExcelBandage
 					{
 						wrappedObject.Caption = value;
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -1043,9 +1043,9 @@ namespace ExcelBandage
 					{
 						return (bool)Resolve(wrappedObject.LockedText);
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -1063,9 +1063,9 @@ namespace ExcelBandage
 					{
 						wrappedObject.LockedText = value;
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -1087,9 +1087,9 @@ namespace ExcelBandage
 					{
 						return (string)Resolve(wrappedObject.Text);
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -1107,9 +1107,9 @@ namespace ExcelBandage
 					{
 						wrappedObject.Text = value;
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -1131,9 +1131,9 @@ namespace ExcelBandage
 					{
 						return Resolve(wrappedObject.Accelerator);
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -1151,9 +1151,9 @@ namespace ExcelBandage
 					{
 						wrappedObject.Accelerator = value;
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -1175,9 +1175,9 @@ namespace ExcelBandage
 					{
 						return (bool)Resolve(wrappedObject.Display3DShading);
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -1195,9 +1195,9 @@ namespace ExcelBandage
 					{
 						wrappedObject.Display3DShading = value;
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -1219,9 +1219,9 @@ namespace ExcelBandage
 					{
 						return Resolve(wrappedObject.PhoneticAccelerator);
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -1239,9 +1239,9 @@ namespace ExcelBandage
 					{
 						wrappedObject.PhoneticAccelerator = value;
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -1267,9 +1267,9 @@ namespace ExcelBandage
 					{
 						return (int)Resolve(wrappedObject.Count);
 					}
-					catch (COMException fixanme)
+					catch (COMException ex)
 					{
-						if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+						if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 						{
 							Thread.Sleep(50);
 							continue;
@@ -1294,9 +1294,9 @@ namespace ExcelBandage
 				{
 					return (Characters)Resolve(wrappedObject.get_Characters(Start, Length));
 				}
-				catch (COMException fixanme)
+				catch (COMException ex)
 				{
-					if (fixanme.ErrorCode == -2146777998 && --numRetries > 0)
+					if (ex.ErrorCode == -2146777998 && --numRetries > 0)
 					{
 						Thread.Sleep(50);
 						continue;

@@ -41,7 +41,7 @@ namespace ExcelBandage
 
         public void _Dummy3()
         {
-            uint rdelay = 10;
+            uint tries = 10;
             while (true)
             {
                 try
@@ -57,13 +57,13 @@ namespace ExcelBandage
                     // and any exception that is not a COMException, leaves on the first attempt
                     // with its original stack, because a bare throw is used.
                     if (e.ErrorCode != -2146777998) throw;
-                    // Retry budget, worked through: rdelay starts at 10 and is decremented before
+                    // Retry budget, worked through: tries starts at 10 and is decremented before
                     // the test, so the first nine matching failures leave it at 9 down to 1 and
                     // each is followed by a sleep. The tenth matching failure takes it to 0 and
                     // rethrows. That is at most ten attempts and nine pauses, about 450 ms of
                     // added delay beyond the calls themselves. Because the throw happens exactly
                     // at 0, the unsigned counter never wraps.
-                    if (--rdelay == 0) throw;
+                    if (--tries == 0) throw;
 
                     // Fixed 50 ms pause with no backoff. The calling thread is blocked for the
                     // whole pause, so calling from a UI thread stalls it for up to the full retry
@@ -74,7 +74,7 @@ namespace ExcelBandage
         }
         public object BringToFront()
         {
-            uint rdelay = 10;
+            uint tries = 10;
             while (true)
             {
                 try
@@ -87,7 +87,7 @@ namespace ExcelBandage
                 catch (COMException e)
                 {
                     if (e.ErrorCode != -2146777998) throw;
-                    if (--rdelay == 0) throw;
+                    if (--tries == 0) throw;
 
                     Thread.Sleep(50);
                 }
@@ -95,7 +95,7 @@ namespace ExcelBandage
         }
         public object Copy()
         {
-            uint rdelay = 10;
+            uint tries = 10;
             while (true)
             {
                 try
@@ -107,7 +107,7 @@ namespace ExcelBandage
                 catch (COMException e)
                 {
                     if (e.ErrorCode != -2146777998) throw;
-                    if (--rdelay == 0) throw;
+                    if (--tries == 0) throw;
 
                     Thread.Sleep(50);
                 }
@@ -122,7 +122,7 @@ namespace ExcelBandage
             Format = (XlCopyPictureFormat)Unwrap(Format);
             // The arguments are unwrapped once, before the loop, so every retry passes the same
             // values.
-            uint rdelay = 10;
+            uint tries = 10;
             while (true)
             {
                 try
@@ -133,7 +133,7 @@ namespace ExcelBandage
                 catch (COMException e)
                 {
                     if (e.ErrorCode != -2146777998) throw;
-                    if (--rdelay == 0) throw;
+                    if (--tries == 0) throw;
 
                     Thread.Sleep(50);
                 }
@@ -141,7 +141,7 @@ namespace ExcelBandage
         }
         public object Cut()
         {
-            uint rdelay = 10;
+            uint tries = 10;
             while (true)
             {
                 try
@@ -154,7 +154,7 @@ namespace ExcelBandage
                 catch (COMException e)
                 {
                     if (e.ErrorCode != -2146777998) throw;
-                    if (--rdelay == 0) throw;
+                    if (--tries == 0) throw;
 
                     Thread.Sleep(50);
                 }
@@ -162,7 +162,7 @@ namespace ExcelBandage
         }
         public object Delete()
         {
-            uint rdelay = 10;
+            uint tries = 10;
             while (true)
             {
                 try
@@ -175,7 +175,7 @@ namespace ExcelBandage
                 catch (COMException e)
                 {
                     if (e.ErrorCode != -2146777998) throw;
-                    if (--rdelay == 0) throw;
+                    if (--tries == 0) throw;
 
                     Thread.Sleep(50);
                 }
@@ -183,7 +183,7 @@ namespace ExcelBandage
         }
         public object Duplicate()
         {
-            uint rdelay = 10;
+            uint tries = 10;
             while (true)
             {
                 try
@@ -196,7 +196,7 @@ namespace ExcelBandage
                 catch (COMException e)
                 {
                     if (e.ErrorCode != -2146777998) throw;
-                    if (--rdelay == 0) throw;
+                    if (--tries == 0) throw;
 
                     Thread.Sleep(50);
                 }
@@ -204,7 +204,7 @@ namespace ExcelBandage
         }
         public void _Dummy12()
         {
-            uint rdelay = 10;
+            uint tries = 10;
             while (true)
             {
                 try
@@ -215,7 +215,7 @@ namespace ExcelBandage
                 catch (COMException e)
                 {
                     if (e.ErrorCode != -2146777998) throw;
-                    if (--rdelay == 0) throw;
+                    if (--tries == 0) throw;
 
                     Thread.Sleep(50);
                 }
@@ -223,7 +223,7 @@ namespace ExcelBandage
         }
         public void _Dummy15()
         {
-            uint rdelay = 10;
+            uint tries = 10;
             while (true)
             {
                 try
@@ -234,7 +234,7 @@ namespace ExcelBandage
                 catch (COMException e)
                 {
                     if (e.ErrorCode != -2146777998) throw;
-                    if (--rdelay == 0) throw;
+                    if (--tries == 0) throw;
 
                     Thread.Sleep(50);
                 }
@@ -249,7 +249,7 @@ namespace ExcelBandage
             // Unwrapping happens before the retry loop, so the value is computed once and reused
             // on every attempt.
             Replace = Unwrap(Replace);
-            uint rdelay = 10;
+            uint tries = 10;
             while (true)
             {
                 try
@@ -259,7 +259,7 @@ namespace ExcelBandage
                 catch (COMException e)
                 {
                     if (e.ErrorCode != -2146777998) throw;
-                    if (--rdelay == 0) throw;
+                    if (--tries == 0) throw;
 
                     Thread.Sleep(50);
                 }
@@ -267,7 +267,7 @@ namespace ExcelBandage
         }
         public object SendToBack()
         {
-            uint rdelay = 10;
+            uint tries = 10;
             while (true)
             {
                 try
@@ -277,7 +277,7 @@ namespace ExcelBandage
                 catch (COMException e)
                 {
                     if (e.ErrorCode != -2146777998) throw;
-                    if (--rdelay == 0) throw;
+                    if (--tries == 0) throw;
 
                     Thread.Sleep(50);
                 }
@@ -285,7 +285,7 @@ namespace ExcelBandage
         }
         public void _Dummy22()
         {
-            uint rdelay = 10;
+            uint tries = 10;
             while (true)
             {
                 try
@@ -296,7 +296,7 @@ namespace ExcelBandage
                 catch (COMException e)
                 {
                     if (e.ErrorCode != -2146777998) throw;
-                    if (--rdelay == 0) throw;
+                    if (--tries == 0) throw;
 
                     Thread.Sleep(50);
                 }
@@ -312,7 +312,7 @@ namespace ExcelBandage
             IgnoreUppercase = Unwrap(IgnoreUppercase);
             AlwaysSuggest = Unwrap(AlwaysSuggest);
             SpellLang = Unwrap(SpellLang);
-            uint rdelay = 10;
+            uint tries = 10;
             while (true)
             {
                 try
@@ -324,7 +324,7 @@ namespace ExcelBandage
                 catch (COMException e)
                 {
                     if (e.ErrorCode != -2146777998) throw;
-                    if (--rdelay == 0) throw;
+                    if (--tries == 0) throw;
 
                     Thread.Sleep(50);
                 }
@@ -343,7 +343,7 @@ namespace ExcelBandage
             Top = (double)Unwrap(Top);
             Width = (double)Unwrap(Width);
             Height = (double)Unwrap(Height);
-            uint rdelay = 10;
+            uint tries = 10;
             while (true)
             {
                 try
@@ -356,7 +356,7 @@ namespace ExcelBandage
                 catch (COMException e)
                 {
                     if (e.ErrorCode != -2146777998) throw;
-                    if (--rdelay == 0) throw;
+                    if (--tries == 0) throw;
 
                     Thread.Sleep(50);
                 }
@@ -364,7 +364,7 @@ namespace ExcelBandage
         }
         public GroupObject Group()
         {
-            uint rdelay = 10;
+            uint tries = 10;
             while (true)
             {
                 try
@@ -376,7 +376,7 @@ namespace ExcelBandage
                 catch (COMException e)
                 {
                     if (e.ErrorCode != -2146777998) throw;
-                    if (--rdelay == 0) throw;
+                    if (--tries == 0) throw;
 
                     Thread.Sleep(50);
                 }
@@ -390,7 +390,7 @@ namespace ExcelBandage
         public object Item(object Index)
         {
             Index = Unwrap(Index);
-            uint rdelay = 10;
+            uint tries = 10;
             while (true)
             {
                 try
@@ -400,7 +400,7 @@ namespace ExcelBandage
                 catch (COMException e)
                 {
                     if (e.ErrorCode != -2146777998) throw;
-                    if (--rdelay == 0) throw;
+                    if (--tries == 0) throw;
 
                     Thread.Sleep(50);
                 }
@@ -425,7 +425,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -437,7 +437,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -448,7 +448,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -460,7 +460,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -471,7 +471,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -483,7 +483,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -494,7 +494,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -507,7 +507,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -518,7 +518,7 @@ namespace ExcelBandage
             // arguments, it does not pass through Unwrap.
             set
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -530,7 +530,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -541,7 +541,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -553,7 +553,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -562,7 +562,7 @@ namespace ExcelBandage
 
             set
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -573,7 +573,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -584,7 +584,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -594,7 +594,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -603,7 +603,7 @@ namespace ExcelBandage
 
             set
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -614,7 +614,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -625,7 +625,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -635,7 +635,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -644,7 +644,7 @@ namespace ExcelBandage
 
             set
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -655,7 +655,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -666,7 +666,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -678,7 +678,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -687,7 +687,7 @@ namespace ExcelBandage
 
             set
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -698,7 +698,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -709,7 +709,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -721,7 +721,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -730,7 +730,7 @@ namespace ExcelBandage
 
             set
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -743,7 +743,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -754,7 +754,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -764,7 +764,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -773,7 +773,7 @@ namespace ExcelBandage
 
             set
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -784,7 +784,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -795,7 +795,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -805,7 +805,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -814,7 +814,7 @@ namespace ExcelBandage
 
             set
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -825,7 +825,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -836,7 +836,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -846,7 +846,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -855,7 +855,7 @@ namespace ExcelBandage
 
             set
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -866,7 +866,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -877,7 +877,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -887,7 +887,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -896,7 +896,7 @@ namespace ExcelBandage
 
             set
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -907,7 +907,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -922,7 +922,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -934,7 +934,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -945,7 +945,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -957,7 +957,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -968,7 +968,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -978,7 +978,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -987,7 +987,7 @@ namespace ExcelBandage
 
             set
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -998,7 +998,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -1009,7 +1009,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1020,7 +1020,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -1029,7 +1029,7 @@ namespace ExcelBandage
 
             set
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1040,7 +1040,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -1051,7 +1051,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1061,7 +1061,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -1070,7 +1070,7 @@ namespace ExcelBandage
 
             set
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1081,7 +1081,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -1092,7 +1092,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1102,7 +1102,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -1111,7 +1111,7 @@ namespace ExcelBandage
 
             set
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1122,7 +1122,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -1133,7 +1133,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1145,7 +1145,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -1156,7 +1156,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1168,7 +1168,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -1177,7 +1177,7 @@ namespace ExcelBandage
 
             set
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1188,7 +1188,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -1199,7 +1199,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1210,7 +1210,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -1219,7 +1219,7 @@ namespace ExcelBandage
 
             set
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1230,7 +1230,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -1241,7 +1241,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1251,7 +1251,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -1260,7 +1260,7 @@ namespace ExcelBandage
 
             set
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1271,7 +1271,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -1282,7 +1282,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1292,7 +1292,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -1301,7 +1301,7 @@ namespace ExcelBandage
 
             set
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1312,7 +1312,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -1323,7 +1323,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1333,7 +1333,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -1342,7 +1342,7 @@ namespace ExcelBandage
 
             set
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1353,7 +1353,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -1364,7 +1364,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1374,7 +1374,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -1383,7 +1383,7 @@ namespace ExcelBandage
 
             set
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1394,7 +1394,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -1405,7 +1405,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1416,7 +1416,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -1425,7 +1425,7 @@ namespace ExcelBandage
 
             set
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1436,7 +1436,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -1447,7 +1447,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1458,7 +1458,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -1469,7 +1469,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1480,7 +1480,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -1491,7 +1491,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1501,7 +1501,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -1510,7 +1510,7 @@ namespace ExcelBandage
 
             set
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1521,7 +1521,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -1532,7 +1532,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1542,7 +1542,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -1551,7 +1551,7 @@ namespace ExcelBandage
 
             set
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1562,7 +1562,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -1577,7 +1577,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint rdelay = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1590,7 +1590,7 @@ namespace ExcelBandage
                     catch (COMException e)
                     {
                         if (e.ErrorCode != -2146777998) throw;
-                        if (--rdelay == 0) throw;
+                        if (--tries == 0) throw;
 
                         Thread.Sleep(50);
                     }
@@ -1607,7 +1607,7 @@ namespace ExcelBandage
             // Out-of-range handling is left to the wrapped object.
             Start = Unwrap(Start);
             Length = Unwrap(Length);
-            uint rdelay = 10;
+            uint tries = 10;
             while (true)
             {
                 try
@@ -1619,7 +1619,7 @@ namespace ExcelBandage
                 catch (COMException e)
                 {
                     if (e.ErrorCode != -2146777998) throw;
-                    if (--rdelay == 0) throw;
+                    if (--tries == 0) throw;
 
                     Thread.Sleep(50);
                 }

@@ -49,7 +49,7 @@ namespace ExcelBandage
             // 9 pauses of 50 ms, about 450 ms of sleeping in the worst case. The start value must
             // be at least 1: with 0, the unsigned pre-decrement would wrap to uint.MaxValue and
             // the loop would effectively never give up.
-            uint trias = 10;
+            uint tries = 10;
             while (true)
             {
                 try
@@ -69,7 +69,7 @@ namespace ExcelBandage
                     {
                         // The decrement happens before the test and only after a failure. The
                         // first attempt therefore uses up one unit of the budget as well.
-                        if (--trias == 0)
+                        if (--tries == 0)
                         {
                             // A bare throw rethrows the last caught COMException with its stack
                             // trace intact. The caller sees the final failure, not the first one.
@@ -90,7 +90,7 @@ namespace ExcelBandage
 
         public object Copy()
         {
-            uint trias = 10;
+            uint tries = 10;
             while (true)
             {
                 try
@@ -103,7 +103,7 @@ namespace ExcelBandage
                 {
                     if (e.ErrorCode == -2146777998)
                     {
-                        if (--trias == 0)
+                        if (--tries == 0)
                         {
                             throw;
                         }
@@ -125,7 +125,7 @@ namespace ExcelBandage
             // any attempt is made.
             Appearance = (XlPictureAppearance)Unwrap(Appearance);
             Format = (XlCopyPictureFormat)Unwrap(Format);
-            uint trias = 10;
+            uint tries = 10;
             while (true)
             {
                 try
@@ -138,7 +138,7 @@ namespace ExcelBandage
                 {
                     if (e.ErrorCode == -2146777998)
                     {
-                        if (--trias == 0)
+                        if (--tries == 0)
                         {
                             throw;
                         }
@@ -154,7 +154,7 @@ namespace ExcelBandage
 
         public object Cut()
         {
-            uint trias = 10;
+            uint tries = 10;
             while (true)
             {
                 try
@@ -166,7 +166,7 @@ namespace ExcelBandage
                 {
                     if (e.ErrorCode == -2146777998)
                     {
-                        if (--trias == 0)
+                        if (--tries == 0)
                         {
                             throw;
                         }
@@ -182,7 +182,7 @@ namespace ExcelBandage
 
         public object Delete()
         {
-            uint trias = 10;
+            uint tries = 10;
             while (true)
             {
                 try
@@ -195,7 +195,7 @@ namespace ExcelBandage
                 {
                     if (e.ErrorCode == -2146777998)
                     {
-                        if (--trias == 0)
+                        if (--tries == 0)
                         {
                             throw;
                         }
@@ -211,7 +211,7 @@ namespace ExcelBandage
 
         public object Duplicate()
         {
-            uint trias = 10;
+            uint tries = 10;
             while (true)
             {
                 try
@@ -224,7 +224,7 @@ namespace ExcelBandage
                 {
                     if (e.ErrorCode == -2146777998)
                     {
-                        if (--trias == 0)
+                        if (--tries == 0)
                         {
                             throw;
                         }
@@ -243,7 +243,7 @@ namespace ExcelBandage
             // Replace is unwrapped a single time here. A retry passes the same unwrapped value
             // rather than unwrapping again.
             Replace = Unwrap(Replace);
-            uint trias = 10;
+            uint tries = 10;
             while (true)
             {
                 try
@@ -254,7 +254,7 @@ namespace ExcelBandage
                 {
                     if (e.ErrorCode == -2146777998)
                     {
-                        if (--trias == 0)
+                        if (--tries == 0)
                         {
                             throw;
                         }
@@ -270,7 +270,7 @@ namespace ExcelBandage
 
         public object SendToBack()
         {
-            uint trias = 10;
+            uint tries = 10;
             while (true)
             {
                 try
@@ -283,7 +283,7 @@ namespace ExcelBandage
                 {
                     if (e.ErrorCode == -2146777998)
                     {
-                        if (--trias == 0)
+                        if (--tries == 0)
                         {
                             throw;
                         }
@@ -305,7 +305,7 @@ namespace ExcelBandage
             IgnoreUppercase = Unwrap(IgnoreUppercase);
             AlwaysSuggest = Unwrap(AlwaysSuggest);
             SpellLang = Unwrap(SpellLang);
-            uint trias = 10;
+            uint tries = 10;
             while (true)
             {
                 try
@@ -318,7 +318,7 @@ namespace ExcelBandage
                 {
                     if (e.ErrorCode == -2146777998)
                     {
-                        if (--trias == 0)
+                        if (--tries == 0)
                         {
                             throw;
                         }
@@ -336,7 +336,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -351,7 +351,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -371,7 +371,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -384,7 +384,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -404,7 +404,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -417,7 +417,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -437,7 +437,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -450,7 +450,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -470,7 +470,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -484,7 +484,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -502,7 +502,7 @@ namespace ExcelBandage
             // not re-read between attempts.
             set
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -517,7 +517,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -537,7 +537,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -551,7 +551,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -567,7 +567,7 @@ namespace ExcelBandage
 
             set
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -582,7 +582,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -602,7 +602,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -615,7 +615,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -635,7 +635,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -648,7 +648,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -664,7 +664,7 @@ namespace ExcelBandage
 
             set
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -678,7 +678,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -698,7 +698,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -709,7 +709,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -725,7 +725,7 @@ namespace ExcelBandage
 
             set
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -737,7 +737,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -757,7 +757,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -770,7 +770,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -786,7 +786,7 @@ namespace ExcelBandage
 
             set
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -800,7 +800,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -820,7 +820,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -833,7 +833,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -849,7 +849,7 @@ namespace ExcelBandage
 
             set
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -861,7 +861,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -881,7 +881,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -894,7 +894,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -910,7 +910,7 @@ namespace ExcelBandage
 
             set
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -924,7 +924,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -944,7 +944,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -955,7 +955,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -971,7 +971,7 @@ namespace ExcelBandage
 
             set
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -983,7 +983,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1003,7 +1003,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1016,7 +1016,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1032,7 +1032,7 @@ namespace ExcelBandage
 
             set
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1044,7 +1044,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1064,7 +1064,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1077,7 +1077,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1097,7 +1097,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1108,7 +1108,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1124,7 +1124,7 @@ namespace ExcelBandage
 
             set
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1136,7 +1136,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1156,7 +1156,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1167,7 +1167,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1183,7 +1183,7 @@ namespace ExcelBandage
 
             set
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1195,7 +1195,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1215,7 +1215,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1227,7 +1227,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1247,7 +1247,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1260,7 +1260,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1280,7 +1280,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1291,7 +1291,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1307,7 +1307,7 @@ namespace ExcelBandage
 
             set
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1319,7 +1319,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1339,7 +1339,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1351,7 +1351,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1367,7 +1367,7 @@ namespace ExcelBandage
 
             set
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1381,7 +1381,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1401,7 +1401,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1412,7 +1412,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1428,7 +1428,7 @@ namespace ExcelBandage
 
             set
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1440,7 +1440,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1460,7 +1460,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1473,7 +1473,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1489,7 +1489,7 @@ namespace ExcelBandage
 
             set
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1501,7 +1501,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1521,7 +1521,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1534,7 +1534,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1554,7 +1554,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1567,7 +1567,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1583,7 +1583,7 @@ namespace ExcelBandage
 
             set
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1595,7 +1595,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1615,7 +1615,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1628,7 +1628,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1644,7 +1644,7 @@ namespace ExcelBandage
 
             set
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1656,7 +1656,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1676,7 +1676,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1687,7 +1687,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1703,7 +1703,7 @@ namespace ExcelBandage
 
             set
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1715,7 +1715,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1735,7 +1735,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1748,7 +1748,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1764,7 +1764,7 @@ namespace ExcelBandage
 
             set
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1776,7 +1776,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1796,7 +1796,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1808,7 +1808,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1824,7 +1824,7 @@ namespace ExcelBandage
 
             set
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1838,7 +1838,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1858,7 +1858,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1870,7 +1870,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1886,7 +1886,7 @@ namespace ExcelBandage
 
             set
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1898,7 +1898,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1918,7 +1918,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1930,7 +1930,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1946,7 +1946,7 @@ namespace ExcelBandage
 
             set
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1958,7 +1958,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -1978,7 +1978,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -1991,7 +1991,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -2011,7 +2011,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -2024,7 +2024,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -2044,7 +2044,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -2055,7 +2055,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -2071,7 +2071,7 @@ namespace ExcelBandage
 
             set
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -2085,7 +2085,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -2105,7 +2105,7 @@ namespace ExcelBandage
         {
             get
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -2116,7 +2116,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -2132,7 +2132,7 @@ namespace ExcelBandage
 
             set
             {
-                uint trias = 10;
+                uint tries = 10;
                 while (true)
                 {
                     try
@@ -2146,7 +2146,7 @@ namespace ExcelBandage
                     {
                         if (e.ErrorCode == -2146777998)
                         {
-                            if (--trias == 0)
+                            if (--tries == 0)
                             {
                                 throw;
                             }
@@ -2172,7 +2172,7 @@ namespace ExcelBandage
             // this class.
             Start = Unwrap(Start);
             Length = Unwrap(Length);
-            uint trias = 10;
+            uint tries = 10;
             while (true)
             {
                 try
@@ -2186,7 +2186,7 @@ namespace ExcelBandage
                 {
                     if (e.ErrorCode == -2146777998)
                     {
-                        if (--trias == 0)
+                        if (--tries == 0)
                         {
                             throw;
                         }

@@ -42,7 +42,7 @@ namespace ExcelBandage
 		public Microsoft.Office.Interop.Excel.Application Application
 		{
 			get {
-				uint dots = 10;
+				uint tries = 10;
 				while (true)
 				{
 					try
@@ -59,7 +59,7 @@ namespace ExcelBandage
 						// Any other COMException, or any other exception, escapes on the first
 						// try. Starting at 10, the uint counter throws on reaching 0 and so never
 						// wraps below zero.
-						if (--dots == 0) throw;
+						if (--tries == 0) throw;
 						System.Threading.Thread.Sleep(50);
 					}
 				}
@@ -69,7 +69,7 @@ namespace ExcelBandage
 		public Microsoft.Office.Interop.Excel.XlCreator Creator
 		{
 			get {
-				uint dots = 10;
+				uint tries = 10;
 				while (true)
 				{
 					try
@@ -78,7 +78,7 @@ namespace ExcelBandage
 					}
 					catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998)  // Excel server unavailable
 					{
-						if (--dots == 0) throw;
+						if (--tries == 0) throw;
 						System.Threading.Thread.Sleep(50);
 					}
 				}
@@ -88,7 +88,7 @@ namespace ExcelBandage
 		public object Parent
 		{
 			get {
-				uint dots = 10;
+				uint tries = 10;
 				while (true)
 				{
 					try
@@ -97,7 +97,7 @@ namespace ExcelBandage
 					}
 					catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998)  // Excel server unavailable
 					{
-						if (--dots == 0) throw;
+						if (--tries == 0) throw;
 						System.Threading.Thread.Sleep(50);
 					}
 				}
@@ -107,7 +107,7 @@ namespace ExcelBandage
 		public Int32 Count
 		{
 			get {
-				uint dots = 10;
+				uint tries = 10;
 				while (true)
 				{
 					try
@@ -117,7 +117,7 @@ namespace ExcelBandage
 					}
 					catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998)  // Excel server unavailable
 					{
-						if (--dots == 0) throw;
+						if (--tries == 0) throw;
 						System.Threading.Thread.Sleep(50);
 					}
 				}
@@ -128,7 +128,7 @@ namespace ExcelBandage
 			// Unwrapped once, before the retry loop, so every attempt passes the same raw argument
 			// to the real collection.
 			Level = ExcelBandageBase.Unwrap(Level);
-			uint dots = 10;
+			uint tries = 10;
 			while (true)
 			{
 				try
@@ -137,7 +137,7 @@ namespace ExcelBandage
 				}
 				catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998)  // Excel server unavailable
 				{
-					if (--dots == 0) throw;
+					if (--tries == 0) throw;
 					System.Threading.Thread.Sleep(50);
 				}
 			}
@@ -153,7 +153,7 @@ namespace ExcelBandage
 			get
 			{
 				Level = ExcelBandageBase.Unwrap(Level);
-				uint dots = 10;
+				uint tries = 10;
 				while (true)
 				{
 					try
@@ -162,7 +162,7 @@ namespace ExcelBandage
 					}
 					catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998)  // Excel server unavailable
 					{
-						if (--dots == 0) throw;
+						if (--tries == 0) throw;
 						System.Threading.Thread.Sleep(50);
 					}
 				}
@@ -213,7 +213,7 @@ namespace ExcelBandage
 		public Microsoft.Office.Interop.Excel.Application Application
 		{
 			get {
-				uint dots = 10;
+				uint tries = 10;
 				while (true)
 				{
 					try
@@ -222,7 +222,7 @@ namespace ExcelBandage
 					}
 					catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998)  // Excel server unavailable
 					{
-						if (--dots == 0) throw;
+						if (--tries == 0) throw;
 						System.Threading.Thread.Sleep(50);
 					}
 				}
@@ -232,7 +232,7 @@ namespace ExcelBandage
 		public Microsoft.Office.Interop.Excel.XlCreator Creator
 		{
 			get {
-				uint dots = 10;
+				uint tries = 10;
 				while (true)
 				{
 					try
@@ -241,7 +241,7 @@ namespace ExcelBandage
 					}
 					catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998)  // Excel server unavailable
 					{
-						if (--dots == 0) throw;
+						if (--tries == 0) throw;
 						System.Threading.Thread.Sleep(50);
 					}
 				}
@@ -251,7 +251,7 @@ namespace ExcelBandage
 		public object Parent
 		{
 			get {
-				uint dots = 10;
+				uint tries = 10;
 				while (true)
 				{
 					try
@@ -260,7 +260,7 @@ namespace ExcelBandage
 					}
 					catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998)  // Excel server unavailable
 					{
-						if (--dots == 0) throw;
+						if (--tries == 0) throw;
 						System.Threading.Thread.Sleep(50);
 					}
 				}
@@ -270,7 +270,7 @@ namespace ExcelBandage
 		public Microsoft.Office.Interop.Excel.SlicerItems SlicerItems
 		{
 			get {
-				uint dots = 10;
+				uint tries = 10;
 				while (true)
 				{
 					try
@@ -281,7 +281,7 @@ namespace ExcelBandage
 					}
 					catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998)  // Excel server unavailable
 					{
-						if (--dots == 0) throw;
+						if (--tries == 0) throw;
 						System.Threading.Thread.Sleep(50);
 					}
 				}
@@ -291,7 +291,7 @@ namespace ExcelBandage
 		public Int32 Count
 		{
 			get {
-				uint dots = 10;
+				uint tries = 10;
 				while (true)
 				{
 					try
@@ -300,7 +300,7 @@ namespace ExcelBandage
 					}
 					catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998)  // Excel server unavailable
 					{
-						if (--dots == 0) throw;
+						if (--tries == 0) throw;
 						System.Threading.Thread.Sleep(50);
 					}
 				}
@@ -310,7 +310,7 @@ namespace ExcelBandage
 		public Int32 Ordinal
 		{
 			get {
-				uint dots = 10;
+				uint tries = 10;
 				while (true)
 				{
 					try
@@ -319,7 +319,7 @@ namespace ExcelBandage
 					}
 					catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998)  // Excel server unavailable
 					{
-						if (--dots == 0) throw;
+						if (--tries == 0) throw;
 						System.Threading.Thread.Sleep(50);
 					}
 				}
@@ -329,7 +329,7 @@ namespace ExcelBandage
 		public string Name
 		{
 			get {
-				uint dots = 10;
+				uint tries = 10;
 				while (true)
 				{
 					try
@@ -338,7 +338,7 @@ namespace ExcelBandage
 					}
 					catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998)  // Excel server unavailable
 					{
-						if (--dots == 0) throw;
+						if (--tries == 0) throw;
 						System.Threading.Thread.Sleep(50);
 					}
 				}
@@ -348,7 +348,7 @@ namespace ExcelBandage
 		public Microsoft.Office.Interop.Excel.XlSlicerCrossFilterType CrossFilterType
 		{
 			get {
-				uint dots = 10;
+				uint tries = 10;
 				while (true)
 				{
 					try
@@ -357,7 +357,7 @@ namespace ExcelBandage
 					}
 					catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998)  // Excel server unavailable
 					{
-						if (--dots == 0) throw;
+						if (--tries == 0) throw;
 						System.Threading.Thread.Sleep(50);
 					}
 				}
@@ -365,7 +365,7 @@ namespace ExcelBandage
 			// Enum values are not wrappers, so the value is assigned without Unwrap. The whole
 			// assignment is retried while the application is busy.
 			set {
-				uint dots = 10;
+				uint tries = 10;
 				while (true)
 				{
 					try
@@ -375,7 +375,7 @@ namespace ExcelBandage
 					}
 					catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998)  // Excel server unavailable
 					{
-						if (--dots == 0) throw;
+						if (--tries == 0) throw;
 						System.Threading.Thread.Sleep(50);
 					}
 				}
@@ -385,7 +385,7 @@ namespace ExcelBandage
 		public Microsoft.Office.Interop.Excel.XlSlicerSort SortItems
 		{
 			get {
-				uint dots = 10;
+				uint tries = 10;
 				while (true)
 				{
 					try
@@ -394,7 +394,7 @@ namespace ExcelBandage
 					}
 					catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998)  // Excel server unavailable
 					{
-						if (--dots == 0) throw;
+						if (--tries == 0) throw;
 						System.Threading.Thread.Sleep(50);
 					}
 				}
@@ -402,7 +402,7 @@ namespace ExcelBandage
 			// Same retry as the CrossFilterType setter. A busy error on the last of the 10
 			// attempts is rethrown to the caller.
 			set {
-				uint dots = 10;
+				uint tries = 10;
 				while (true)
 				{
 					try
@@ -412,7 +412,7 @@ namespace ExcelBandage
 					}
 					catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998)  // Excel server unavailable
 					{
-						if (--dots == 0) throw;
+						if (--tries == 0) throw;
 						System.Threading.Thread.Sleep(50);
 					}
 				}
@@ -422,7 +422,7 @@ namespace ExcelBandage
 		public object VisibleSlicerItemsList
 		{
 			get {
-				uint dots = 10;
+				uint tries = 10;
 				while (true)
 				{
 					try
@@ -432,7 +432,7 @@ namespace ExcelBandage
 					}
 					catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998)  // Excel server unavailable
 					{
-						if (--dots == 0) throw;
+						if (--tries == 0) throw;
 						System.Threading.Thread.Sleep(50);
 					}
 				}
@@ -490,7 +490,7 @@ namespace ExcelBandage
 			Left = ExcelBandageBase.Unwrap(Left);
 			Width = ExcelBandageBase.Unwrap(Width);
 			Height = ExcelBandageBase.Unwrap(Height);
-			uint dots = 10;
+			uint tries = 10;
 			while (true)
 			{
 				try
@@ -501,7 +501,7 @@ namespace ExcelBandage
 				}
 				catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998)  // Excel server unavailable
 				{
-					if (--dots == 0) throw;
+					if (--tries == 0) throw;
 					System.Threading.Thread.Sleep(50);
 				}
 			}
@@ -511,7 +511,7 @@ namespace ExcelBandage
 		public Microsoft.Office.Interop.Excel.Application Application
 		{
 			get {
-				uint dots = 10;
+				uint tries = 10;
 				while (true)
 				{
 					try
@@ -520,7 +520,7 @@ namespace ExcelBandage
 					}
 					catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998)  // Excel server unavailable
 					{
-						if (--dots == 0) throw;
+						if (--tries == 0) throw;
 						System.Threading.Thread.Sleep(50);
 					}
 				}
@@ -530,7 +530,7 @@ namespace ExcelBandage
 		public Microsoft.Office.Interop.Excel.XlCreator Creator
 		{
 			get {
-				uint dots = 10;
+				uint tries = 10;
 				while (true)
 				{
 					try
@@ -539,7 +539,7 @@ namespace ExcelBandage
 					}
 					catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998)  // Excel server unavailable
 					{
-						if (--dots == 0) throw;
+						if (--tries == 0) throw;
 						System.Threading.Thread.Sleep(50);
 					}
 				}
@@ -549,7 +549,7 @@ namespace ExcelBandage
 		public object Parent
 		{
 			get {
-				uint dots = 10;
+				uint tries = 10;
 				while (true)
 				{
 					try
@@ -558,7 +558,7 @@ namespace ExcelBandage
 					}
 					catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998)  // Excel server unavailable
 					{
-						if (--dots == 0) throw;
+						if (--tries == 0) throw;
 						System.Threading.Thread.Sleep(50);
 					}
 				}
@@ -568,7 +568,7 @@ namespace ExcelBandage
 		public Int32 Count
 		{
 			get {
-				uint dots = 10;
+				uint tries = 10;
 				while (true)
 				{
 					try
@@ -577,7 +577,7 @@ namespace ExcelBandage
 					}
 					catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998)  // Excel server unavailable
 					{
-						if (--dots == 0) throw;
+						if (--tries == 0) throw;
 						System.Threading.Thread.Sleep(50);
 					}
 				}
@@ -586,7 +586,7 @@ namespace ExcelBandage
 		public Microsoft.Office.Interop.Excel.Slicer get_Item(object Index)
 		{
 			Index = ExcelBandageBase.Unwrap(Index);
-			uint dots = 10;
+			uint tries = 10;
 			while (true)
 			{
 				try
@@ -595,7 +595,7 @@ namespace ExcelBandage
 				}
 				catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998)  // Excel server unavailable
 				{
-					if (--dots == 0) throw;
+					if (--tries == 0) throw;
 					System.Threading.Thread.Sleep(50);
 				}
 			}
@@ -610,7 +610,7 @@ namespace ExcelBandage
 			get
 			{
 				Index = ExcelBandageBase.Unwrap(Index);
-				uint dots = 10;
+				uint tries = 10;
 				while (true)
 				{
 					try
@@ -619,7 +619,7 @@ namespace ExcelBandage
 					}
 					catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == -2146777998)  // Excel server unavailable
 					{
-						if (--dots == 0) throw;
+						if (--tries == 0) throw;
 						System.Threading.Thread.Sleep(50);
 					}
 				}
