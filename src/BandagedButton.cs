@@ -39,8 +39,8 @@ public class BandagedButton : ExcelBandageBase, Excel.Button {
     /// Equality is decided by the wrapped object, after the argument has passed through Unwrap.
     /// </summary>
     public override bool Equals(object obj) {
-        object tmp = Unwrap(obj);
-        return wrappedObject.Equals(tmp);
+        object unwrapped = Unwrap(obj);
+        return wrappedObject.Equals(unwrapped);
     }
 
     /// <summary>

@@ -231,8 +231,8 @@ namespace ExcelBandage
 	/// </summary>
 	public System.Collections.IEnumerator GetEnumerator()
 	{
-		foreach (object obj1 in this.wrappedObject) {
-			yield return ExcelBandage.ExcelBandageBase.Resolve(obj1);
+		foreach (object item in this.wrappedObject) {
+			yield return ExcelBandage.ExcelBandageBase.Resolve(item);
 		}
 	}
 	/// <summary>

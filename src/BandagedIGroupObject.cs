@@ -53,23 +53,23 @@ public void _Dummy73() { for (uint i = 10;; i--) { try { wrappedObject._Dummy73(
 /// result retries the whole call, not just the conversion.
 /// </summary>
 public object Ungroup() {
-    object z;
+    object result;
     // Each retry re-issues the full member call. The break is reached only after the try succeeds,
-    // which is why z is always assigned before it is returned.
-    for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.Ungroup()); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-    return z;
+    // which is why result is always assigned before it is returned.
+    for (uint i = 10;; i--) { try { result = Resolve(wrappedObject.Ungroup()); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+    return result;
 }
 public void _Dummy75() { for (uint i = 10;; i--) { try { wrappedObject._Dummy75(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
 public void _Dummy77() { for (uint i = 10;; i--) { try { wrappedObject._Dummy77(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
 public object BringToFront() {
-    object z;
-    for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.BringToFront()); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-    return z;
+    object result;
+    for (uint i = 10;; i--) { try { result = Resolve(wrappedObject.BringToFront()); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+    return result;
 }
 public object Copy() {
-    object z;
-    for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.Copy()); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-    return z;
+    object result;
+    for (uint i = 10;; i--) { try { result = Resolve(wrappedObject.Copy()); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+    return result;
 }
 /// <summary>
 /// The enum arguments go through Unwrap once, before the loop, so every retry sends the same
@@ -79,28 +79,28 @@ public object Copy() {
 public object CopyPicture(XlPictureAppearance Appearance, XlCopyPictureFormat Format) {
     Appearance = (XlPictureAppearance)Unwrap(Appearance);
     Format = (XlCopyPictureFormat)Unwrap(Format);
-    object z;
-    for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.CopyPicture(Appearance, Format)); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-    return z;
+    object result;
+    for (uint i = 10;; i--) { try { result = Resolve(wrappedObject.CopyPicture(Appearance, Format)); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+    return result;
 }
 public object Cut() {
-    object z;
-    for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.Cut()); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-    return z;
+    object result;
+    for (uint i = 10;; i--) { try { result = Resolve(wrappedObject.Cut()); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+    return result;
 }
 /// <summary>
 /// Delete, Cut, Duplicate and the other actions are re-sent as a whole on every retry. A caller
 /// sees either one successful result or the exception from the final attempt.
 /// </summary>
 public object Delete() {
-    object z;
-    for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.Delete()); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-    return z;
+    object result;
+    for (uint i = 10;; i--) { try { result = Resolve(wrappedObject.Delete()); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+    return result;
 }
 public object Duplicate() {
-    object z;
-    for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.Duplicate()); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-    return z;
+    object result;
+    for (uint i = 10;; i--) { try { result = Resolve(wrappedObject.Duplicate()); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+    return result;
 }
 /// <summary>
 /// Replace is unwrapped before the loop, so a wrapper passed in reaches the application as the raw
@@ -108,14 +108,14 @@ public object Duplicate() {
 /// </summary>
 public object Select(object Replace) {
     Replace = Unwrap(Replace);
-    object z;
-    for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.Select(Replace)); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-    return z;
+    object result;
+    for (uint i = 10;; i--) { try { result = Resolve(wrappedObject.Select(Replace)); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+    return result;
 }
 public object SendToBack() {
-    object z;
-    for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.SendToBack()); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-    return z;
+    object result;
+    for (uint i = 10;; i--) { try { result = Resolve(wrappedObject.SendToBack()); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+    return result;
 }
 public void _Dummy27() { for (uint i = 10;; i--) { try { wrappedObject._Dummy27(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
 public void _Dummy28() { for (uint i = 10;; i--) { try { wrappedObject._Dummy28(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
@@ -132,9 +132,9 @@ public object CheckSpelling(object CustomDictionary, object IgnoreUppercase, obj
     IgnoreUppercase = Unwrap(IgnoreUppercase);
     AlwaysSuggest = Unwrap(AlwaysSuggest);
     SpellLang = Unwrap(SpellLang);
-    object z;
-    for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.CheckSpelling(CustomDictionary, IgnoreUppercase, AlwaysSuggest, SpellLang)); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-    return z;
+    object result;
+    for (uint i = 10;; i--) { try { result = Resolve(wrappedObject.CheckSpelling(CustomDictionary, IgnoreUppercase, AlwaysSuggest, SpellLang)); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+    return result;
 }
 public void _Dummy41() { for (uint i = 10;; i--) { try { wrappedObject._Dummy41(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
 public void _Dummy42() { for (uint i = 10;; i--) { try { wrappedObject._Dummy42(); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; } }
@@ -164,26 +164,26 @@ public void _Dummy65() { for (uint i = 10;; i--) { try { wrappedObject._Dummy65(
 /// </summary>
 public Application Application {
     get {
-        Application z;
+        Application result;
         // The cast applies to whatever Resolve returns. If that is not an Application,
         // InvalidCastException is thrown, and since only COMException is filtered, it escapes
         // without a retry.
-        for (uint i = 10;; i--) { try { z = (Application)Resolve(wrappedObject.Application); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        for (uint i = 10;; i--) { try { result = (Application)Resolve(wrappedObject.Application); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
 }
 public XlCreator Creator {
     get {
-        XlCreator z;
-        for (uint i = 10;; i--) { try { z = (XlCreator)Resolve(wrappedObject.Creator); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        XlCreator result;
+        for (uint i = 10;; i--) { try { result = (XlCreator)Resolve(wrappedObject.Creator); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
 }
 public object Parent {
     get {
-        object z;
-        for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.Parent); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        object result;
+        for (uint i = 10;; i--) { try { result = Resolve(wrappedObject.Parent); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
 }
 /// <summary>
@@ -192,18 +192,18 @@ public object Parent {
 /// </summary>
 public Range BottomRightCell {
     get {
-        Range z;
-        for (uint i = 10;; i--) { try { z = (Range)Resolve(wrappedObject.BottomRightCell); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        Range result;
+        for (uint i = 10;; i--) { try { result = (Range)Resolve(wrappedObject.BottomRightCell); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
 }
 public bool Enabled {
     get {
-        bool z;
+        bool result;
         // Unboxing to a value type needs the box to hold exactly that type. A null or differently
         // typed result throws here and is not retried.
-        for (uint i = 10;; i--) { try { z = (bool)Resolve(wrappedObject.Enabled); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        for (uint i = 10;; i--) { try { result = (bool)Resolve(wrappedObject.Enabled); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
     set {
         // Setters pass value straight to the wrapped object with no Unwrap step. They retry with
@@ -213,9 +213,9 @@ public bool Enabled {
 }
 public double Height {
     get {
-        double z;
-        for (uint i = 10;; i--) { try { z = (double)Resolve(wrappedObject.Height); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        double result;
+        for (uint i = 10;; i--) { try { result = (double)Resolve(wrappedObject.Height); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
     set {
         for (uint i = 10;; i--) { try { wrappedObject.Height = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
@@ -227,16 +227,16 @@ public double Height {
 /// </summary>
 public int Index {
     get {
-        int z;
-        for (uint i = 10;; i--) { try { z = (int)Resolve(wrappedObject.Index); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        int result;
+        for (uint i = 10;; i--) { try { result = (int)Resolve(wrappedObject.Index); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
 }
 public double Left {
     get {
-        double z;
-        for (uint i = 10;; i--) { try { z = (double)Resolve(wrappedObject.Left); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        double result;
+        for (uint i = 10;; i--) { try { result = (double)Resolve(wrappedObject.Left); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
     set {
         for (uint i = 10;; i--) { try { wrappedObject.Left = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
@@ -244,9 +244,9 @@ public double Left {
 }
 public bool Locked {
     get {
-        bool z;
-        for (uint i = 10;; i--) { try { z = (bool)Resolve(wrappedObject.Locked); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        bool result;
+        for (uint i = 10;; i--) { try { result = (bool)Resolve(wrappedObject.Locked); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
     set {
         for (uint i = 10;; i--) { try { wrappedObject.Locked = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
@@ -258,9 +258,9 @@ public bool Locked {
 /// </summary>
 public string Name {
     get {
-        string z;
-        for (uint i = 10;; i--) { try { z = (string)Resolve(wrappedObject.Name); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        string result;
+        for (uint i = 10;; i--) { try { result = (string)Resolve(wrappedObject.Name); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
     set {
         for (uint i = 10;; i--) { try { wrappedObject.Name = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
@@ -268,9 +268,9 @@ public string Name {
 }
 public string OnAction {
     get {
-        string z;
-        for (uint i = 10;; i--) { try { z = (string)Resolve(wrappedObject.OnAction); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        string result;
+        for (uint i = 10;; i--) { try { result = (string)Resolve(wrappedObject.OnAction); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
     set {
         for (uint i = 10;; i--) { try { wrappedObject.OnAction = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
@@ -282,9 +282,9 @@ public string OnAction {
 /// </summary>
 public object Placement {
     get {
-        object z;
-        for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.Placement); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        object result;
+        for (uint i = 10;; i--) { try { result = Resolve(wrappedObject.Placement); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
     set {
         for (uint i = 10;; i--) { try { wrappedObject.Placement = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
@@ -292,9 +292,9 @@ public object Placement {
 }
 public bool PrintObject {
     get {
-        bool z;
-        for (uint i = 10;; i--) { try { z = (bool)Resolve(wrappedObject.PrintObject); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        bool result;
+        for (uint i = 10;; i--) { try { result = (bool)Resolve(wrappedObject.PrintObject); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
     set {
         for (uint i = 10;; i--) { try { wrappedObject.PrintObject = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
@@ -302,9 +302,9 @@ public bool PrintObject {
 }
 public double Top {
     get {
-        double z;
-        for (uint i = 10;; i--) { try { z = (double)Resolve(wrappedObject.Top); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        double result;
+        for (uint i = 10;; i--) { try { result = (double)Resolve(wrappedObject.Top); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
     set {
         for (uint i = 10;; i--) { try { wrappedObject.Top = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
@@ -312,16 +312,16 @@ public double Top {
 }
 public Range TopLeftCell {
     get {
-        Range z;
-        for (uint i = 10;; i--) { try { z = (Range)Resolve(wrappedObject.TopLeftCell); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        Range result;
+        for (uint i = 10;; i--) { try { result = (Range)Resolve(wrappedObject.TopLeftCell); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
 }
 public bool Visible {
     get {
-        bool z;
-        for (uint i = 10;; i--) { try { z = (bool)Resolve(wrappedObject.Visible); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        bool result;
+        for (uint i = 10;; i--) { try { result = (bool)Resolve(wrappedObject.Visible); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
     set {
         for (uint i = 10;; i--) { try { wrappedObject.Visible = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
@@ -329,9 +329,9 @@ public bool Visible {
 }
 public double Width {
     get {
-        double z;
-        for (uint i = 10;; i--) { try { z = (double)Resolve(wrappedObject.Width); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        double result;
+        for (uint i = 10;; i--) { try { result = (double)Resolve(wrappedObject.Width); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
     set {
         for (uint i = 10;; i--) { try { wrappedObject.Width = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
@@ -343,9 +343,9 @@ public double Width {
 /// </summary>
 public int ZOrder {
     get {
-        int z;
-        for (uint i = 10;; i--) { try { z = (int)Resolve(wrappedObject.ZOrder); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        int result;
+        for (uint i = 10;; i--) { try { result = (int)Resolve(wrappedObject.ZOrder); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
 }
 /// <summary>
@@ -354,16 +354,16 @@ public int ZOrder {
 /// </summary>
 public ShapeRange ShapeRange {
     get {
-        ShapeRange z;
-        for (uint i = 10;; i--) { try { z = (ShapeRange)Resolve(wrappedObject.ShapeRange); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        ShapeRange result;
+        for (uint i = 10;; i--) { try { result = (ShapeRange)Resolve(wrappedObject.ShapeRange); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
 }
 public bool AddIndent {
     get {
-        bool z;
-        for (uint i = 10;; i--) { try { z = (bool)Resolve(wrappedObject.AddIndent); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        bool result;
+        for (uint i = 10;; i--) { try { result = (bool)Resolve(wrappedObject.AddIndent); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
     set {
         for (uint i = 10;; i--) { try { wrappedObject.AddIndent = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
@@ -375,9 +375,9 @@ public bool AddIndent {
 /// </summary>
 public object ArrowHeadLength {
     get {
-        object z;
-        for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.ArrowHeadLength); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        object result;
+        for (uint i = 10;; i--) { try { result = Resolve(wrappedObject.ArrowHeadLength); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
     set {
         for (uint i = 10;; i--) { try { wrappedObject.ArrowHeadLength = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
@@ -385,9 +385,9 @@ public object ArrowHeadLength {
 }
 public object ArrowHeadStyle {
     get {
-        object z;
-        for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.ArrowHeadStyle); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        object result;
+        for (uint i = 10;; i--) { try { result = Resolve(wrappedObject.ArrowHeadStyle); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
     set {
         for (uint i = 10;; i--) { try { wrappedObject.ArrowHeadStyle = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
@@ -395,9 +395,9 @@ public object ArrowHeadStyle {
 }
 public object ArrowHeadWidth {
     get {
-        object z;
-        for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.ArrowHeadWidth); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        object result;
+        for (uint i = 10;; i--) { try { result = Resolve(wrappedObject.ArrowHeadWidth); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
     set {
         for (uint i = 10;; i--) { try { wrappedObject.ArrowHeadWidth = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
@@ -405,9 +405,9 @@ public object ArrowHeadWidth {
 }
 public bool AutoSize {
     get {
-        bool z;
-        for (uint i = 10;; i--) { try { z = (bool)Resolve(wrappedObject.AutoSize); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        bool result;
+        for (uint i = 10;; i--) { try { result = (bool)Resolve(wrappedObject.AutoSize); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
     set {
         for (uint i = 10;; i--) { try { wrappedObject.AutoSize = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
@@ -415,9 +415,9 @@ public bool AutoSize {
 }
 public Border Border {
     get {
-        Border z;
-        for (uint i = 10;; i--) { try { z = (Border)Resolve(wrappedObject.Border); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        Border result;
+        for (uint i = 10;; i--) { try { result = (Border)Resolve(wrappedObject.Border); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
 }
 /// <summary>
@@ -426,9 +426,9 @@ public Border Border {
 /// </summary>
 public int _Default {
     get {
-        int z;
-        for (uint i = 10;; i--) { try { z = (int)Resolve(wrappedObject._Default); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        int result;
+        for (uint i = 10;; i--) { try { result = (int)Resolve(wrappedObject._Default); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
     set {
         for (uint i = 10;; i--) { try { wrappedObject._Default = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
@@ -436,16 +436,16 @@ public int _Default {
 }
 public Font Font {
     get {
-        Font z;
-        for (uint i = 10;; i--) { try { z = (Font)Resolve(wrappedObject.Font); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        Font result;
+        for (uint i = 10;; i--) { try { result = (Font)Resolve(wrappedObject.Font); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
 }
 public object HorizontalAlignment {
     get {
-        object z;
-        for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.HorizontalAlignment); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        object result;
+        for (uint i = 10;; i--) { try { result = Resolve(wrappedObject.HorizontalAlignment); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
     set {
         for (uint i = 10;; i--) { try { wrappedObject.HorizontalAlignment = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
@@ -453,16 +453,16 @@ public object HorizontalAlignment {
 }
 public Interior Interior {
     get {
-        Interior z;
-        for (uint i = 10;; i--) { try { z = (Interior)Resolve(wrappedObject.Interior); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        Interior result;
+        for (uint i = 10;; i--) { try { result = (Interior)Resolve(wrappedObject.Interior); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
 }
 public object Orientation {
     get {
-        object z;
-        for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.Orientation); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        object result;
+        for (uint i = 10;; i--) { try { result = Resolve(wrappedObject.Orientation); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
     set {
         for (uint i = 10;; i--) { try { wrappedObject.Orientation = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
@@ -470,9 +470,9 @@ public object Orientation {
 }
 public bool RoundedCorners {
     get {
-        bool z;
-        for (uint i = 10;; i--) { try { z = (bool)Resolve(wrappedObject.RoundedCorners); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        bool result;
+        for (uint i = 10;; i--) { try { result = (bool)Resolve(wrappedObject.RoundedCorners); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
     set {
         for (uint i = 10;; i--) { try { wrappedObject.RoundedCorners = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
@@ -480,9 +480,9 @@ public bool RoundedCorners {
 }
 public bool Shadow {
     get {
-        bool z;
-        for (uint i = 10;; i--) { try { z = (bool)Resolve(wrappedObject.Shadow); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        bool result;
+        for (uint i = 10;; i--) { try { result = (bool)Resolve(wrappedObject.Shadow); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
     set {
         for (uint i = 10;; i--) { try { wrappedObject.Shadow = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
@@ -490,9 +490,9 @@ public bool Shadow {
 }
 public object VerticalAlignment {
     get {
-        object z;
-        for (uint i = 10;; i--) { try { z = Resolve(wrappedObject.VerticalAlignment); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        object result;
+        for (uint i = 10;; i--) { try { result = Resolve(wrappedObject.VerticalAlignment); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
     set {
         for (uint i = 10;; i--) { try { wrappedObject.VerticalAlignment = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
@@ -504,9 +504,9 @@ public object VerticalAlignment {
 /// </summary>
 public int ReadingOrder {
     get {
-        int z;
-        for (uint i = 10;; i--) { try { z = (int)Resolve(wrappedObject.ReadingOrder); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
-        return z;
+        int result;
+        for (uint i = 10;; i--) { try { result = (int)Resolve(wrappedObject.ReadingOrder); } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }
+        return result;
     }
     set {
         for (uint i = 10;; i--) { try { wrappedObject.ReadingOrder = value; } catch (COMException x) when (x.ErrorCode == unchecked((int)0x800AC472)) { if (i == 1) { throw; } Thread.Sleep(50); continue; } break; }

@@ -61,8 +61,8 @@ public class BandagedIPivotTables : ExcelBandageBase, IPivotTables
     /// </summary>
     public IEnumerator GetEnumerator()
     {
-        foreach (object __a in wrappedObject)
-            yield return ExcelBandageBase.Resolve(__a);
+        foreach (object item in wrappedObject)
+            yield return ExcelBandageBase.Resolve(item);
     }
 
 

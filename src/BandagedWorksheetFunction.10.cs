@@ -20,7 +20,7 @@ namespace ExcelBandage
       // means the first call plus at most 9 retries. A uint cannot wrap here because the loop
       // throws as soon as the count reaches 0 and never decrements it again.
       uint num = 10;
-      double num2;
+      double result;
       while (true)
       {
         try
@@ -28,7 +28,7 @@ namespace ExcelBandage
           // Resolve and the cast are inside the try. A COMException raised by Resolve with the
           // retried code also repeats the whole call. An InvalidCastException from the cast is not
           // caught and escapes on the first attempt.
-          num2 = (double)Resolve(wrappedObject.Correl(Arg1, Arg2));
+          result = (double)Resolve(wrappedObject.Correl(Arg1, Arg2));
           break;
         }
         catch (System.Runtime.InteropServices.COMException ex)
@@ -52,9 +52,9 @@ namespace ExcelBandage
           throw;
         }
       }
-      // num2 is only assigned on the break path, so reaching this return means one call and its
+      // result is only assigned on the break path, so reaching this return means one call and its
       // cast succeeded.
-      return num2;
+      return result;
     }
 
     public double Covar(object Arg1, object Arg2)
@@ -62,12 +62,12 @@ namespace ExcelBandage
       Arg1 = Unwrap(Arg1);
       Arg2 = Unwrap(Arg2);
       uint num = 10;
-      double num2;
+      double result;
       while (true)
       {
         try
         {
-          num2 = (double)Resolve(wrappedObject.Covar(Arg1, Arg2));
+          result = (double)Resolve(wrappedObject.Covar(Arg1, Arg2));
           break;
         }
         catch (System.Runtime.InteropServices.COMException ex)
@@ -86,7 +86,7 @@ namespace ExcelBandage
           throw;
         }
       }
-      return num2;
+      return result;
     }
 
     public double Forecast(double Arg1, object Arg2, object Arg3)
@@ -98,14 +98,14 @@ namespace ExcelBandage
       Arg2 = Unwrap(Arg2);
       Arg3 = Unwrap(Arg3);
       uint num = 10u;
-      double num2;
+      double result;
       while (true)
       {
         try
         {
           // The first argument goes to wrappedObject as a double and the other two as objects,
           // matching the interop signature.
-          num2 = (double)Resolve(wrappedObject.Forecast(Arg1, Arg2, Arg3));
+          result = (double)Resolve(wrappedObject.Forecast(Arg1, Arg2, Arg3));
           break;
         }
         catch (System.Runtime.InteropServices.COMException ex)
@@ -122,7 +122,7 @@ namespace ExcelBandage
           throw;
         }
       }
-      return num2;
+      return result;
     }
 
     /// <summary>
@@ -133,12 +133,12 @@ namespace ExcelBandage
       Arg1 = Unwrap(Arg1);
       Arg2 = Unwrap(Arg2);
       uint num = 10u;
-      double num2;
+      double result;
       while (true)
       {
         try
         {
-          num2 = (double)Resolve(wrappedObject.FTest(Arg1, Arg2));
+          result = (double)Resolve(wrappedObject.FTest(Arg1, Arg2));
           break;
         }
         catch (System.Runtime.InteropServices.COMException ex)
@@ -155,7 +155,7 @@ namespace ExcelBandage
           throw;
         }
       }
-      return num2;
+      return result;
     }
 
     /// <summary>
@@ -166,12 +166,12 @@ namespace ExcelBandage
       Arg1 = Unwrap(Arg1);
       Arg2 = Unwrap(Arg2);
       uint num = 10u;
-      double num2;
+      double result;
       while (true)
       {
         try
         {
-          num2 = (double)Resolve(wrappedObject.Intercept(Arg1, Arg2));
+          result = (double)Resolve(wrappedObject.Intercept(Arg1, Arg2));
           break;
         }
         catch (System.Runtime.InteropServices.COMException ex)
@@ -188,7 +188,7 @@ namespace ExcelBandage
           throw;
         }
       }
-      return num2;
+      return result;
     }
 
     /// <summary>
@@ -199,12 +199,12 @@ namespace ExcelBandage
       Arg1 = Unwrap(Arg1);
       Arg2 = Unwrap(Arg2);
       uint num = 10u;
-      double num2;
+      double result;
       while (true)
       {
         try
         {
-          num2 = (double)Resolve(wrappedObject.Pearson(Arg1, Arg2));
+          result = (double)Resolve(wrappedObject.Pearson(Arg1, Arg2));
           break;
         }
         catch (System.Runtime.InteropServices.COMException ex)
@@ -221,7 +221,7 @@ namespace ExcelBandage
           throw;
         }
       }
-      return num2;
+      return result;
     }
 
     /// <summary>
@@ -232,12 +232,12 @@ namespace ExcelBandage
       Arg1 = Unwrap(Arg1);
       Arg2 = Unwrap(Arg2);
       uint num = 10u;
-      double num2;
+      double result;
       while (true)
       {
         try
         {
-          num2 = (double)Resolve(wrappedObject.RSq(Arg1, Arg2));
+          result = (double)Resolve(wrappedObject.RSq(Arg1, Arg2));
           break;
         }
         catch (System.Runtime.InteropServices.COMException ex)
@@ -254,7 +254,7 @@ namespace ExcelBandage
           throw;
         }
       }
-      return num2;
+      return result;
     }
 
     /// <summary>
@@ -265,12 +265,12 @@ namespace ExcelBandage
       Arg1 = Unwrap(Arg1);
       Arg2 = Unwrap(Arg2);
       uint num = 10u;
-      double num2;
+      double result;
       while (true)
       {
         try
         {
-          num2 = (double)Resolve(wrappedObject.StEyx(Arg1, Arg2));
+          result = (double)Resolve(wrappedObject.StEyx(Arg1, Arg2));
           break;
         }
         catch (System.Runtime.InteropServices.COMException ex)
@@ -287,7 +287,7 @@ namespace ExcelBandage
           throw;
         }
       }
-      return num2;
+      return result;
     }
 
     /// <summary>
@@ -298,12 +298,12 @@ namespace ExcelBandage
       Arg1 = Unwrap(Arg1);
       Arg2 = Unwrap(Arg2);
       uint num = 10u;
-      double num2;
+      double result;
       while (true)
       {
         try
         {
-          num2 = (double)Resolve(wrappedObject.Slope(Arg1, Arg2));
+          result = (double)Resolve(wrappedObject.Slope(Arg1, Arg2));
           break;
         }
         catch (System.Runtime.InteropServices.COMException ex)
@@ -320,7 +320,7 @@ namespace ExcelBandage
           throw;
         }
       }
-      return num2;
+      return result;
     }
 
     /// <summary>
@@ -334,12 +334,12 @@ namespace ExcelBandage
       Arg3 = (double)Unwrap(Arg3);
       Arg4 = (double)Unwrap(Arg4);
       uint num = 10u;
-      double num2;
+      double result;
       while (true)
       {
         try
         {
-          num2 = (double)Resolve(wrappedObject.TTest(Arg1, Arg2, Arg3, Arg4));
+          result = (double)Resolve(wrappedObject.TTest(Arg1, Arg2, Arg3, Arg4));
           break;
         }
         catch (System.Runtime.InteropServices.COMException ex)
@@ -356,7 +356,7 @@ namespace ExcelBandage
           throw;
         }
       }
-      return num2;
+      return result;
     }
 
     /// <summary>
@@ -370,12 +370,12 @@ namespace ExcelBandage
       Arg3 = (double)Unwrap(Arg3);
       Arg4 = Unwrap(Arg4);
       uint num = 10u;
-      double num2;
+      double result;
       while (true)
       {
         try
         {
-          num2 = (double)Resolve(wrappedObject.Prob(Arg1, Arg2, Arg3, Arg4));
+          result = (double)Resolve(wrappedObject.Prob(Arg1, Arg2, Arg3, Arg4));
           break;
         }
         catch (System.Runtime.InteropServices.COMException ex)
@@ -392,7 +392,7 @@ namespace ExcelBandage
           throw;
         }
       }
-      return num2;
+      return result;
     }
 
     /// <summary>
@@ -432,14 +432,14 @@ namespace ExcelBandage
       Arg29 = Unwrap(Arg29);
       Arg30 = Unwrap(Arg30);
       uint num = 10u;
-      double num2;
+      double result;
       while (true)
       {
         try
         {
           // Argument order must match the interop signature slot for slot. Swapping two slots
           // changes which value the worksheet function receives.
-          num2 = (double)Resolve(wrappedObject.DevSq(Arg1, Arg2, Arg3, Arg4, Arg5, Arg6, Arg7, Arg8, Arg9, Arg10, Arg11, Arg12, Arg13, Arg14, Arg15, Arg16, Arg17, Arg18, Arg19, Arg20, Arg21, Arg22, Arg23, Arg24, Arg25, Arg26, Arg27, Arg28, Arg29, Arg30));
+          result = (double)Resolve(wrappedObject.DevSq(Arg1, Arg2, Arg3, Arg4, Arg5, Arg6, Arg7, Arg8, Arg9, Arg10, Arg11, Arg12, Arg13, Arg14, Arg15, Arg16, Arg17, Arg18, Arg19, Arg20, Arg21, Arg22, Arg23, Arg24, Arg25, Arg26, Arg27, Arg28, Arg29, Arg30));
           break;
         }
         catch (System.Runtime.InteropServices.COMException ex)
@@ -456,7 +456,7 @@ namespace ExcelBandage
           throw;
         }
       }
-      return num2;
+      return result;
     }
 
     /// <summary>
@@ -495,12 +495,12 @@ namespace ExcelBandage
       Arg29 = Unwrap(Arg29);
       Arg30 = Unwrap(Arg30);
       uint num = 10u;
-      double num2;
+      double result;
       while (true)
       {
         try
         {
-          num2 = (double)Resolve(wrappedObject.GeoMean(Arg1, Arg2, Arg3, Arg4, Arg5, Arg6, Arg7, Arg8, Arg9, Arg10, Arg11, Arg12, Arg13, Arg14, Arg15, Arg16, Arg17, Arg18, Arg19, Arg20, Arg21, Arg22, Arg23, Arg24, Arg25, Arg26, Arg27, Arg28, Arg29, Arg30));
+          result = (double)Resolve(wrappedObject.GeoMean(Arg1, Arg2, Arg3, Arg4, Arg5, Arg6, Arg7, Arg8, Arg9, Arg10, Arg11, Arg12, Arg13, Arg14, Arg15, Arg16, Arg17, Arg18, Arg19, Arg20, Arg21, Arg22, Arg23, Arg24, Arg25, Arg26, Arg27, Arg28, Arg29, Arg30));
           break;
         }
         catch (System.Runtime.InteropServices.COMException ex)
@@ -517,7 +517,7 @@ namespace ExcelBandage
           throw;
         }
       }
-      return num2;
+      return result;
     }
 
     /// <summary>
@@ -557,12 +557,12 @@ namespace ExcelBandage
       Arg29 = Unwrap(Arg29);
       Arg30 = Unwrap(Arg30);
       uint num = 10u;
-      double num2;
+      double result;
       while (true)
       {
         try
         {
-          num2 = (double)Resolve(wrappedObject.HarMean(Arg1, Arg2, Arg3, Arg4, Arg5, Arg6, Arg7, Arg8, Arg9, Arg10, Arg11, Arg12, Arg13, Arg14, Arg15, Arg16, Arg17, Arg18, Arg19, Arg20, Arg21, Arg22, Arg23, Arg24, Arg25, Arg26, Arg27, Arg28, Arg29, Arg30));
+          result = (double)Resolve(wrappedObject.HarMean(Arg1, Arg2, Arg3, Arg4, Arg5, Arg6, Arg7, Arg8, Arg9, Arg10, Arg11, Arg12, Arg13, Arg14, Arg15, Arg16, Arg17, Arg18, Arg19, Arg20, Arg21, Arg22, Arg23, Arg24, Arg25, Arg26, Arg27, Arg28, Arg29, Arg30));
           break;
         }
         catch (System.Runtime.InteropServices.COMException ex)
@@ -579,7 +579,7 @@ namespace ExcelBandage
           throw;
         }
       }
-      return num2;
+      return result;
     }
 
     /// <summary>
@@ -619,12 +619,12 @@ namespace ExcelBandage
       Arg29 = Unwrap(Arg29);
       Arg30 = Unwrap(Arg30);
       uint num = 10u;
-      double num2;
+      double result;
       while (true)
       {
         try
         {
-          num2 = (double)Resolve(wrappedObject.SumSq(Arg1, Arg2, Arg3, Arg4, Arg5, Arg6, Arg7, Arg8, Arg9, Arg10, Arg11, Arg12, Arg13, Arg14, Arg15, Arg16, Arg17, Arg18, Arg19, Arg20, Arg21, Arg22, Arg23, Arg24, Arg25, Arg26, Arg27, Arg28, Arg29, Arg30));
+          result = (double)Resolve(wrappedObject.SumSq(Arg1, Arg2, Arg3, Arg4, Arg5, Arg6, Arg7, Arg8, Arg9, Arg10, Arg11, Arg12, Arg13, Arg14, Arg15, Arg16, Arg17, Arg18, Arg19, Arg20, Arg21, Arg22, Arg23, Arg24, Arg25, Arg26, Arg27, Arg28, Arg29, Arg30));
           break;
         }
         catch (System.Runtime.InteropServices.COMException ex)
@@ -641,7 +641,7 @@ namespace ExcelBandage
           throw;
         }
       }
-      return num2;
+      return result;
     }
 
     /// <summary>
@@ -681,12 +681,12 @@ namespace ExcelBandage
       Arg29 = Unwrap(Arg29);
       Arg30 = Unwrap(Arg30);
       uint num = 10u;
-      double num2;
+      double result;
       while (true)
       {
         try
         {
-          num2 = (double)Resolve(wrappedObject.Kurt(Arg1, Arg2, Arg3, Arg4, Arg5, Arg6, Arg7, Arg8, Arg9, Arg10, Arg11, Arg12, Arg13, Arg14, Arg15, Arg16, Arg17, Arg18, Arg19, Arg20, Arg21, Arg22, Arg23, Arg24, Arg25, Arg26, Arg27, Arg28, Arg29, Arg30));
+          result = (double)Resolve(wrappedObject.Kurt(Arg1, Arg2, Arg3, Arg4, Arg5, Arg6, Arg7, Arg8, Arg9, Arg10, Arg11, Arg12, Arg13, Arg14, Arg15, Arg16, Arg17, Arg18, Arg19, Arg20, Arg21, Arg22, Arg23, Arg24, Arg25, Arg26, Arg27, Arg28, Arg29, Arg30));
           break;
         }
         catch (System.Runtime.InteropServices.COMException ex)
@@ -703,7 +703,7 @@ namespace ExcelBandage
           throw;
         }
       }
-      return num2;
+      return result;
     }
 
     /// <summary>
@@ -743,12 +743,12 @@ namespace ExcelBandage
       Arg29 = Unwrap(Arg29);
       Arg30 = Unwrap(Arg30);
       uint num = 10u;
-      double num2;
+      double result;
       while (true)
       {
         try
         {
-          num2 = (double)Resolve(wrappedObject.Skew(Arg1, Arg2, Arg3, Arg4, Arg5, Arg6, Arg7, Arg8, Arg9, Arg10, Arg11, Arg12, Arg13, Arg14, Arg15, Arg16, Arg17, Arg18, Arg19, Arg20, Arg21, Arg22, Arg23, Arg24, Arg25, Arg26, Arg27, Arg28, Arg29, Arg30));
+          result = (double)Resolve(wrappedObject.Skew(Arg1, Arg2, Arg3, Arg4, Arg5, Arg6, Arg7, Arg8, Arg9, Arg10, Arg11, Arg12, Arg13, Arg14, Arg15, Arg16, Arg17, Arg18, Arg19, Arg20, Arg21, Arg22, Arg23, Arg24, Arg25, Arg26, Arg27, Arg28, Arg29, Arg30));
           break;
         }
         catch (System.Runtime.InteropServices.COMException ex)
@@ -765,7 +765,7 @@ namespace ExcelBandage
           throw;
         }
       }
-      return num2;
+      return result;
     }
 
     /// <summary>
@@ -778,12 +778,12 @@ namespace ExcelBandage
       Arg2 = (double)Unwrap(Arg2);
       Arg3 = Unwrap(Arg3);
       uint num = 10u;
-      double num2;
+      double result;
       while (true)
       {
         try
         {
-          num2 = (double)Resolve(wrappedObject.ZTest(Arg1, Arg2, Arg3));
+          result = (double)Resolve(wrappedObject.ZTest(Arg1, Arg2, Arg3));
           break;
         }
         catch (System.Runtime.InteropServices.COMException ex)
@@ -800,7 +800,7 @@ namespace ExcelBandage
           throw;
         }
       }
-      return num2;
+      return result;
     }
 
     /// <summary>
@@ -812,12 +812,12 @@ namespace ExcelBandage
       Arg1 = Unwrap(Arg1);
       Arg2 = (double)Unwrap(Arg2);
       uint num = 10u;
-      double num2;
+      double result;
       while (true)
       {
         try
         {
-          num2 = (double)Resolve(wrappedObject.Large(Arg1, Arg2));
+          result = (double)Resolve(wrappedObject.Large(Arg1, Arg2));
           break;
         }
         catch (System.Runtime.InteropServices.COMException ex)
@@ -834,7 +834,7 @@ namespace ExcelBandage
           throw;
         }
       }
-      return num2;
+      return result;
     }
 
     /// <summary>
@@ -846,12 +846,12 @@ namespace ExcelBandage
       Arg1 = Unwrap(Arg1);
       Arg2 = (double)Unwrap(Arg2);
       uint num = 10u;
-      double num2;
+      double result;
       while (true)
       {
         try
         {
-          num2 = (double)Resolve(wrappedObject.Small(Arg1, Arg2));
+          result = (double)Resolve(wrappedObject.Small(Arg1, Arg2));
           break;
         }
         catch (System.Runtime.InteropServices.COMException ex)
@@ -868,7 +868,7 @@ namespace ExcelBandage
           throw;
         }
       }
-      return num2;
+      return result;
     }
 
     /// <summary>
@@ -880,12 +880,12 @@ namespace ExcelBandage
       Arg1 = Unwrap(Arg1);
       Arg2 = (double)Unwrap(Arg2);
       uint num = 10u;
-      double num2;
+      double result;
       while (true)
       {
         try
         {
-          num2 = (double)Resolve(wrappedObject.Quartile(Arg1, Arg2));
+          result = (double)Resolve(wrappedObject.Quartile(Arg1, Arg2));
           break;
         }
         catch (System.Runtime.InteropServices.COMException ex)
@@ -902,7 +902,7 @@ namespace ExcelBandage
           throw;
         }
       }
-      return num2;
+      return result;
     }
 
     /// <summary>
@@ -914,12 +914,12 @@ namespace ExcelBandage
       Arg1 = Unwrap(Arg1);
       Arg2 = (double)Unwrap(Arg2);
       uint num = 10u;
-      double num2;
+      double result;
       while (true)
       {
         try
         {
-          num2 = (double)Resolve(wrappedObject.Percentile(Arg1, Arg2));
+          result = (double)Resolve(wrappedObject.Percentile(Arg1, Arg2));
           break;
         }
         catch (System.Runtime.InteropServices.COMException ex)
@@ -936,7 +936,7 @@ namespace ExcelBandage
           throw;
         }
       }
-      return num2;
+      return result;
     }
   }
 }

@@ -34,8 +34,8 @@ namespace ExcelBandage
 
             // Lazy iterator: each element is wrapped as it is reached. Busy errors raised while
             // enumerating are not retried.
-            foreach (object vsto in this.wrappedObject) {
-                yield return ExcelBandageBase.Resolve(vsto);
+            foreach (object item in this.wrappedObject) {
+                yield return ExcelBandageBase.Resolve(item);
             }
         }
 
@@ -473,8 +473,8 @@ namespace ExcelBandage
 
             // Wraps every slicer as it is enumerated, so callers never see raw interop objects
             // from a foreach.
-            foreach (object vsto in this.wrappedObject) {
-                yield return ExcelBandageBase.Resolve(vsto);
+            foreach (object item in this.wrappedObject) {
+                yield return ExcelBandageBase.Resolve(item);
             }
         }
 
