@@ -38,16 +38,16 @@ namespace ExcelBandage {
         /// with a 50 ms pause between them, at most about 450 ms of waiting.
         /// </summary>
         public void ClearManualFilter() {
-            uint RPCTries = 10;
+            uint tries = 10;
             while(true) {
                 try {
                     this.wrappedObject.ClearManualFilter();
                     break;
-                } catch(System.Runtime.InteropServices.COMException RPCException) {
+                } catch(System.Runtime.InteropServices.COMException comException) {
                     // Only the busy code is retried. Any other failure is rethrown unchanged on
                     // the first attempt.
-                    if(RPCException.ErrorCode == -2146777998) {
-                        if(--RPCTries==0) throw;
+                    if(comException.ErrorCode == -2146777998) {
+                        if(--tries==0) throw;
                         System.Threading.Thread.Sleep(50);
                         continue;
                     } else {
@@ -61,14 +61,14 @@ namespace ExcelBandage {
         /// error, and that error is not retried.
         /// </summary>
         public void Delete() {
-            uint RPCTries = 10;
+            uint tries = 10;
             while(true) {
                 try {
                     this.wrappedObject.Delete();
                     break;
-                } catch(System.Runtime.InteropServices.COMException RPCException) {
-                    if(RPCException.ErrorCode == -2146777998) {
-                        if(--RPCTries==0) throw;
+                } catch(System.Runtime.InteropServices.COMException comException) {
+                    if(comException.ErrorCode == -2146777998) {
+                        if(--tries==0) throw;
                         System.Threading.Thread.Sleep(50);
                         continue;
                     } else {
@@ -78,14 +78,14 @@ namespace ExcelBandage {
             }
         }
         public void ClearAllFilters() {
-            uint RPCTries = 10;
+            uint tries = 10;
             while(true) {
                 try {
                     this.wrappedObject.ClearAllFilters();
                     break;
-                } catch(System.Runtime.InteropServices.COMException RPCException) {
-                    if(RPCException.ErrorCode == -2146777998) {
-                        if(--RPCTries==0) throw;
+                } catch(System.Runtime.InteropServices.COMException comException) {
+                    if(comException.ErrorCode == -2146777998) {
+                        if(--tries==0) throw;
                         System.Threading.Thread.Sleep(50);
                         continue;
                     } else {
@@ -95,14 +95,14 @@ namespace ExcelBandage {
             }
         }
         public void ClearDateFilter() {
-            uint RPCTries = 10;
+            uint tries = 10;
             while(true) {
                 try {
                     this.wrappedObject.ClearDateFilter();
                     break;
-                } catch(System.Runtime.InteropServices.COMException RPCException) {
-                    if(RPCException.ErrorCode == -2146777998) {
-                        if(--RPCTries==0) throw;
+                } catch(System.Runtime.InteropServices.COMException comException) {
+                    if(comException.ErrorCode == -2146777998) {
+                        if(--tries==0) throw;
                         System.Threading.Thread.Sleep(50);
                         continue;
                     } else {
@@ -113,13 +113,13 @@ namespace ExcelBandage {
         }
         public Excel.Application Application {
             get {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         return (Excel.Application)Resolve(this.wrappedObject.Application);
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -131,13 +131,13 @@ namespace ExcelBandage {
         }
         public Excel.XlCreator Creator {
             get {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         return (Excel.XlCreator)Resolve(this.wrappedObject.Creator);
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -149,13 +149,13 @@ namespace ExcelBandage {
         }
         public Object Parent {
             get {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         return Resolve(this.wrappedObject.Parent);
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -171,13 +171,13 @@ namespace ExcelBandage {
         /// </summary>
         public int Index {
             get {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         return (int)Resolve(this.wrappedObject.Index);
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -189,13 +189,13 @@ namespace ExcelBandage {
         }
         public bool OLAP {
             get {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         return (bool)Resolve(this.wrappedObject.OLAP);
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -207,13 +207,13 @@ namespace ExcelBandage {
         }
         public Excel.XlPivotTableSourceType SourceType {
             get {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         return (Excel.XlPivotTableSourceType)Resolve(this.wrappedObject.SourceType);
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -225,13 +225,13 @@ namespace ExcelBandage {
         }
         public Excel.WorkbookConnection WorkbookConnection {
             get {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         return (Excel.WorkbookConnection)Resolve(this.wrappedObject.WorkbookConnection);
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -243,13 +243,13 @@ namespace ExcelBandage {
         }
         public Excel.Slicers Slicers {
             get {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         return (Excel.Slicers)Resolve(this.wrappedObject.Slicers);
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -261,13 +261,13 @@ namespace ExcelBandage {
         }
         public Excel.SlicerPivotTables PivotTables {
             get {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         return (Excel.SlicerPivotTables)Resolve(this.wrappedObject.PivotTables);
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -279,13 +279,13 @@ namespace ExcelBandage {
         }
         public Excel.SlicerCacheLevels SlicerCacheLevels {
             get {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         return (Excel.SlicerCacheLevels)Resolve(this.wrappedObject.SlicerCacheLevels);
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -301,13 +301,13 @@ namespace ExcelBandage {
         /// </summary>
         public string Name {
             get {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         return (string)Resolve(this.wrappedObject.Name);
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -319,14 +319,14 @@ namespace ExcelBandage {
             // Setters do not call Unwrap and do not resolve anything. They retry only on the busy
             // code.
             set {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         this.wrappedObject.Name = value;
                         break;
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -338,13 +338,13 @@ namespace ExcelBandage {
         }
         public Excel.SlicerItems VisibleSlicerItems {
             get {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         return (Excel.SlicerItems)Resolve(this.wrappedObject.VisibleSlicerItems);
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -360,13 +360,13 @@ namespace ExcelBandage {
         /// </summary>
         public Object VisibleSlicerItemsList {
             get {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         return Resolve(this.wrappedObject.VisibleSlicerItemsList);
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -378,14 +378,14 @@ namespace ExcelBandage {
             // The value is passed straight through, so a wrapped object placed here reaches the
             // application still wrapped.
             set {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         this.wrappedObject.VisibleSlicerItemsList = value;
                         break;
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -397,13 +397,13 @@ namespace ExcelBandage {
         }
         public Excel.SlicerItems SlicerItems {
             get {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         return (Excel.SlicerItems)Resolve(this.wrappedObject.SlicerItems);
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -418,13 +418,13 @@ namespace ExcelBandage {
         /// </summary>
         public Excel.XlSlicerCrossFilterType CrossFilterType {
             get {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         return (Excel.XlSlicerCrossFilterType)Resolve(this.wrappedObject.CrossFilterType);
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -434,14 +434,14 @@ namespace ExcelBandage {
                 }
             }
             set {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         this.wrappedObject.CrossFilterType = value;
                         break;
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -453,13 +453,13 @@ namespace ExcelBandage {
         }
         public Excel.XlSlicerSort SortItems {
             get {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         return (Excel.XlSlicerSort)Resolve(this.wrappedObject.SortItems);
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -469,14 +469,14 @@ namespace ExcelBandage {
                 }
             }
             set {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         this.wrappedObject.SortItems = value;
                         break;
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -488,13 +488,13 @@ namespace ExcelBandage {
         }
         public string SourceName {
             get {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         return (string)Resolve(this.wrappedObject.SourceName);
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -506,13 +506,13 @@ namespace ExcelBandage {
         }
         public bool SortUsingCustomLists {
             get {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         return (bool)Resolve(this.wrappedObject.SortUsingCustomLists);
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -522,14 +522,14 @@ namespace ExcelBandage {
                 }
             }
             set {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         this.wrappedObject.SortUsingCustomLists = value;
                         break;
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -541,13 +541,13 @@ namespace ExcelBandage {
         }
         public bool ShowAllItems {
             get {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         return (bool)Resolve(this.wrappedObject.ShowAllItems);
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -557,14 +557,14 @@ namespace ExcelBandage {
                 }
             }
             set {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         this.wrappedObject.ShowAllItems = value;
                         break;
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -576,13 +576,13 @@ namespace ExcelBandage {
         }
         public Excel.TimelineState TimelineState {
             get {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         return (Excel.TimelineState)Resolve(this.wrappedObject.TimelineState);
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -594,13 +594,13 @@ namespace ExcelBandage {
         }
         public Excel.XlSlicerCacheType SlicerCacheType {
             get {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         return (Excel.XlSlicerCacheType)Resolve(this.wrappedObject.SlicerCacheType);
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -612,13 +612,13 @@ namespace ExcelBandage {
         }
         public bool FilterCleared {
             get {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         return (bool)Resolve(this.wrappedObject.FilterCleared);
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -633,13 +633,13 @@ namespace ExcelBandage {
         /// </summary>
         public bool List {
             get {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         return (bool)Resolve(this.wrappedObject.List);
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -655,13 +655,13 @@ namespace ExcelBandage {
         /// </summary>
         public bool RequireManualUpdate {
             get {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         return (bool)Resolve(this.wrappedObject.RequireManualUpdate);
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -671,14 +671,14 @@ namespace ExcelBandage {
                 }
             }
             set {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         this.wrappedObject.RequireManualUpdate = value;
                         break;
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -694,13 +694,13 @@ namespace ExcelBandage {
         /// </summary>
         public Excel.ListObject ListObject {
             get {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         return (Excel.ListObject)Resolve(this.wrappedObject.ListObject);
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {

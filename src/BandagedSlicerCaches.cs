@@ -54,17 +54,17 @@ namespace ExcelBandage {
             Name = Unwrap(Name);
             // Ten attempts in all. The first busy error leaves nine, and the tenth rethrows, so
             // the longest wait is nine pauses of 50 ms, about 450 ms.
-            uint RPCTries = 10;
+            uint tries = 10;
             while(true) {
                 try {
                     return (Excel.SlicerCache)Resolve(this.wrappedObject.Add(Source,SourceField,Name));
-                } catch(System.Runtime.InteropServices.COMException RPCException) {
+                } catch(System.Runtime.InteropServices.COMException comException) {
                     // Only this one COM error code is treated as busy and retried. Any other COM
                     // error, and any other exception type, is passed on at once.
-                    if(RPCException.ErrorCode == -2146777998) {
+                    if(comException.ErrorCode == -2146777998) {
                         // The count is decremented before the test, so the loop ends on the tenth
                         // failure and the last busy exception is rethrown with its original stack.
-                        if(--RPCTries==0) throw;
+                        if(--tries==0) throw;
                         System.Threading.Thread.Sleep(50);
                         continue;
                     } else {
@@ -82,13 +82,13 @@ namespace ExcelBandage {
             SourceField = Unwrap(SourceField);
             Name = Unwrap(Name);
             SlicerCacheType = Unwrap(SlicerCacheType);
-            uint RPCTries = 10;
+            uint tries = 10;
             while(true) {
                 try {
                     return (Excel.SlicerCache)Resolve(this.wrappedObject.Add2(Source,SourceField,Name,SlicerCacheType));
-                } catch(System.Runtime.InteropServices.COMException RPCException) {
-                    if(RPCException.ErrorCode == -2146777998) {
-                        if(--RPCTries==0) throw;
+                } catch(System.Runtime.InteropServices.COMException comException) {
+                    if(comException.ErrorCode == -2146777998) {
+                        if(--tries==0) throw;
                         System.Threading.Thread.Sleep(50);
                         continue;
                     } else {
@@ -99,13 +99,13 @@ namespace ExcelBandage {
         }
         public Excel.Application Application {
             get {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         return (Excel.Application)Resolve(this.wrappedObject.Application);
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -117,13 +117,13 @@ namespace ExcelBandage {
         }
         public Excel.XlCreator Creator {
             get {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         return (Excel.XlCreator)Resolve(this.wrappedObject.Creator);
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -135,13 +135,13 @@ namespace ExcelBandage {
         }
         public Object Parent {
             get {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         return Resolve(this.wrappedObject.Parent);
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -157,13 +157,13 @@ namespace ExcelBandage {
         /// </summary>
         public int Count {
             get {
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         return (int)Resolve(this.wrappedObject.Count);
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
@@ -178,13 +178,13 @@ namespace ExcelBandage {
         /// </summary>
         public Excel.SlicerCache get_Item(object Index) {
             Index = Unwrap(Index);
-            uint RPCTries = 10;
+            uint tries = 10;
             while(true) {
                 try {
                     return (Excel.SlicerCache)Resolve(this.wrappedObject.get_Item(Index));
-                } catch(System.Runtime.InteropServices.COMException RPCException) {
-                    if(RPCException.ErrorCode == -2146777998) {
-                        if(--RPCTries==0) throw;
+                } catch(System.Runtime.InteropServices.COMException comException) {
+                    if(comException.ErrorCode == -2146777998) {
+                        if(--tries==0) throw;
                         System.Threading.Thread.Sleep(50);
                         continue;
                     } else {
@@ -202,13 +202,13 @@ namespace ExcelBandage {
         public Excel.SlicerCache this[object Index] {
             get {
                 Index = Unwrap(Index);
-                uint RPCTries = 10;
+                uint tries = 10;
                 while(true) {
                     try {
                         return (Excel.SlicerCache)Resolve(this.wrappedObject[Index]);
-                    } catch(System.Runtime.InteropServices.COMException RPCException) {
-                        if(RPCException.ErrorCode == -2146777998) {
-                            if(--RPCTries==0) throw;
+                    } catch(System.Runtime.InteropServices.COMException comException) {
+                        if(comException.ErrorCode == -2146777998) {
+                            if(--tries==0) throw;
                             System.Threading.Thread.Sleep(50);
                             continue;
                         } else {
