@@ -37,7 +37,7 @@ uint counter = 10;
 				while (true){ 
    // The break is reached only when the call returns without throwing; any exception skips it and
    // goes to the catch.
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).SetDefaultChart( Name); break; }
+   try { wrappedObject.SetDefaultChart( Name); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     /// <summary>
@@ -58,13 +58,13 @@ uint counter = 10;
 				while (true){ 
    // If the chart rejects the call with the retried code, the whole export is reissued with the
    // same arguments, up to 10 attempts in total.
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ExportAsFixedFormat( Type, Filename, Quality, IncludeDocProperties, IgnorePrintAreas, From, To, OpenAfterPublish, FixedFormatExtClassPtr); break; }
+   try { wrappedObject.ExportAsFixedFormat( Type, Filename, Quality, IncludeDocProperties, IgnorePrintAreas, From, To, OpenAfterPublish, FixedFormatExtClassPtr); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public void ClearToMatchStyle() {
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ClearToMatchStyle(); break; }
+   try { wrappedObject.ClearToMatchStyle(); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     /// <summary>
@@ -78,19 +78,19 @@ uint counter = 10;
  while (true){ 
    // The return leaves the loop on success, so no break is needed; the assignment to ___obj has no
    // effect on the returned value.
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).FullSeriesCollection(Index));  }
+   try { return ___obj = Resolve(wrappedObject.FullSeriesCollection(Index));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public void DeleteHiddenContent() {
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).DeleteHiddenContent(); break; }
+   try { wrappedObject.DeleteHiddenContent(); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public void ClearToMatchColorStyle() {
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ClearToMatchColorStyle(); break; }
+   try { wrappedObject.ClearToMatchColorStyle(); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public object Labels(object Index) {
@@ -98,7 +98,7 @@ Index = Unwrap(Index);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Labels(Index));  }
+   try { return ___obj = Resolve(wrappedObject.Labels(Index));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public object LineGroups(object Index) {
@@ -106,7 +106,7 @@ Index = Unwrap(Index);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).LineGroups(Index));  }
+   try { return ___obj = Resolve(wrappedObject.LineGroups(Index));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public object Lines(object Index) {
@@ -114,7 +114,7 @@ Index = Unwrap(Index);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Lines(Index));  }
+   try { return ___obj = Resolve(wrappedObject.Lines(Index));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public object ListBoxes(object Index) {
@@ -122,7 +122,7 @@ Index = Unwrap(Index);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ListBoxes(Index));  }
+   try { return ___obj = Resolve(wrappedObject.ListBoxes(Index));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     /// <summary>
@@ -137,7 +137,7 @@ uint counter = 10;
  while (true){ 
    // The Resolve result is cast to Chart, so this throws InvalidCastException if Resolve returns
    // something that does not implement Chart.
-   try { return ___obj = (Microsoft.Office.Interop.Excel.Chart)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Location(Where, Name));  }
+   try { return ___obj = (Microsoft.Office.Interop.Excel.Chart)Resolve(wrappedObject.Location(Where, Name));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public object OLEObjects(object Index) {
@@ -145,7 +145,7 @@ Index = Unwrap(Index);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).OLEObjects(Index));  }
+   try { return ___obj = Resolve(wrappedObject.OLEObjects(Index));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public object OptionButtons(object Index) {
@@ -153,7 +153,7 @@ Index = Unwrap(Index);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).OptionButtons(Index));  }
+   try { return ___obj = Resolve(wrappedObject.OptionButtons(Index));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public object Ovals(object Index) {
@@ -161,7 +161,7 @@ Index = Unwrap(Index);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Ovals(Index));  }
+   try { return ___obj = Resolve(wrappedObject.Ovals(Index));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     /// <summary>
@@ -171,7 +171,7 @@ uint counter = 10;
 Type = Unwrap(Type);
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Paste( Type); break; }
+   try { wrappedObject.Paste( Type); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public object Pictures(object Index) {
@@ -179,7 +179,7 @@ Index = Unwrap(Index);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Pictures(Index));  }
+   try { return ___obj = Resolve(wrappedObject.Pictures(Index));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public object PieGroups(object Index) {
@@ -187,7 +187,7 @@ Index = Unwrap(Index);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).PieGroups(Index));  }
+   try { return ___obj = Resolve(wrappedObject.PieGroups(Index));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public object RadarGroups(object Index) {
@@ -195,7 +195,7 @@ Index = Unwrap(Index);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).RadarGroups(Index));  }
+   try { return ___obj = Resolve(wrappedObject.RadarGroups(Index));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public object Rectangles(object Index) {
@@ -203,7 +203,7 @@ Index = Unwrap(Index);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Rectangles(Index));  }
+   try { return ___obj = Resolve(wrappedObject.Rectangles(Index));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public object ScrollBars(object Index) {
@@ -211,7 +211,7 @@ Index = Unwrap(Index);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ScrollBars(Index));  }
+   try { return ___obj = Resolve(wrappedObject.ScrollBars(Index));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public object SeriesCollection(object Index) {
@@ -219,7 +219,7 @@ Index = Unwrap(Index);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).SeriesCollection(Index));  }
+   try { return ___obj = Resolve(wrappedObject.SeriesCollection(Index));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public object Spinners(object Index) {
@@ -227,7 +227,7 @@ Index = Unwrap(Index);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Spinners(Index));  }
+   try { return ___obj = Resolve(wrappedObject.Spinners(Index));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public object TextBoxes(object Index) {
@@ -235,7 +235,7 @@ Index = Unwrap(Index);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).TextBoxes(Index));  }
+   try { return ___obj = Resolve(wrappedObject.TextBoxes(Index));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     /// <summary>
@@ -247,7 +247,7 @@ ChartType = (Microsoft.Office.Interop.Excel.XlChartType)Unwrap(ChartType);
 TypeName = Unwrap(TypeName);
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ApplyCustomType( ChartType, TypeName); break; }
+   try { wrappedObject.ApplyCustomType( ChartType, TypeName); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public object XYGroups(object Index) {
@@ -255,13 +255,13 @@ Index = Unwrap(Index);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).XYGroups(Index));  }
+   try { return ___obj = Resolve(wrappedObject.XYGroups(Index));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public void CopyChartBuild() {
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).CopyChartBuild(); break; }
+   try { wrappedObject.CopyChartBuild(); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     /// <summary>
@@ -280,7 +280,7 @@ uint counter = 10;
 				while (true){ 
    // On a retry, the ref values already written by a rejected attempt, if any, are what the next
    // attempt receives.
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).GetChartElement( x, y, ref ElementID, ref Arg1, ref Arg2); break; }
+   try { wrappedObject.GetChartElement( x, y, ref ElementID, ref Arg1, ref Arg2); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     /// <summary>
@@ -292,7 +292,7 @@ Source = (Microsoft.Office.Interop.Excel.Range)Unwrap(Source);
 PlotBy = Unwrap(PlotBy);
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).SetSourceData( Source, PlotBy); break; }
+   try { wrappedObject.SetSourceData( Source, PlotBy); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     /// <summary>
@@ -307,13 +307,13 @@ uint counter = 10;
  while (true){ 
    // The chart's return value is passed through Resolve and then cast to bool, so a result that is
    // not a boxed bool throws here and is not retried.
-   try { return ___obj = (bool)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Export(Filename, FilterName, Interactive));  }
+   try { return ___obj = (bool)Resolve(wrappedObject.Export(Filename, FilterName, Interactive));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public void Refresh() {
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Refresh(); break; }
+   try { wrappedObject.Refresh(); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     /// <summary>
@@ -330,7 +330,7 @@ Collate = Unwrap(Collate);
 PrToFileName = Unwrap(PrToFileName);
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).PrintOut( From, To, Copies, Preview, ActivePrinter, PrintToFile, Collate, PrToFileName); break; }
+   try { wrappedObject.PrintOut( From, To, Copies, Preview, ActivePrinter, PrintToFile, Collate, PrToFileName); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     /// <summary>
@@ -350,7 +350,7 @@ ShowBubbleSize = Unwrap(ShowBubbleSize);
 Separator = Unwrap(Separator);
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ApplyDataLabels( Type, LegendKey, AutoText, HasLeaderLines, ShowSeriesName, ShowCategoryName, ShowValue, ShowPercentage, ShowBubbleSize, Separator); break; }
+   try { wrappedObject.ApplyDataLabels( Type, LegendKey, AutoText, HasLeaderLines, ShowSeriesName, ShowCategoryName, ShowValue, ShowPercentage, ShowBubbleSize, Separator); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     /// <summary>
@@ -370,7 +370,7 @@ TextVisualLayout = Unwrap(TextVisualLayout);
 Local = Unwrap(Local);
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).SaveAs( Filename, FileFormat, Password, WriteResPassword, ReadOnlyRecommended, CreateBackup, AddToMru, TextCodepage, TextVisualLayout, Local); break; }
+   try { wrappedObject.SaveAs( Filename, FileFormat, Password, WriteResPassword, ReadOnlyRecommended, CreateBackup, AddToMru, TextCodepage, TextVisualLayout, Local); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public void Protect(object Password, object DrawingObjects, object Contents, object Scenarios, object UserInterfaceOnly) {
@@ -381,7 +381,7 @@ Scenarios = Unwrap(Scenarios);
 UserInterfaceOnly = Unwrap(UserInterfaceOnly);
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Protect( Password, DrawingObjects, Contents, Scenarios, UserInterfaceOnly); break; }
+   try { wrappedObject.Protect( Password, DrawingObjects, Contents, Scenarios, UserInterfaceOnly); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     /// <summary>
@@ -392,7 +392,7 @@ Layout = (int)Unwrap(Layout);
 ChartType = Unwrap(ChartType);
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ApplyLayout( Layout, ChartType); break; }
+   try { wrappedObject.ApplyLayout( Layout, ChartType); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     /// <summary>
@@ -403,7 +403,7 @@ uint counter = 10;
 Element = (Microsoft.Office.Core.MsoChartElementType)Unwrap(Element);
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).SetElement( Element); break; }
+   try { wrappedObject.SetElement( Element); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public void PrintOutEx(object From, object To, object Copies, object Preview, object ActivePrinter, object PrintToFile, object Collate, object PrToFileName) {
@@ -417,7 +417,7 @@ Collate = Unwrap(Collate);
 PrToFileName = Unwrap(PrToFileName);
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).PrintOutEx( From, To, Copies, Preview, ActivePrinter, PrintToFile, Collate, PrToFileName); break; }
+   try { wrappedObject.PrintOutEx( From, To, Copies, Preview, ActivePrinter, PrintToFile, Collate, PrToFileName); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     /// <summary>
@@ -427,20 +427,20 @@ uint counter = 10;
 Filename = (string)Unwrap(Filename);
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ApplyChartTemplate( Filename); break; }
+   try { wrappedObject.ApplyChartTemplate( Filename); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public void SaveChartTemplate(string Filename) {
 Filename = (string)Unwrap(Filename);
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).SaveChartTemplate( Filename); break; }
+   try { wrappedObject.SaveChartTemplate( Filename); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public void Activate() {
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Activate(); break; }
+   try { wrappedObject.Activate(); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     /// <summary>
@@ -452,13 +452,13 @@ Before = Unwrap(Before);
 After = Unwrap(After);
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Copy( Before, After); break; }
+   try { wrappedObject.Copy( Before, After); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public void Delete() {
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Delete(); break; }
+   try { wrappedObject.Delete(); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     /// <summary>
@@ -470,7 +470,7 @@ Before = Unwrap(Before);
 After = Unwrap(After);
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Move( Before, After); break; }
+   try { wrappedObject.Move( Before, After); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public void _PrintOut(object From, object To, object Copies, object Preview, object ActivePrinter, object PrintToFile, object Collate) {
@@ -483,14 +483,14 @@ PrintToFile = Unwrap(PrintToFile);
 Collate = Unwrap(Collate);
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject)._PrintOut( From, To, Copies, Preview, ActivePrinter, PrintToFile, Collate); break; }
+   try { wrappedObject._PrintOut( From, To, Copies, Preview, ActivePrinter, PrintToFile, Collate); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public void PrintPreview(object EnableChanges) {
 EnableChanges = Unwrap(EnableChanges);
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).PrintPreview( EnableChanges); break; }
+   try { wrappedObject.PrintPreview( EnableChanges); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public void _Protect(object Password, object DrawingObjects, object Contents, object Scenarios, object UserInterfaceOnly) {
@@ -501,7 +501,7 @@ Scenarios = Unwrap(Scenarios);
 UserInterfaceOnly = Unwrap(UserInterfaceOnly);
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject)._Protect( Password, DrawingObjects, Contents, Scenarios, UserInterfaceOnly); break; }
+   try { wrappedObject._Protect( Password, DrawingObjects, Contents, Scenarios, UserInterfaceOnly); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     /// <summary>
@@ -510,7 +510,7 @@ uint counter = 10;
     public void _Dummy23() {
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject)._Dummy23(); break; }
+   try { wrappedObject._Dummy23(); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public void _SaveAs(string Filename, object FileFormat, object Password, object WriteResPassword, object ReadOnlyRecommended, object CreateBackup, object AddToMru, object TextCodepage, object TextVisualLayout) {
@@ -525,21 +525,21 @@ TextCodepage = Unwrap(TextCodepage);
 TextVisualLayout = Unwrap(TextVisualLayout);
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject)._SaveAs( Filename, FileFormat, Password, WriteResPassword, ReadOnlyRecommended, CreateBackup, AddToMru, TextCodepage, TextVisualLayout); break; }
+   try { wrappedObject._SaveAs( Filename, FileFormat, Password, WriteResPassword, ReadOnlyRecommended, CreateBackup, AddToMru, TextCodepage, TextVisualLayout); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public void Select(object Replace) {
 Replace = Unwrap(Replace);
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Select( Replace); break; }
+   try { wrappedObject.Select( Replace); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public void Unprotect(object Password) {
 Password = Unwrap(Password);
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Unprotect( Password); break; }
+   try { wrappedObject.Unprotect( Password); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public void _ApplyDataLabels(Microsoft.Office.Interop.Excel.XlDataLabelsType Type, object LegendKey, object AutoText, object HasLeaderLines) {
@@ -549,7 +549,7 @@ AutoText = Unwrap(AutoText);
 HasLeaderLines = Unwrap(HasLeaderLines);
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject)._ApplyDataLabels( Type, LegendKey, AutoText, HasLeaderLines); break; }
+   try { wrappedObject._ApplyDataLabels( Type, LegendKey, AutoText, HasLeaderLines); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public object Arcs(object Index) {
@@ -557,7 +557,7 @@ Index = Unwrap(Index);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Arcs(Index));  }
+   try { return ___obj = Resolve(wrappedObject.Arcs(Index));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public object AreaGroups(object Index) {
@@ -565,7 +565,7 @@ Index = Unwrap(Index);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).AreaGroups(Index));  }
+   try { return ___obj = Resolve(wrappedObject.AreaGroups(Index));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     /// <summary>
@@ -576,7 +576,7 @@ Gallery = (int)Unwrap(Gallery);
 Format = Unwrap(Format);
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).AutoFormat( Gallery, Format); break; }
+   try { wrappedObject.AutoFormat( Gallery, Format); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     /// <summary>
@@ -589,14 +589,14 @@ AxisGroup = (Microsoft.Office.Interop.Excel.XlAxisGroup)Unwrap(AxisGroup);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Axes(Type, AxisGroup));  }
+   try { return ___obj = Resolve(wrappedObject.Axes(Type, AxisGroup));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public void SetBackgroundPicture(string Filename) {
 Filename = (string)Unwrap(Filename);
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).SetBackgroundPicture( Filename); break; }
+   try { wrappedObject.SetBackgroundPicture( Filename); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public object BarGroups(object Index) {
@@ -604,7 +604,7 @@ Index = Unwrap(Index);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).BarGroups(Index));  }
+   try { return ___obj = Resolve(wrappedObject.BarGroups(Index));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public object Buttons(object Index) {
@@ -612,7 +612,7 @@ Index = Unwrap(Index);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Buttons(Index));  }
+   try { return ___obj = Resolve(wrappedObject.Buttons(Index));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public object ChartGroups(object Index) {
@@ -620,7 +620,7 @@ Index = Unwrap(Index);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ChartGroups(Index));  }
+   try { return ___obj = Resolve(wrappedObject.ChartGroups(Index));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public object ChartObjects(object Index) {
@@ -628,7 +628,7 @@ Index = Unwrap(Index);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ChartObjects(Index));  }
+   try { return ___obj = Resolve(wrappedObject.ChartObjects(Index));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     /// <summary>
@@ -649,7 +649,7 @@ ValueTitle = Unwrap(ValueTitle);
 ExtraTitle = Unwrap(ExtraTitle);
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ChartWizard( Source, Gallery, Format, PlotBy, CategoryLabels, SeriesLabels, HasLegend, Title, CategoryTitle, ValueTitle, ExtraTitle); break; }
+   try { wrappedObject.ChartWizard( Source, Gallery, Format, PlotBy, CategoryLabels, SeriesLabels, HasLegend, Title, CategoryTitle, ValueTitle, ExtraTitle); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public object CheckBoxes(object Index) {
@@ -657,7 +657,7 @@ Index = Unwrap(Index);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).CheckBoxes(Index));  }
+   try { return ___obj = Resolve(wrappedObject.CheckBoxes(Index));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public void CheckSpelling(object CustomDictionary, object IgnoreUppercase, object AlwaysSuggest, object SpellLang) {
@@ -667,7 +667,7 @@ AlwaysSuggest = Unwrap(AlwaysSuggest);
 SpellLang = Unwrap(SpellLang);
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).CheckSpelling( CustomDictionary, IgnoreUppercase, AlwaysSuggest, SpellLang); break; }
+   try { wrappedObject.CheckSpelling( CustomDictionary, IgnoreUppercase, AlwaysSuggest, SpellLang); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public object ColumnGroups(object Index) {
@@ -675,7 +675,7 @@ Index = Unwrap(Index);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ColumnGroups(Index));  }
+   try { return ___obj = Resolve(wrappedObject.ColumnGroups(Index));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     /// <summary>
@@ -688,7 +688,7 @@ Format = (Microsoft.Office.Interop.Excel.XlCopyPictureFormat)Unwrap(Format);
 Size = (Microsoft.Office.Interop.Excel.XlPictureAppearance)Unwrap(Size);
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).CopyPicture( Appearance, Format, Size); break; }
+   try { wrappedObject.CopyPicture( Appearance, Format, Size); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     /// <summary>
@@ -705,13 +705,13 @@ ContainsRTF = Unwrap(ContainsRTF);
 ContainsVALU = Unwrap(ContainsVALU);
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).CreatePublisher( Edition, Appearance, Size, ContainsPICT, ContainsBIFF, ContainsRTF, ContainsVALU); break; }
+   try { wrappedObject.CreatePublisher( Edition, Appearance, Size, ContainsPICT, ContainsBIFF, ContainsRTF, ContainsVALU); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public void Deselect() {
 uint counter = 10;
 				while (true){ 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Deselect(); break; }
+   try { wrappedObject.Deselect(); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public object DoughnutGroups(object Index) {
@@ -719,7 +719,7 @@ Index = Unwrap(Index);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).DoughnutGroups(Index));  }
+   try { return ___obj = Resolve(wrappedObject.DoughnutGroups(Index));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public object Drawings(object Index) {
@@ -727,7 +727,7 @@ Index = Unwrap(Index);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Drawings(Index));  }
+   try { return ___obj = Resolve(wrappedObject.Drawings(Index));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public object DrawingObjects(object Index) {
@@ -735,7 +735,7 @@ Index = Unwrap(Index);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).DrawingObjects(Index));  }
+   try { return ___obj = Resolve(wrappedObject.DrawingObjects(Index));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public object DropDowns(object Index) {
@@ -743,7 +743,7 @@ Index = Unwrap(Index);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).DropDowns(Index));  }
+   try { return ___obj = Resolve(wrappedObject.DropDowns(Index));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     /// <summary>
@@ -755,7 +755,7 @@ Name = Unwrap(Name);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Evaluate(Name));  }
+   try { return ___obj = Resolve(wrappedObject.Evaluate(Name));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public object _Evaluate(object Name) {
@@ -763,7 +763,7 @@ Name = Unwrap(Name);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject)._Evaluate(Name));  }
+   try { return ___obj = Resolve(wrappedObject._Evaluate(Name));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public object GroupBoxes(object Index) {
@@ -771,7 +771,7 @@ Index = Unwrap(Index);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).GroupBoxes(Index));  }
+   try { return ___obj = Resolve(wrappedObject.GroupBoxes(Index));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
     public object GroupObjects(object Index) {
@@ -779,7 +779,7 @@ Index = Unwrap(Index);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).GroupObjects(Index));  }
+   try { return ___obj = Resolve(wrappedObject.GroupObjects(Index));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
 
@@ -790,128 +790,128 @@ uint counter = 10;
 	/// place of a break. The getter result is passed through Resolve and then cast to the declared
 	/// type; a failed cast throws at once and is not retried.
 	/// </summary>
-	public Microsoft.Office.Interop.Excel.Application Application { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.Application)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Application); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+	public Microsoft.Office.Interop.Excel.Application Application { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.Application)Resolve(wrappedObject.Application); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
 /// <summary>
 /// A failed cast of the Resolve result to the declared type throws at once and is not retried, the
 /// same as for the Application getter.
 /// </summary>
-public Microsoft.Office.Interop.Excel.XlCreator Creator { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.XlCreator)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Creator); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public Microsoft.Office.Interop.Excel.XlCreator Creator { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.XlCreator)Resolve(wrappedObject.Creator); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
 /// <summary>
 /// Parent is returned as an object without a cast, so the caller gets exactly what Resolve
 /// produces.
 /// </summary>
-public object Parent { get { uint counter = 10;while (true) {try { return Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Parent); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public string CodeName { get { uint counter = 10;while (true) {try { return (string)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).CodeName); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public object Parent { get { uint counter = 10;while (true) {try { return Resolve(wrappedObject.Parent); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public string CodeName { get { uint counter = 10;while (true) {try { return (string)Resolve(wrappedObject.CodeName); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
 /// <summary>
 /// The setter passes value to the chart without calling Unwrap and retries it under the same rule
 /// as the getter.
 /// </summary>
-public string _CodeName { get { uint counter = 10;while (true) {try { return (string)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject)._CodeName); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject)._CodeName = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public string _CodeName { get { uint counter = 10;while (true) {try { return (string)Resolve(wrappedObject._CodeName); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject._CodeName = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
 /// <summary>
 /// The Resolve result is unboxed with (int), so it must be a boxed int or the unboxing throws
 /// InvalidCastException.
 /// </summary>
-public int Index { get { uint counter = 10;while (true) {try { return (int)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Index); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public int Index { get { uint counter = 10;while (true) {try { return (int)Resolve(wrappedObject.Index); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
 /// <summary>
 /// Setting Name goes through the retry loop with the same 10-attempt limit as every other member.
 /// </summary>
-public string Name { get { uint counter = 10;while (true) {try { return (string)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Name); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Name = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public string Name { get { uint counter = 10;while (true) {try { return (string)Resolve(wrappedObject.Name); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.Name = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
 /// <summary>
 /// Next and Previous are returned as plain objects after Resolve, with no cast.
 /// </summary>
-public object Next { get { uint counter = 10;while (true) {try { return Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Next); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public string OnDoubleClick { get { uint counter = 10;while (true) {try { return (string)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).OnDoubleClick); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).OnDoubleClick = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public string OnSheetActivate { get { uint counter = 10;while (true) {try { return (string)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).OnSheetActivate); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).OnSheetActivate = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public string OnSheetDeactivate { get { uint counter = 10;while (true) {try { return (string)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).OnSheetDeactivate); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).OnSheetDeactivate = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public Microsoft.Office.Interop.Excel.PageSetup PageSetup { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.PageSetup)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).PageSetup); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public object Previous { get { uint counter = 10;while (true) {try { return Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Previous); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public bool ProtectContents { get { uint counter = 10;while (true) {try { return (bool)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ProtectContents); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public bool ProtectDrawingObjects { get { uint counter = 10;while (true) {try { return (bool)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ProtectDrawingObjects); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public bool ProtectionMode { get { uint counter = 10;while (true) {try { return (bool)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ProtectionMode); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public object Next { get { uint counter = 10;while (true) {try { return Resolve(wrappedObject.Next); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public string OnDoubleClick { get { uint counter = 10;while (true) {try { return (string)Resolve(wrappedObject.OnDoubleClick); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.OnDoubleClick = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public string OnSheetActivate { get { uint counter = 10;while (true) {try { return (string)Resolve(wrappedObject.OnSheetActivate); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.OnSheetActivate = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public string OnSheetDeactivate { get { uint counter = 10;while (true) {try { return (string)Resolve(wrappedObject.OnSheetDeactivate); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.OnSheetDeactivate = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public Microsoft.Office.Interop.Excel.PageSetup PageSetup { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.PageSetup)Resolve(wrappedObject.PageSetup); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public object Previous { get { uint counter = 10;while (true) {try { return Resolve(wrappedObject.Previous); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public bool ProtectContents { get { uint counter = 10;while (true) {try { return (bool)Resolve(wrappedObject.ProtectContents); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public bool ProtectDrawingObjects { get { uint counter = 10;while (true) {try { return (bool)Resolve(wrappedObject.ProtectDrawingObjects); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public bool ProtectionMode { get { uint counter = 10;while (true) {try { return (bool)Resolve(wrappedObject.ProtectionMode); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
 /// <summary>
 /// Both directions retry independently. A get followed by a set can therefore take up to 20
 /// attempts in total.
 /// </summary>
-public Microsoft.Office.Interop.Excel.XlSheetVisibility Visible { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.XlSheetVisibility)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Visible); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Visible = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public Microsoft.Office.Interop.Excel.Shapes Shapes { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.Shapes)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Shapes); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public Microsoft.Office.Interop.Excel.ChartGroup Area3DGroup { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.ChartGroup)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Area3DGroup); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public bool AutoScaling { get { uint counter = 10;while (true) {try { return (bool)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).AutoScaling); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).AutoScaling = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public Microsoft.Office.Interop.Excel.ChartGroup Bar3DGroup { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.ChartGroup)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Bar3DGroup); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public Microsoft.Office.Interop.Excel.ChartArea ChartArea { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.ChartArea)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ChartArea); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public Microsoft.Office.Interop.Excel.ChartTitle ChartTitle { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.ChartTitle)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ChartTitle); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public Microsoft.Office.Interop.Excel.ChartGroup Column3DGroup { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.ChartGroup)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Column3DGroup); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public Microsoft.Office.Interop.Excel.Corners Corners { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.Corners)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Corners); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public Microsoft.Office.Interop.Excel.DataTable DataTable { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.DataTable)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).DataTable); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public int DepthPercent { get { uint counter = 10;while (true) {try { return (int)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).DepthPercent); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).DepthPercent = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public Microsoft.Office.Interop.Excel.XlDisplayBlanksAs DisplayBlanksAs { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.XlDisplayBlanksAs)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).DisplayBlanksAs); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).DisplayBlanksAs = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public int Elevation { get { uint counter = 10;while (true) {try { return (int)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Elevation); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Elevation = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public Microsoft.Office.Interop.Excel.Floor Floor { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.Floor)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Floor); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public int GapDepth { get { uint counter = 10;while (true) {try { return (int)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).GapDepth); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).GapDepth = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public bool HasDataTable { get { uint counter = 10;while (true) {try { return (bool)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).HasDataTable); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).HasDataTable = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public bool HasLegend { get { uint counter = 10;while (true) {try { return (bool)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).HasLegend); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).HasLegend = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public bool HasTitle { get { uint counter = 10;while (true) {try { return (bool)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).HasTitle); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).HasTitle = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public int HeightPercent { get { uint counter = 10;while (true) {try { return (int)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).HeightPercent); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).HeightPercent = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public Microsoft.Office.Interop.Excel.Hyperlinks Hyperlinks { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.Hyperlinks)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Hyperlinks); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public Microsoft.Office.Interop.Excel.Legend Legend { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.Legend)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Legend); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public Microsoft.Office.Interop.Excel.ChartGroup Line3DGroup { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.ChartGroup)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Line3DGroup); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public int Perspective { get { uint counter = 10;while (true) {try { return (int)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Perspective); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Perspective = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public Microsoft.Office.Interop.Excel.ChartGroup Pie3DGroup { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.ChartGroup)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Pie3DGroup); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public Microsoft.Office.Interop.Excel.PlotArea PlotArea { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.PlotArea)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).PlotArea); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public bool PlotVisibleOnly { get { uint counter = 10;while (true) {try { return (bool)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).PlotVisibleOnly); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).PlotVisibleOnly = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public Microsoft.Office.Interop.Excel.XlSheetVisibility Visible { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.XlSheetVisibility)Resolve(wrappedObject.Visible); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.Visible = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public Microsoft.Office.Interop.Excel.Shapes Shapes { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.Shapes)Resolve(wrappedObject.Shapes); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public Microsoft.Office.Interop.Excel.ChartGroup Area3DGroup { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.ChartGroup)Resolve(wrappedObject.Area3DGroup); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public bool AutoScaling { get { uint counter = 10;while (true) {try { return (bool)Resolve(wrappedObject.AutoScaling); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.AutoScaling = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public Microsoft.Office.Interop.Excel.ChartGroup Bar3DGroup { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.ChartGroup)Resolve(wrappedObject.Bar3DGroup); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public Microsoft.Office.Interop.Excel.ChartArea ChartArea { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.ChartArea)Resolve(wrappedObject.ChartArea); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public Microsoft.Office.Interop.Excel.ChartTitle ChartTitle { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.ChartTitle)Resolve(wrappedObject.ChartTitle); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public Microsoft.Office.Interop.Excel.ChartGroup Column3DGroup { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.ChartGroup)Resolve(wrappedObject.Column3DGroup); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public Microsoft.Office.Interop.Excel.Corners Corners { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.Corners)Resolve(wrappedObject.Corners); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public Microsoft.Office.Interop.Excel.DataTable DataTable { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.DataTable)Resolve(wrappedObject.DataTable); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public int DepthPercent { get { uint counter = 10;while (true) {try { return (int)Resolve(wrappedObject.DepthPercent); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.DepthPercent = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public Microsoft.Office.Interop.Excel.XlDisplayBlanksAs DisplayBlanksAs { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.XlDisplayBlanksAs)Resolve(wrappedObject.DisplayBlanksAs); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.DisplayBlanksAs = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public int Elevation { get { uint counter = 10;while (true) {try { return (int)Resolve(wrappedObject.Elevation); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.Elevation = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public Microsoft.Office.Interop.Excel.Floor Floor { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.Floor)Resolve(wrappedObject.Floor); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public int GapDepth { get { uint counter = 10;while (true) {try { return (int)Resolve(wrappedObject.GapDepth); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.GapDepth = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public bool HasDataTable { get { uint counter = 10;while (true) {try { return (bool)Resolve(wrappedObject.HasDataTable); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.HasDataTable = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public bool HasLegend { get { uint counter = 10;while (true) {try { return (bool)Resolve(wrappedObject.HasLegend); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.HasLegend = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public bool HasTitle { get { uint counter = 10;while (true) {try { return (bool)Resolve(wrappedObject.HasTitle); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.HasTitle = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public int HeightPercent { get { uint counter = 10;while (true) {try { return (int)Resolve(wrappedObject.HeightPercent); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.HeightPercent = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public Microsoft.Office.Interop.Excel.Hyperlinks Hyperlinks { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.Hyperlinks)Resolve(wrappedObject.Hyperlinks); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public Microsoft.Office.Interop.Excel.Legend Legend { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.Legend)Resolve(wrappedObject.Legend); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public Microsoft.Office.Interop.Excel.ChartGroup Line3DGroup { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.ChartGroup)Resolve(wrappedObject.Line3DGroup); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public int Perspective { get { uint counter = 10;while (true) {try { return (int)Resolve(wrappedObject.Perspective); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.Perspective = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public Microsoft.Office.Interop.Excel.ChartGroup Pie3DGroup { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.ChartGroup)Resolve(wrappedObject.Pie3DGroup); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public Microsoft.Office.Interop.Excel.PlotArea PlotArea { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.PlotArea)Resolve(wrappedObject.PlotArea); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public bool PlotVisibleOnly { get { uint counter = 10;while (true) {try { return (bool)Resolve(wrappedObject.PlotVisibleOnly); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.PlotVisibleOnly = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
 /// <summary>
 /// RightAngleAxes and Rotation are object-typed, so the getter applies no cast, and the setter
 /// hands value to the chart unchanged.
 /// </summary>
-public object RightAngleAxes { get { uint counter = 10;while (true) {try { return Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).RightAngleAxes); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).RightAngleAxes = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public object Rotation { get { uint counter = 10;while (true) {try { return Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Rotation); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Rotation = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public bool SizeWithWindow { get { uint counter = 10;while (true) {try { return (bool)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).SizeWithWindow); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).SizeWithWindow = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public bool ShowWindow { get { uint counter = 10;while (true) {try { return (bool)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ShowWindow); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ShowWindow = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public int SubType { get { uint counter = 10;while (true) {try { return (int)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).SubType); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).SubType = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public Microsoft.Office.Interop.Excel.ChartGroup SurfaceGroup { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.ChartGroup)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).SurfaceGroup); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public object RightAngleAxes { get { uint counter = 10;while (true) {try { return Resolve(wrappedObject.RightAngleAxes); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.RightAngleAxes = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public object Rotation { get { uint counter = 10;while (true) {try { return Resolve(wrappedObject.Rotation); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.Rotation = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public bool SizeWithWindow { get { uint counter = 10;while (true) {try { return (bool)Resolve(wrappedObject.SizeWithWindow); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.SizeWithWindow = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public bool ShowWindow { get { uint counter = 10;while (true) {try { return (bool)Resolve(wrappedObject.ShowWindow); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.ShowWindow = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public int SubType { get { uint counter = 10;while (true) {try { return (int)Resolve(wrappedObject.SubType); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.SubType = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public Microsoft.Office.Interop.Excel.ChartGroup SurfaceGroup { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.ChartGroup)Resolve(wrappedObject.SurfaceGroup); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
 /// <summary>
 /// Type is read as an int. ChartType below is the enum-typed property.
 /// </summary>
-public int Type { get { uint counter = 10;while (true) {try { return (int)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Type); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Type = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public int Type { get { uint counter = 10;while (true) {try { return (int)Resolve(wrappedObject.Type); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.Type = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
 /// <summary>
 /// The getter casts the Resolve result to XlChartType, so the value must be a boxed XlChartType or
 /// a boxed int.
 /// </summary>
-public Microsoft.Office.Interop.Excel.XlChartType ChartType { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.XlChartType)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ChartType); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ChartType = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public Microsoft.Office.Interop.Excel.Walls Walls { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.Walls)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Walls); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public bool WallsAndGridlines2D { get { uint counter = 10;while (true) {try { return (bool)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).WallsAndGridlines2D); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).WallsAndGridlines2D = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public Microsoft.Office.Interop.Excel.XlBarShape BarShape { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.XlBarShape)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).BarShape); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).BarShape = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public Microsoft.Office.Interop.Excel.XlRowCol PlotBy { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.XlRowCol)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).PlotBy); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).PlotBy = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public bool ProtectFormatting { get { uint counter = 10;while (true) {try { return (bool)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ProtectFormatting); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ProtectFormatting = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public bool ProtectData { get { uint counter = 10;while (true) {try { return (bool)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ProtectData); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ProtectData = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public bool ProtectGoalSeek { get { uint counter = 10;while (true) {try { return (bool)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ProtectGoalSeek); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ProtectGoalSeek = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public bool ProtectSelection { get { uint counter = 10;while (true) {try { return (bool)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ProtectSelection); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ProtectSelection = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public Microsoft.Office.Interop.Excel.PivotLayout PivotLayout { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.PivotLayout)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).PivotLayout); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public bool HasPivotFields { get { uint counter = 10;while (true) {try { return (bool)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).HasPivotFields); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).HasPivotFields = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public Microsoft.Office.Core.Scripts Scripts { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Core.Scripts)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Scripts); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public Microsoft.Office.Interop.Excel.Tab Tab { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.Tab)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Tab); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public Microsoft.Office.Core.MsoEnvelope MailEnvelope { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Core.MsoEnvelope)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).MailEnvelope); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public bool ShowDataLabelsOverMaximum { get { uint counter = 10;while (true) {try { return (bool)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ShowDataLabelsOverMaximum); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ShowDataLabelsOverMaximum = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public Microsoft.Office.Interop.Excel.Walls SideWall { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.Walls)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).SideWall); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public Microsoft.Office.Interop.Excel.Walls BackWall { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.Walls)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).BackWall); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public Microsoft.Office.Interop.Excel.XlChartType ChartType { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.XlChartType)Resolve(wrappedObject.ChartType); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.ChartType = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public Microsoft.Office.Interop.Excel.Walls Walls { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.Walls)Resolve(wrappedObject.Walls); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public bool WallsAndGridlines2D { get { uint counter = 10;while (true) {try { return (bool)Resolve(wrappedObject.WallsAndGridlines2D); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.WallsAndGridlines2D = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public Microsoft.Office.Interop.Excel.XlBarShape BarShape { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.XlBarShape)Resolve(wrappedObject.BarShape); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.BarShape = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public Microsoft.Office.Interop.Excel.XlRowCol PlotBy { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.XlRowCol)Resolve(wrappedObject.PlotBy); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.PlotBy = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public bool ProtectFormatting { get { uint counter = 10;while (true) {try { return (bool)Resolve(wrappedObject.ProtectFormatting); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.ProtectFormatting = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public bool ProtectData { get { uint counter = 10;while (true) {try { return (bool)Resolve(wrappedObject.ProtectData); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.ProtectData = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public bool ProtectGoalSeek { get { uint counter = 10;while (true) {try { return (bool)Resolve(wrappedObject.ProtectGoalSeek); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.ProtectGoalSeek = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public bool ProtectSelection { get { uint counter = 10;while (true) {try { return (bool)Resolve(wrappedObject.ProtectSelection); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.ProtectSelection = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public Microsoft.Office.Interop.Excel.PivotLayout PivotLayout { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.PivotLayout)Resolve(wrappedObject.PivotLayout); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public bool HasPivotFields { get { uint counter = 10;while (true) {try { return (bool)Resolve(wrappedObject.HasPivotFields); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.HasPivotFields = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public Microsoft.Office.Core.Scripts Scripts { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Core.Scripts)Resolve(wrappedObject.Scripts); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public Microsoft.Office.Interop.Excel.Tab Tab { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.Tab)Resolve(wrappedObject.Tab); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public Microsoft.Office.Core.MsoEnvelope MailEnvelope { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Core.MsoEnvelope)Resolve(wrappedObject.MailEnvelope); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public bool ShowDataLabelsOverMaximum { get { uint counter = 10;while (true) {try { return (bool)Resolve(wrappedObject.ShowDataLabelsOverMaximum); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.ShowDataLabelsOverMaximum = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public Microsoft.Office.Interop.Excel.Walls SideWall { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.Walls)Resolve(wrappedObject.SideWall); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public Microsoft.Office.Interop.Excel.Walls BackWall { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.Walls)Resolve(wrappedObject.BackWall); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
 /// <summary>
 /// ChartStyle is object-typed, so the getter returns the Resolve result without a cast.
 /// </summary>
-public object ChartStyle { get { uint counter = 10;while (true) {try { return Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ChartStyle); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ChartStyle = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public int PrintedCommentPages { get { uint counter = 10;while (true) {try { return (int)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).PrintedCommentPages); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public bool Dummy24 { get { uint counter = 10;while (true) {try { return (bool)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Dummy24); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Dummy24 = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public bool Dummy25 { get { uint counter = 10;while (true) {try { return (bool)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Dummy25); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).Dummy25 = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public bool ShowReportFilterFieldButtons { get { uint counter = 10;while (true) {try { return (bool)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ShowReportFilterFieldButtons); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ShowReportFilterFieldButtons = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public bool ShowLegendFieldButtons { get { uint counter = 10;while (true) {try { return (bool)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ShowLegendFieldButtons); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ShowLegendFieldButtons = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public bool ShowAxisFieldButtons { get { uint counter = 10;while (true) {try { return (bool)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ShowAxisFieldButtons); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ShowAxisFieldButtons = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public bool ShowValueFieldButtons { get { uint counter = 10;while (true) {try { return (bool)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ShowValueFieldButtons); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ShowValueFieldButtons = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public bool ShowAllFieldButtons { get { uint counter = 10;while (true) {try { return (bool)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ShowAllFieldButtons); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ShowAllFieldButtons = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public Microsoft.Office.Interop.Excel.XlCategoryLabelLevel CategoryLabelLevel { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.XlCategoryLabelLevel)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).CategoryLabelLevel); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).CategoryLabelLevel = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public Microsoft.Office.Interop.Excel.XlSeriesNameLevel SeriesNameLevel { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.XlSeriesNameLevel)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).SeriesNameLevel); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).SeriesNameLevel = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
-public bool HasHiddenContent { get { uint counter = 10;while (true) {try { return (bool)Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).HasHiddenContent); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public object ChartStyle { get { uint counter = 10;while (true) {try { return Resolve(wrappedObject.ChartStyle); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.ChartStyle = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public int PrintedCommentPages { get { uint counter = 10;while (true) {try { return (int)Resolve(wrappedObject.PrintedCommentPages); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public bool Dummy24 { get { uint counter = 10;while (true) {try { return (bool)Resolve(wrappedObject.Dummy24); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.Dummy24 = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public bool Dummy25 { get { uint counter = 10;while (true) {try { return (bool)Resolve(wrappedObject.Dummy25); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.Dummy25 = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public bool ShowReportFilterFieldButtons { get { uint counter = 10;while (true) {try { return (bool)Resolve(wrappedObject.ShowReportFilterFieldButtons); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.ShowReportFilterFieldButtons = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public bool ShowLegendFieldButtons { get { uint counter = 10;while (true) {try { return (bool)Resolve(wrappedObject.ShowLegendFieldButtons); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.ShowLegendFieldButtons = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public bool ShowAxisFieldButtons { get { uint counter = 10;while (true) {try { return (bool)Resolve(wrappedObject.ShowAxisFieldButtons); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.ShowAxisFieldButtons = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public bool ShowValueFieldButtons { get { uint counter = 10;while (true) {try { return (bool)Resolve(wrappedObject.ShowValueFieldButtons); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.ShowValueFieldButtons = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public bool ShowAllFieldButtons { get { uint counter = 10;while (true) {try { return (bool)Resolve(wrappedObject.ShowAllFieldButtons); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.ShowAllFieldButtons = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public Microsoft.Office.Interop.Excel.XlCategoryLabelLevel CategoryLabelLevel { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.XlCategoryLabelLevel)Resolve(wrappedObject.CategoryLabelLevel); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.CategoryLabelLevel = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public Microsoft.Office.Interop.Excel.XlSeriesNameLevel SeriesNameLevel { get { uint counter = 10;while (true) {try { return (Microsoft.Office.Interop.Excel.XlSeriesNameLevel)Resolve(wrappedObject.SeriesNameLevel); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.SeriesNameLevel = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public bool HasHiddenContent { get { uint counter = 10;while (true) {try { return (bool)Resolve(wrappedObject.HasHiddenContent); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
 /// <summary>
 /// ChartColor is object-typed, so the getter returns the Resolve result without a cast.
 /// </summary>
-public object ChartColor { get { uint counter = 10;while (true) {try { return Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ChartColor); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).ChartColor = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
+public object ChartColor { get { uint counter = 10;while (true) {try { return Resolve(wrappedObject.ChartColor); } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}}} set { uint counter = 10;while (true) {try { wrappedObject.ChartColor = value; break; } catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}} }}
 #endregion "Properties"
 
 #region "Methods"
@@ -926,7 +926,7 @@ Index2 = Unwrap(Index2);
 uint counter = 10;
 				object ___obj;
  while (true){ 
-   try { return ___obj = Resolve(((Microsoft.Office.Interop.Excel._Chart)wrappedObject).get_HasAxis(Index1, Index2));  }
+   try { return ___obj = Resolve(wrappedObject.get_HasAxis(Index1, Index2));  }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
 /// <summary>
@@ -938,7 +938,7 @@ Index1 = Unwrap(Index1);
 Index2 = Unwrap(Index2);
 uint counter = 10;
  while (true) { 
-   try { ((Microsoft.Office.Interop.Excel._Chart)wrappedObject).set_HasAxis(Index1, Index2, value); break; }
+   try { wrappedObject.set_HasAxis(Index1, Index2, value); break; }
     catch (System.Runtime.InteropServices.COMException e) { if (e.ErrorCode == -2146777998) { if (--counter == 0) throw; System.Threading.Thread.Sleep(50); continue;}throw;}
      } }
 
