@@ -72,7 +72,7 @@ namespace ExcelBandage
                     // int.MaxValue, so the constant needs unchecked to compile; as an int it is
                     // -2146777998. Only this one code is retried, and every other COM error is
                     // rethrown at once.
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         // The decrement comes before the test, so the tenth failure sees 0 and
                         // rethrows. That gives 10 attempts in all, with 9 pauses between them.
@@ -113,7 +113,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -143,7 +143,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -174,7 +174,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -205,7 +205,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -236,7 +236,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -270,7 +270,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -309,7 +309,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -348,7 +348,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -383,7 +383,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -418,7 +418,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -456,7 +456,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -487,7 +487,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -520,7 +520,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -556,7 +556,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -622,7 +622,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -661,7 +661,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -726,7 +726,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -766,7 +766,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -797,7 +797,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -830,7 +830,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -863,7 +863,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -893,7 +893,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -926,7 +926,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -963,7 +963,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -997,7 +997,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -1031,7 +1031,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -1065,7 +1065,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -1098,7 +1098,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -1133,7 +1133,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -1164,7 +1164,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -1195,7 +1195,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -1245,7 +1245,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -1278,7 +1278,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -1311,7 +1311,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -1345,7 +1345,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -1380,7 +1380,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -1415,7 +1415,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -1442,7 +1442,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -1475,7 +1475,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -1509,7 +1509,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -1543,7 +1543,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -1578,7 +1578,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -1605,7 +1605,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -1639,7 +1639,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -1666,7 +1666,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -1699,7 +1699,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -1726,7 +1726,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -1759,7 +1759,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -1786,7 +1786,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -1819,7 +1819,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -1853,7 +1853,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -1888,7 +1888,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -1922,7 +1922,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -1956,7 +1956,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -1983,7 +1983,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2016,7 +2016,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2050,7 +2050,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2077,7 +2077,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2111,7 +2111,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2138,7 +2138,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2171,7 +2171,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2205,7 +2205,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2239,7 +2239,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2266,7 +2266,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2300,7 +2300,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2327,7 +2327,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2360,7 +2360,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2387,7 +2387,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2421,7 +2421,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2448,7 +2448,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2481,7 +2481,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2508,7 +2508,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2542,7 +2542,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2569,7 +2569,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2602,7 +2602,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2629,7 +2629,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2662,7 +2662,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2689,7 +2689,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2722,7 +2722,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2749,7 +2749,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2782,7 +2782,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2809,7 +2809,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2842,7 +2842,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2869,7 +2869,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2902,7 +2902,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2936,7 +2936,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2963,7 +2963,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -2996,7 +2996,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3023,7 +3023,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3056,7 +3056,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3083,7 +3083,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3116,7 +3116,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3143,7 +3143,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3176,7 +3176,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3203,7 +3203,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3236,7 +3236,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3263,7 +3263,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3297,7 +3297,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3324,7 +3324,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3357,7 +3357,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3384,7 +3384,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3417,7 +3417,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3444,7 +3444,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3477,7 +3477,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3504,7 +3504,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3537,7 +3537,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3564,7 +3564,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3597,7 +3597,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3631,7 +3631,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3658,7 +3658,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3691,7 +3691,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3718,7 +3718,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3751,7 +3751,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3778,7 +3778,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3811,7 +3811,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3838,7 +3838,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3871,7 +3871,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3898,7 +3898,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3931,7 +3931,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3965,7 +3965,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -3992,7 +3992,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4025,7 +4025,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4059,7 +4059,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4086,7 +4086,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4119,7 +4119,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4153,7 +4153,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4180,7 +4180,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4213,7 +4213,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4240,7 +4240,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4273,7 +4273,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4300,7 +4300,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4333,7 +4333,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4360,7 +4360,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4393,7 +4393,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4427,7 +4427,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4454,7 +4454,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4487,7 +4487,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4514,7 +4514,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4547,7 +4547,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4574,7 +4574,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4607,7 +4607,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4641,7 +4641,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4675,7 +4675,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4702,7 +4702,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4735,7 +4735,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4762,7 +4762,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4795,7 +4795,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4822,7 +4822,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4855,7 +4855,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4882,7 +4882,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4915,7 +4915,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4942,7 +4942,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -4976,7 +4976,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5003,7 +5003,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5036,7 +5036,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5063,7 +5063,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5096,7 +5096,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5130,7 +5130,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5157,7 +5157,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5190,7 +5190,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5217,7 +5217,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5250,7 +5250,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5277,7 +5277,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5310,7 +5310,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5337,7 +5337,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5370,7 +5370,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5397,7 +5397,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5430,7 +5430,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5457,7 +5457,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5490,7 +5490,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5517,7 +5517,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5550,7 +5550,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5577,7 +5577,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5610,7 +5610,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5637,7 +5637,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5670,7 +5670,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5697,7 +5697,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5730,7 +5730,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5757,7 +5757,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5790,7 +5790,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5817,7 +5817,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5850,7 +5850,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5877,7 +5877,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5910,7 +5910,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5937,7 +5937,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5971,7 +5971,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -5998,7 +5998,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -6032,7 +6032,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -6059,7 +6059,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -6093,7 +6093,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -6120,7 +6120,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -6153,7 +6153,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -6180,7 +6180,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -6213,7 +6213,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -6247,7 +6247,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -6281,7 +6281,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -6308,7 +6308,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -6341,7 +6341,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -6368,7 +6368,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -6401,7 +6401,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -6428,7 +6428,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -6461,7 +6461,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -6488,7 +6488,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -6521,7 +6521,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -6548,7 +6548,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -6581,7 +6581,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -6615,7 +6615,7 @@ namespace ExcelBandage
                     }
                     catch (COMException ex)
                     {
-                        if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                        if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                         {
                             retries--;
                             if (retries != 0)
@@ -6651,7 +6651,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -6686,7 +6686,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -6720,7 +6720,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -6754,7 +6754,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -6788,7 +6788,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
@@ -6822,7 +6822,7 @@ namespace ExcelBandage
                 }
                 catch (COMException ex)
                 {
-                    if (ex.ErrorCode == (int)unchecked((int)0x800AC472))  //VBA_E_IGNORE
+                    if (ex.ErrorCode == unchecked((int)0x800AC472))  //VBA_E_IGNORE
                     {
                         retries--;
                         if (retries != 0)
