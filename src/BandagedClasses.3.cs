@@ -128,8 +128,7 @@ namespace ExcelBandage
 
                 // The cast throws InvalidCastException if Resolve returns an object that does not
                 // implement Application. A null result passes through as null.
-                var converted = (Microsoft.Office.Interop.Excel.Application)ExcelBandageBase.Resolve(originalProperty);
-                  return converted;
+                return (Microsoft.Office.Interop.Excel.Application)ExcelBandageBase.Resolve(originalProperty);
 
                 }
                 
@@ -160,8 +159,7 @@ namespace ExcelBandage
                     }
                 }
 
-                var converted = (Microsoft.Office.Interop.Excel.XlCreator)ExcelBandageBase.Resolve(originalProperty);
-                  return converted;
+                return (Microsoft.Office.Interop.Excel.XlCreator)ExcelBandageBase.Resolve(originalProperty);
 
                 }
                 
@@ -193,8 +191,7 @@ namespace ExcelBandage
                 }
 
                 // The cast to object does nothing; the Resolve result is returned as is.
-                var converted = (object)ExcelBandageBase.Resolve(originalProperty);
-                  return converted;
+                return (object)ExcelBandageBase.Resolve(originalProperty);
 
                 }
                 
@@ -227,8 +224,7 @@ namespace ExcelBandage
 
                 // This is an unboxing cast. It throws InvalidCastException unless Resolve hands
                 // back a boxed int, and NullReferenceException if it hands back null.
-                var converted = (int)ExcelBandageBase.Resolve(originalProperty);
-                  return converted;
+                return (int)ExcelBandageBase.Resolve(originalProperty);
 
                 }
                 
@@ -275,8 +271,7 @@ namespace ExcelBandage
                     }
                 }
 
-                var converted = (Microsoft.Office.Interop.Excel.TableStyleElement)ExcelBandageBase.Resolve(originalProperty);
-                  return converted;
+                return (Microsoft.Office.Interop.Excel.TableStyleElement)ExcelBandageBase.Resolve(originalProperty);
             }
 
         }
@@ -409,8 +404,7 @@ namespace ExcelBandage
                     }
                 }
 
-                var converted = (Microsoft.Office.Interop.Excel.Application)ExcelBandageBase.Resolve(originalProperty);
-                  return converted;
+                return (Microsoft.Office.Interop.Excel.Application)ExcelBandageBase.Resolve(originalProperty);
 
                 }
                 
@@ -441,8 +435,7 @@ namespace ExcelBandage
                     }
                 }
 
-                var converted = (Microsoft.Office.Interop.Excel.XlCreator)ExcelBandageBase.Resolve(originalProperty);
-                  return converted;
+                return (Microsoft.Office.Interop.Excel.XlCreator)ExcelBandageBase.Resolve(originalProperty);
 
                 }
                 
@@ -473,8 +466,7 @@ namespace ExcelBandage
                     }
                 }
 
-                var converted = (object)ExcelBandageBase.Resolve(originalProperty);
-                  return converted;
+                return (object)ExcelBandageBase.Resolve(originalProperty);
 
                 }
                 
@@ -511,8 +503,7 @@ namespace ExcelBandage
 
                 // A null result passes this cast. Any non-string result throws
                 // InvalidCastException.
-                var converted = (string)ExcelBandageBase.Resolve(originalProperty);
-                  return converted;
+                return (string)ExcelBandageBase.Resolve(originalProperty);
 
                 }
                 
@@ -543,8 +534,7 @@ namespace ExcelBandage
                     }
                 }
 
-                var converted = (string)ExcelBandageBase.Resolve(originalProperty);
-                  return converted;
+                return (string)ExcelBandageBase.Resolve(originalProperty);
 
                 }
                 
@@ -575,8 +565,7 @@ namespace ExcelBandage
                     }
                 }
 
-                var converted = (string)ExcelBandageBase.Resolve(originalProperty);
-                  return converted;
+                return (string)ExcelBandageBase.Resolve(originalProperty);
 
                 }
                 
@@ -609,8 +598,7 @@ namespace ExcelBandage
 
                 // Unboxing to bool throws InvalidCastException for any other boxed type and
                 // NullReferenceException for null.
-                var converted = (bool)ExcelBandageBase.Resolve(originalProperty);
-                  return converted;
+                return (bool)ExcelBandageBase.Resolve(originalProperty);
 
                 }
                 
@@ -645,8 +633,7 @@ namespace ExcelBandage
                     }
                 }
 
-                var converted = (Microsoft.Office.Interop.Excel.TableStyleElements)ExcelBandageBase.Resolve(originalProperty);
-                  return converted;
+                return (Microsoft.Office.Interop.Excel.TableStyleElements)ExcelBandageBase.Resolve(originalProperty);
 
                 }
                 
@@ -677,8 +664,7 @@ namespace ExcelBandage
                     }
                 }
 
-                var converted = (bool)ExcelBandageBase.Resolve(originalProperty);
-                  return converted;
+                return (bool)ExcelBandageBase.Resolve(originalProperty);
 
                 }
                 
@@ -734,8 +720,7 @@ namespace ExcelBandage
                     }
                 }
 
-                var converted = (bool)ExcelBandageBase.Resolve(originalProperty);
-                  return converted;
+                return (bool)ExcelBandageBase.Resolve(originalProperty);
 
                 }
                 
@@ -789,8 +774,7 @@ namespace ExcelBandage
                     }
                 }
 
-                var converted = (bool)ExcelBandageBase.Resolve(originalProperty);
-                  return converted;
+                return (bool)ExcelBandageBase.Resolve(originalProperty);
 
                 }
                 
@@ -844,8 +828,7 @@ namespace ExcelBandage
                     }
                 }
 
-                var converted = (bool)ExcelBandageBase.Resolve(originalProperty);
-                  return converted;
+                return (bool)ExcelBandageBase.Resolve(originalProperty);
 
                 }
                 
@@ -1008,8 +991,7 @@ namespace ExcelBandage
                     }
                 }
 
-                var converted = (Microsoft.Office.Interop.Excel.Application)ExcelBandageBase.Resolve(originalProperty);
-                  return converted;
+                return (Microsoft.Office.Interop.Excel.Application)ExcelBandageBase.Resolve(originalProperty);
 
                 }
                 
@@ -1040,8 +1022,7 @@ namespace ExcelBandage
                     }
                 }
 
-                var converted = (Microsoft.Office.Interop.Excel.XlCreator)ExcelBandageBase.Resolve(originalProperty);
-                  return converted;
+                return (Microsoft.Office.Interop.Excel.XlCreator)ExcelBandageBase.Resolve(originalProperty);
 
                 }
                 
@@ -1072,8 +1053,7 @@ namespace ExcelBandage
                     }
                 }
 
-                var converted = (object)ExcelBandageBase.Resolve(originalProperty);
-                  return converted;
+                return (object)ExcelBandageBase.Resolve(originalProperty);
 
                 }
                 
@@ -1106,8 +1086,7 @@ namespace ExcelBandage
 
                 // Unboxing cast: only a boxed int succeeds, null throws NullReferenceException,
                 // and other types throw InvalidCastException.
-                var converted = (int)ExcelBandageBase.Resolve(originalProperty);
-                  return converted;
+                return (int)ExcelBandageBase.Resolve(originalProperty);
 
                 }
                 
@@ -1151,8 +1130,7 @@ namespace ExcelBandage
                     }
                 }
 
-                var converted = (Microsoft.Office.Interop.Excel.TableStyle)ExcelBandageBase.Resolve(originalProperty);
-                  return converted;
+                return (Microsoft.Office.Interop.Excel.TableStyle)ExcelBandageBase.Resolve(originalProperty);
             }
 
         }
@@ -1310,8 +1288,7 @@ namespace ExcelBandage
                     }
                 }
 
-                var converted = (Microsoft.Office.Interop.Excel.Application)ExcelBandageBase.Resolve(originalProperty);
-                    return converted;
+                return (Microsoft.Office.Interop.Excel.Application)ExcelBandageBase.Resolve(originalProperty);
 
                 }
                 
@@ -1342,8 +1319,7 @@ namespace ExcelBandage
                     }
                 }
 
-                var converted = (Microsoft.Office.Interop.Excel.XlCreator)ExcelBandageBase.Resolve(originalProperty);
-                    return converted;
+                return (Microsoft.Office.Interop.Excel.XlCreator)ExcelBandageBase.Resolve(originalProperty);
 
                 }
                 
@@ -1376,8 +1352,7 @@ namespace ExcelBandage
 
                 // The cast to object does nothing, so whatever Resolve returns, including null, is
                 // handed back unchanged.
-                var converted = (object)ExcelBandageBase.Resolve(originalProperty);
-                    return converted;
+                return (object)ExcelBandageBase.Resolve(originalProperty);
 
                 }
                 
@@ -1410,8 +1385,7 @@ namespace ExcelBandage
 
                 // Unboxing to an enum type succeeds for a boxed value of that enum or of its
                 // underlying integer type. Any other boxed type throws InvalidCastException.
-                var converted = (Microsoft.Office.Interop.Excel.XlSortOn)ExcelBandageBase.Resolve(originalProperty);
-                    return converted;
+                return (Microsoft.Office.Interop.Excel.XlSortOn)ExcelBandageBase.Resolve(originalProperty);
 
                 }
                 
@@ -1469,8 +1443,7 @@ namespace ExcelBandage
                     }
                 }
 
-                var converted = (object)ExcelBandageBase.Resolve(originalProperty);
-                    return converted;
+                return (object)ExcelBandageBase.Resolve(originalProperty);
 
                 }
                 
@@ -1501,8 +1474,7 @@ namespace ExcelBandage
                     }
                 }
 
-                var converted = (Microsoft.Office.Interop.Excel.Range)ExcelBandageBase.Resolve(originalProperty);
-                    return converted;
+                return (Microsoft.Office.Interop.Excel.Range)ExcelBandageBase.Resolve(originalProperty);
 
                 }
                 
@@ -1533,8 +1505,7 @@ namespace ExcelBandage
                     }
                 }
 
-                var converted = (Microsoft.Office.Interop.Excel.XlSortOrder)ExcelBandageBase.Resolve(originalProperty);
-                    return converted;
+                return (Microsoft.Office.Interop.Excel.XlSortOrder)ExcelBandageBase.Resolve(originalProperty);
 
                 }
                 
@@ -1592,8 +1563,7 @@ namespace ExcelBandage
                     }
                 }
 
-                var converted = (object)ExcelBandageBase.Resolve(originalProperty);
-                    return converted;
+                return (object)ExcelBandageBase.Resolve(originalProperty);
 
                 }
                 
@@ -1649,8 +1619,7 @@ namespace ExcelBandage
                     }
                 }
 
-                var converted = (Microsoft.Office.Interop.Excel.XlSortDataOption)ExcelBandageBase.Resolve(originalProperty);
-                    return converted;
+                return (Microsoft.Office.Interop.Excel.XlSortDataOption)ExcelBandageBase.Resolve(originalProperty);
 
                 }
                 
@@ -1707,8 +1676,7 @@ namespace ExcelBandage
                     }
                 }
 
-                var converted = (int)ExcelBandageBase.Resolve(originalProperty);
-                    return converted;
+                return (int)ExcelBandageBase.Resolve(originalProperty);
 
                 }
                 
