@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace ExcelBandage
 {
-    public abstract class ExcelBandageBase
+    public abstract partial class ExcelBandageBase
     {
         /// <summary>
         /// Key is the COM type name without any "Class" suffix; value is the matching Bandaged
